@@ -1,0 +1,735 @@
+namespace Fenrotia.学生评价
+{
+    partial class StudentEvaluationNew
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(StudentEvaluationNew));
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.openFile = new System.Windows.Forms.OpenFileDialog();
+            this.label5 = new System.Windows.Forms.Label();
+            this.lab_StuTerm = new System.Windows.Forms.Label();
+            this.label9 = new System.Windows.Forms.Label();
+            this.lab_EndYear = new System.Windows.Forms.Label();
+            this.label7 = new System.Windows.Forms.Label();
+            this.lab_StartYear = new System.Windows.Forms.Label();
+            this.lab_StuClass = new System.Windows.Forms.Label();
+            this.lab_StuPhase = new System.Windows.Forms.Label();
+            this.lab_StuName = new System.Windows.Forms.Label();
+            this.label2 = new System.Windows.Forms.Label();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.labZhanShi1 = new System.Windows.Forms.Label();
+            this.labZhanShi = new System.Windows.Forms.Label();
+            this.pnlKong = new System.Windows.Forms.Panel();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.pic_StarTitle = new System.Windows.Forms.PictureBox();
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.label12 = new System.Windows.Forms.Label();
+            this.pictureBox10 = new System.Windows.Forms.PictureBox();
+            this.pictureBox9 = new System.Windows.Forms.PictureBox();
+            this.pictureBox8 = new System.Windows.Forms.PictureBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.pictureBox7 = new System.Windows.Forms.PictureBox();
+            this.pictureBox6 = new System.Windows.Forms.PictureBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.pictureBox5 = new System.Windows.Forms.PictureBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.pic_Star3 = new System.Windows.Forms.PictureBox();
+            this.pic_Star2 = new System.Windows.Forms.PictureBox();
+            this.pic_Star1 = new System.Windows.Forms.PictureBox();
+            this.panel5 = new System.Windows.Forms.Panel();
+            this.pic_ProjectName = new System.Windows.Forms.PictureBox();
+            this.timer_HeartBeat = new System.Windows.Forms.Timer(this.components);
+            this.pic_Title = new System.Windows.Forms.PictureBox();
+            this.lab_StuInfo = new System.Windows.Forms.Label();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.dgv_project = new standardDGV();
+            this.picture = new System.Windows.Forms.DataGridViewImageColumn();
+            this.projectname = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ProjectID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.FinishState = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.labProjectName = new System.Windows.Forms.Label();
+            this.panel4 = new System.Windows.Forms.Panel();
+            this.panel2.SuspendLayout();
+            this.panel3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_StarTitle)).BeginInit();
+            this.panel6.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox10)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox9)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox8)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox7)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_Star3)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_Star2)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_Star1)).BeginInit();
+            this.panel5.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_ProjectName)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_Title)).BeginInit();
+            this.panel1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgv_project)).BeginInit();
+            this.panel4.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Font = new System.Drawing.Font("黑体", 11F);
+            this.label5.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(1)))), ((int)(((byte)(107)))), ((int)(((byte)(255)))));
+            this.label5.Location = new System.Drawing.Point(12, 9);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(71, 15);
+            this.label5.TabIndex = 32;
+            this.label5.Text = "自我评价";
+            this.label5.Visible = false;
+            // 
+            // lab_StuTerm
+            // 
+            this.lab_StuTerm.AutoSize = true;
+            this.lab_StuTerm.Font = new System.Drawing.Font("黑体", 11F);
+            this.lab_StuTerm.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(1)))), ((int)(((byte)(107)))), ((int)(((byte)(255)))));
+            this.lab_StuTerm.Location = new System.Drawing.Point(158, 37);
+            this.lab_StuTerm.Name = "lab_StuTerm";
+            this.lab_StuTerm.Size = new System.Drawing.Size(55, 15);
+            this.lab_StuTerm.TabIndex = 31;
+            this.lab_StuTerm.Text = "上学期";
+            this.lab_StuTerm.Visible = false;
+            // 
+            // label9
+            // 
+            this.label9.AutoSize = true;
+            this.label9.Font = new System.Drawing.Font("黑体", 11F);
+            this.label9.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(1)))), ((int)(((byte)(107)))), ((int)(((byte)(255)))));
+            this.label9.Location = new System.Drawing.Point(319, 37);
+            this.label9.Name = "label9";
+            this.label9.Size = new System.Drawing.Size(39, 15);
+            this.label9.TabIndex = 30;
+            this.label9.Text = "学年";
+            this.label9.Visible = false;
+            // 
+            // lab_EndYear
+            // 
+            this.lab_EndYear.AutoSize = true;
+            this.lab_EndYear.Font = new System.Drawing.Font("黑体", 11F);
+            this.lab_EndYear.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(1)))), ((int)(((byte)(107)))), ((int)(((byte)(255)))));
+            this.lab_EndYear.Location = new System.Drawing.Point(281, 37);
+            this.lab_EndYear.Name = "lab_EndYear";
+            this.lab_EndYear.Size = new System.Drawing.Size(39, 15);
+            this.lab_EndYear.TabIndex = 29;
+            this.lab_EndYear.Text = "2019";
+            this.lab_EndYear.Visible = false;
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Font = new System.Drawing.Font("黑体", 11F);
+            this.label7.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(1)))), ((int)(((byte)(107)))), ((int)(((byte)(255)))));
+            this.label7.Location = new System.Drawing.Point(267, 37);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(15, 15);
+            this.label7.TabIndex = 28;
+            this.label7.Text = "-";
+            this.label7.Visible = false;
+            // 
+            // lab_StartYear
+            // 
+            this.lab_StartYear.AutoSize = true;
+            this.lab_StartYear.Font = new System.Drawing.Font("黑体", 11F);
+            this.lab_StartYear.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(1)))), ((int)(((byte)(107)))), ((int)(((byte)(255)))));
+            this.lab_StartYear.Location = new System.Drawing.Point(231, 37);
+            this.lab_StartYear.Name = "lab_StartYear";
+            this.lab_StartYear.Size = new System.Drawing.Size(39, 15);
+            this.lab_StartYear.TabIndex = 27;
+            this.lab_StartYear.Text = "2018";
+            this.lab_StartYear.Visible = false;
+            // 
+            // lab_StuClass
+            // 
+            this.lab_StuClass.AutoSize = true;
+            this.lab_StuClass.Font = new System.Drawing.Font("黑体", 11F);
+            this.lab_StuClass.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(1)))), ((int)(((byte)(107)))), ((int)(((byte)(255)))));
+            this.lab_StuClass.Location = new System.Drawing.Point(158, 11);
+            this.lab_StuClass.Name = "lab_StuClass";
+            this.lab_StuClass.Size = new System.Drawing.Size(79, 15);
+            this.lab_StuClass.TabIndex = 26;
+            this.lab_StuClass.Text = "2020级5班";
+            this.lab_StuClass.Visible = false;
+            // 
+            // lab_StuPhase
+            // 
+            this.lab_StuPhase.AutoSize = true;
+            this.lab_StuPhase.Font = new System.Drawing.Font("黑体", 11F);
+            this.lab_StuPhase.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(1)))), ((int)(((byte)(107)))), ((int)(((byte)(255)))));
+            this.lab_StuPhase.Location = new System.Drawing.Point(97, 14);
+            this.lab_StuPhase.Name = "lab_StuPhase";
+            this.lab_StuPhase.Size = new System.Drawing.Size(39, 15);
+            this.lab_StuPhase.TabIndex = 25;
+            this.lab_StuPhase.Text = "初中";
+            this.lab_StuPhase.Visible = false;
+            // 
+            // lab_StuName
+            // 
+            this.lab_StuName.AutoSize = true;
+            this.lab_StuName.Font = new System.Drawing.Font("黑体", 11F);
+            this.lab_StuName.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(1)))), ((int)(((byte)(107)))), ((int)(((byte)(255)))));
+            this.lab_StuName.Location = new System.Drawing.Point(102, 37);
+            this.lab_StuName.Name = "lab_StuName";
+            this.lab_StuName.Size = new System.Drawing.Size(39, 15);
+            this.lab_StuName.TabIndex = 24;
+            this.lab_StuName.Text = "李XX";
+            this.lab_StuName.Visible = false;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Font = new System.Drawing.Font("黑体", 11F);
+            this.label2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(1)))), ((int)(((byte)(107)))), ((int)(((byte)(255)))));
+            this.label2.Location = new System.Drawing.Point(14, 37);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(87, 15);
+            this.label2.TabIndex = 23;
+            this.label2.Text = "当前评价：";
+            this.label2.Visible = false;
+            // 
+            // panel2
+            // 
+            this.panel2.AutoScroll = true;
+            this.panel2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(238)))), ((int)(((byte)(251)))));
+            this.panel2.Controls.Add(this.labZhanShi1);
+            this.panel2.Controls.Add(this.labZhanShi);
+            this.panel2.Controls.Add(this.pnlKong);
+            this.panel2.Location = new System.Drawing.Point(10, 5);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(870, 588);
+            this.panel2.TabIndex = 19;
+            // 
+            // labZhanShi1
+            // 
+            this.labZhanShi1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.labZhanShi1.BackColor = System.Drawing.Color.LightGray;
+            this.labZhanShi1.Font = new System.Drawing.Font("黑体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.labZhanShi1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            this.labZhanShi1.Location = new System.Drawing.Point(12, 563);
+            this.labZhanShi1.Margin = new System.Windows.Forms.Padding(0, 0, 3, 0);
+            this.labZhanShi1.Name = "labZhanShi1";
+            this.labZhanShi1.Size = new System.Drawing.Size(259, 0);
+            this.labZhanShi1.TabIndex = 26;
+            this.labZhanShi1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.labZhanShi1.Visible = false;
+            // 
+            // labZhanShi
+            // 
+            this.labZhanShi.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.labZhanShi.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(115)))), ((int)(((byte)(159)))), ((int)(((byte)(243)))));
+            this.labZhanShi.Font = new System.Drawing.Font("黑体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.labZhanShi.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            this.labZhanShi.Location = new System.Drawing.Point(0, 0);
+            this.labZhanShi.Margin = new System.Windows.Forms.Padding(0, 0, 3, 0);
+            this.labZhanShi.Name = "labZhanShi";
+            this.labZhanShi.Size = new System.Drawing.Size(500, 0);
+            this.labZhanShi.TabIndex = 25;
+            this.labZhanShi.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.labZhanShi.Visible = false;
+            // 
+            // pnlKong
+            // 
+            this.pnlKong.AutoSize = true;
+            this.pnlKong.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(115)))), ((int)(((byte)(159)))), ((int)(((byte)(243)))));
+            this.pnlKong.Location = new System.Drawing.Point(0, 5);
+            this.pnlKong.MaximumSize = new System.Drawing.Size(870, 0);
+            this.pnlKong.Name = "pnlKong";
+            this.pnlKong.Size = new System.Drawing.Size(870, 0);
+            this.pnlKong.TabIndex = 20;
+            this.pnlKong.Paint += new System.Windows.Forms.PaintEventHandler(this.pnlKong_Paint);
+            // 
+            // panel3
+            // 
+            this.panel3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(223)))), ((int)(((byte)(145)))));
+            this.panel3.Controls.Add(this.pic_StarTitle);
+            this.panel3.Controls.Add(this.panel6);
+            this.panel3.Controls.Add(this.pic_Star3);
+            this.panel3.Controls.Add(this.pic_Star2);
+            this.panel3.Controls.Add(this.pic_Star1);
+            this.panel3.Location = new System.Drawing.Point(206, 65);
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(890, 56);
+            this.panel3.TabIndex = 21;
+            // 
+            // pic_StarTitle
+            // 
+            this.pic_StarTitle.BackColor = System.Drawing.Color.Transparent;
+            this.pic_StarTitle.Location = new System.Drawing.Point(10, 10);
+            this.pic_StarTitle.Name = "pic_StarTitle";
+            this.pic_StarTitle.Size = new System.Drawing.Size(118, 38);
+            this.pic_StarTitle.TabIndex = 22;
+            this.pic_StarTitle.TabStop = false;
+            // 
+            // panel6
+            // 
+            this.panel6.Controls.Add(this.label12);
+            this.panel6.Controls.Add(this.pictureBox10);
+            this.panel6.Controls.Add(this.pictureBox9);
+            this.panel6.Controls.Add(this.pictureBox8);
+            this.panel6.Controls.Add(this.label11);
+            this.panel6.Controls.Add(this.pictureBox7);
+            this.panel6.Controls.Add(this.pictureBox6);
+            this.panel6.Controls.Add(this.label10);
+            this.panel6.Controls.Add(this.pictureBox5);
+            this.panel6.Controls.Add(this.label8);
+            this.panel6.Location = new System.Drawing.Point(280, 11);
+            this.panel6.Name = "panel6";
+            this.panel6.Size = new System.Drawing.Size(583, 36);
+            this.panel6.TabIndex = 4;
+            // 
+            // label12
+            // 
+            this.label12.AutoSize = true;
+            this.label12.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.label12.Location = new System.Drawing.Point(432, 13);
+            this.label12.Name = "label12";
+            this.label12.Size = new System.Drawing.Size(140, 14);
+            this.label12.TabIndex = 9;
+            this.label12.Text = "积极参与 能力优秀】";
+            // 
+            // pictureBox10
+            // 
+            this.pictureBox10.Location = new System.Drawing.Point(410, 9);
+            this.pictureBox10.Name = "pictureBox10";
+            this.pictureBox10.Size = new System.Drawing.Size(20, 21);
+            this.pictureBox10.TabIndex = 8;
+            this.pictureBox10.TabStop = false;
+            // 
+            // pictureBox9
+            // 
+            this.pictureBox9.Location = new System.Drawing.Point(388, 9);
+            this.pictureBox9.Name = "pictureBox9";
+            this.pictureBox9.Size = new System.Drawing.Size(20, 21);
+            this.pictureBox9.TabIndex = 7;
+            this.pictureBox9.TabStop = false;
+            // 
+            // pictureBox8
+            // 
+            this.pictureBox8.Location = new System.Drawing.Point(365, 9);
+            this.pictureBox8.Name = "pictureBox8";
+            this.pictureBox8.Size = new System.Drawing.Size(20, 21);
+            this.pictureBox8.TabIndex = 6;
+            this.pictureBox8.TabStop = false;
+            // 
+            // label11
+            // 
+            this.label11.AutoSize = true;
+            this.label11.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.label11.Location = new System.Drawing.Point(228, 13);
+            this.label11.Name = "label11";
+            this.label11.Size = new System.Drawing.Size(126, 14);
+            this.label11.TabIndex = 5;
+            this.label11.Text = "认真参加 技能提升";
+            // 
+            // pictureBox7
+            // 
+            this.pictureBox7.Location = new System.Drawing.Point(202, 9);
+            this.pictureBox7.Name = "pictureBox7";
+            this.pictureBox7.Size = new System.Drawing.Size(20, 21);
+            this.pictureBox7.TabIndex = 4;
+            this.pictureBox7.TabStop = false;
+            // 
+            // pictureBox6
+            // 
+            this.pictureBox6.Location = new System.Drawing.Point(180, 9);
+            this.pictureBox6.Name = "pictureBox6";
+            this.pictureBox6.Size = new System.Drawing.Size(20, 21);
+            this.pictureBox6.TabIndex = 3;
+            this.pictureBox6.TabStop = false;
+            // 
+            // label10
+            // 
+            this.label10.AutoSize = true;
+            this.label10.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.label10.Location = new System.Drawing.Point(45, 13);
+            this.label10.Name = "label10";
+            this.label10.Size = new System.Drawing.Size(126, 14);
+            this.label10.TabIndex = 2;
+            this.label10.Text = "基本完成 仍可改善";
+            // 
+            // pictureBox5
+            // 
+            this.pictureBox5.Location = new System.Drawing.Point(24, 9);
+            this.pictureBox5.Name = "pictureBox5";
+            this.pictureBox5.Size = new System.Drawing.Size(20, 21);
+            this.pictureBox5.TabIndex = 1;
+            this.pictureBox5.TabStop = false;
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.label8.Location = new System.Drawing.Point(5, 13);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(21, 14);
+            this.label8.TabIndex = 0;
+            this.label8.Text = "【";
+            // 
+            // pic_Star3
+            // 
+            this.pic_Star3.Location = new System.Drawing.Point(236, 11);
+            this.pic_Star3.Name = "pic_Star3";
+            this.pic_Star3.Size = new System.Drawing.Size(38, 37);
+            this.pic_Star3.TabIndex = 2;
+            this.pic_Star3.TabStop = false;
+            this.pic_Star3.Click += new System.EventHandler(this.pic_Star3_Click);
+            // 
+            // pic_Star2
+            // 
+            this.pic_Star2.Location = new System.Drawing.Point(190, 11);
+            this.pic_Star2.Name = "pic_Star2";
+            this.pic_Star2.Size = new System.Drawing.Size(38, 37);
+            this.pic_Star2.TabIndex = 2;
+            this.pic_Star2.TabStop = false;
+            this.pic_Star2.Click += new System.EventHandler(this.pic_Star2_Click);
+            // 
+            // pic_Star1
+            // 
+            this.pic_Star1.Location = new System.Drawing.Point(144, 11);
+            this.pic_Star1.Name = "pic_Star1";
+            this.pic_Star1.Size = new System.Drawing.Size(38, 37);
+            this.pic_Star1.TabIndex = 1;
+            this.pic_Star1.TabStop = false;
+            this.pic_Star1.Click += new System.EventHandler(this.pic_Star1_Click);
+            // 
+            // panel5
+            // 
+            this.panel5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(238)))), ((int)(((byte)(251)))));
+            this.panel5.Controls.Add(this.pic_ProjectName);
+            this.panel5.Location = new System.Drawing.Point(5, 65);
+            this.panel5.Name = "panel5";
+            this.panel5.Size = new System.Drawing.Size(195, 56);
+            this.panel5.TabIndex = 16;
+            // 
+            // pic_ProjectName
+            // 
+            this.pic_ProjectName.BackColor = System.Drawing.Color.Transparent;
+            this.pic_ProjectName.Location = new System.Drawing.Point(14, 10);
+            this.pic_ProjectName.Name = "pic_ProjectName";
+            this.pic_ProjectName.Size = new System.Drawing.Size(170, 38);
+            this.pic_ProjectName.TabIndex = 21;
+            this.pic_ProjectName.TabStop = false;
+            // 
+            // timer_HeartBeat
+            // 
+            this.timer_HeartBeat.Interval = 25000;
+            this.timer_HeartBeat.Tick += new System.EventHandler(this.timer_HeartBeat_Tick);
+            // 
+            // pic_Title
+            // 
+            this.pic_Title.BackColor = System.Drawing.Color.Transparent;
+            this.pic_Title.Location = new System.Drawing.Point(423, 11);
+            this.pic_Title.Name = "pic_Title";
+            this.pic_Title.Size = new System.Drawing.Size(130, 34);
+            this.pic_Title.TabIndex = 33;
+            this.pic_Title.TabStop = false;
+            // 
+            // lab_StuInfo
+            // 
+            this.lab_StuInfo.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.lab_StuInfo.AutoSize = true;
+            this.lab_StuInfo.BackColor = System.Drawing.Color.Transparent;
+            this.lab_StuInfo.Font = new System.Drawing.Font("黑体", 12F);
+            this.lab_StuInfo.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(24)))), ((int)(((byte)(90)))), ((int)(((byte)(219)))));
+            this.lab_StuInfo.Location = new System.Drawing.Point(557, 31);
+            this.lab_StuInfo.Name = "lab_StuInfo";
+            this.lab_StuInfo.Size = new System.Drawing.Size(120, 16);
+            this.lab_StuInfo.TabIndex = 34;
+            this.lab_StuInfo.Text = "2020级5班 李四";
+            // 
+            // panel1
+            // 
+            this.panel1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(238)))), ((int)(((byte)(251)))));
+            this.panel1.Controls.Add(this.panel2);
+            this.panel1.Location = new System.Drawing.Point(206, 126);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(890, 603);
+            this.panel1.TabIndex = 35;
+            // 
+            // dgv_project
+            // 
+            this.dgv_project.AllowUserToAddRows = false;
+            this.dgv_project.AllowUserToDeleteRows = false;
+            this.dgv_project.AllowUserToResizeColumns = false;
+            this.dgv_project.AllowUserToResizeRows = false;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("黑体", 12F);
+            dataGridViewCellStyle1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(252)))), ((int)(((byte)(232)))), ((int)(((byte)(220)))));
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            this.dgv_project.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            this.dgv_project.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgv_project.BackgroundColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(238)))), ((int)(((byte)(251)))));
+            this.dgv_project.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(238)))), ((int)(((byte)(251)))));
+            this.dgv_project.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.dgv_project.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle2.BackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("黑体", 12F);
+            dataGridViewCellStyle2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(252)))), ((int)(((byte)(232)))), ((int)(((byte)(220)))));
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dgv_project.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+            this.dgv_project.ColumnHeadersHeight = 40;
+            this.dgv_project.ColumnHeadersVisible = false;
+            this.dgv_project.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.picture,
+            this.projectname,
+            this.ProjectID,
+            this.FinishState});
+            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle4.BackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle4.Font = new System.Drawing.Font("黑体", 12F);
+            dataGridViewCellStyle4.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            dataGridViewCellStyle4.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(252)))), ((int)(((byte)(232)))), ((int)(((byte)(220)))));
+            dataGridViewCellStyle4.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            dataGridViewCellStyle4.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.dgv_project.DefaultCellStyle = dataGridViewCellStyle4;
+            this.dgv_project.DoubleRowColor = System.Drawing.Color.White;
+            this.dgv_project.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(238)))), ((int)(((byte)(251)))));
+            this.dgv_project.Location = new System.Drawing.Point(5, 0);
+            this.dgv_project.MergeColumnHeaderBackColor = System.Drawing.SystemColors.Control;
+            this.dgv_project.MergeColumnNames = ((System.Collections.Generic.List<string>)(resources.GetObject("dgv_project.MergeColumnNames")));
+            this.dgv_project.MultiSelect = false;
+            this.dgv_project.Name = "dgv_project";
+            this.dgv_project.ReadOnly = true;
+            this.dgv_project.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
+            dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle5.BackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle5.Font = new System.Drawing.Font("黑体", 12F);
+            dataGridViewCellStyle5.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            dataGridViewCellStyle5.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(163)))), ((int)(((byte)(189)))), ((int)(((byte)(241)))));
+            dataGridViewCellStyle5.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            dataGridViewCellStyle5.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dgv_project.RowHeadersDefaultCellStyle = dataGridViewCellStyle5;
+            this.dgv_project.RowHeadersVisible = false;
+            this.dgv_project.RowHeadersWidth = 40;
+            dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle6.BackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle6.Font = new System.Drawing.Font("黑体", 12F);
+            dataGridViewCellStyle6.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            dataGridViewCellStyle6.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(163)))), ((int)(((byte)(189)))), ((int)(((byte)(241)))));
+            dataGridViewCellStyle6.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.dgv_project.RowsDefaultCellStyle = dataGridViewCellStyle6;
+            this.dgv_project.RowTemplate.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            this.dgv_project.RowTemplate.DefaultCellStyle.BackColor = System.Drawing.Color.White;
+            this.dgv_project.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("黑体", 12F);
+            this.dgv_project.RowTemplate.DefaultCellStyle.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.dgv_project.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(163)))), ((int)(((byte)(189)))), ((int)(((byte)(241)))));
+            this.dgv_project.RowTemplate.DefaultCellStyle.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.dgv_project.RowTemplate.Height = 45;
+            this.dgv_project.RowTemplate.ReadOnly = true;
+            this.dgv_project.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgv_project.SingleRowColor = System.Drawing.Color.White;
+            this.dgv_project.Size = new System.Drawing.Size(195, 604);
+            this.dgv_project.TabIndex = 16;
+            this.dgv_project.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_project_CellClick);
+            // 
+            // picture
+            // 
+            this.picture.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            this.picture.DataPropertyName = "picture";
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle3.NullValue = resources.GetObject("dataGridViewCellStyle3.NullValue");
+            this.picture.DefaultCellStyle = dataGridViewCellStyle3;
+            this.picture.FillWeight = 10F;
+            this.picture.HeaderText = "";
+            this.picture.Name = "picture";
+            this.picture.ReadOnly = true;
+            this.picture.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.picture.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.picture.Width = 25;
+            // 
+            // projectname
+            // 
+            this.projectname.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.None;
+            this.projectname.DataPropertyName = "ProjectName";
+            dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle7.BackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle7.Font = new System.Drawing.Font("黑体", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle7.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            dataGridViewCellStyle7.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(254)))), ((int)(((byte)(243)))), ((int)(((byte)(237)))));
+            dataGridViewCellStyle7.SelectionForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(64)))), ((int)(((byte)(64)))), ((int)(((byte)(64)))));
+            this.projectname.DefaultCellStyle = dataGridViewCellStyle7;
+            this.projectname.FillWeight = 10F;
+            this.projectname.HeaderText = "※项目类型";
+            this.projectname.Name = "projectname";
+            this.projectname.ReadOnly = true;
+            this.projectname.Resizable = System.Windows.Forms.DataGridViewTriState.False;
+            this.projectname.Width = 158;
+            // 
+            // ProjectID
+            // 
+            this.ProjectID.DataPropertyName = "ProjectID";
+            this.ProjectID.FillWeight = 2F;
+            this.ProjectID.HeaderText = "项目编号";
+            this.ProjectID.Name = "ProjectID";
+            this.ProjectID.ReadOnly = true;
+            this.ProjectID.Visible = false;
+            // 
+            // FinishState
+            // 
+            this.FinishState.DataPropertyName = "FinishState";
+            this.FinishState.FillWeight = 2F;
+            this.FinishState.HeaderText = "完成状态";
+            this.FinishState.Name = "FinishState";
+            this.FinishState.ReadOnly = true;
+            this.FinishState.Visible = false;
+            // 
+            // labProjectName
+            // 
+            this.labProjectName.AutoSize = true;
+            this.labProjectName.Font = new System.Drawing.Font("黑体", 12F);
+            this.labProjectName.Location = new System.Drawing.Point(267, 8);
+            this.labProjectName.Name = "labProjectName";
+            this.labProjectName.Size = new System.Drawing.Size(88, 16);
+            this.labProjectName.TabIndex = 14;
+            this.labProjectName.Text = "精度一本书";
+            this.labProjectName.Visible = false;
+            // 
+            // panel4
+            // 
+            this.panel4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(238)))), ((int)(((byte)(251)))));
+            this.panel4.Controls.Add(this.dgv_project);
+            this.panel4.Location = new System.Drawing.Point(5, 121);
+            this.panel4.Name = "panel4";
+            this.panel4.Size = new System.Drawing.Size(195, 604);
+            this.panel4.TabIndex = 27;
+            // 
+            // StudentEvaluationNew
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScroll = true;
+            this.BackColor = System.Drawing.SystemColors.Control;
+            this.ClientSize = new System.Drawing.Size(1100, 741);
+            this.Controls.Add(this.panel4);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.lab_StuInfo);
+            this.Controls.Add(this.labProjectName);
+            this.Controls.Add(this.pic_Title);
+            this.Controls.Add(this.label5);
+            this.Controls.Add(this.panel5);
+            this.Controls.Add(this.lab_StuTerm);
+            this.Controls.Add(this.panel3);
+            this.Controls.Add(this.label9);
+            this.Controls.Add(this.lab_EndYear);
+            this.Controls.Add(this.label7);
+            this.Controls.Add(this.lab_StartYear);
+            this.Controls.Add(this.lab_StuName);
+            this.Controls.Add(this.lab_StuClass);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.lab_StuPhase);
+            this.DoubleBuffered = true;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "StudentEvaluationNew";
+            this.ShowIcon = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "学生自评";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.StudentEvaluationNew_FormClosed);
+            this.Load += new System.EventHandler(this.AddRecord_Load);
+            this.Shown += new System.EventHandler(this.StudentEvaluationNew_Shown);
+            this.panel2.ResumeLayout(false);
+            this.panel2.PerformLayout();
+            this.panel3.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.pic_StarTitle)).EndInit();
+            this.panel6.ResumeLayout(false);
+            this.panel6.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox10)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox9)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox8)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox7)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox6)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_Star3)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_Star2)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_Star1)).EndInit();
+            this.panel5.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.pic_ProjectName)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_Title)).EndInit();
+            this.panel1.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dgv_project)).EndInit();
+            this.panel4.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private standardDGV dgv_project;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.Label lab_StuTerm;
+        private System.Windows.Forms.Label label9;
+        private System.Windows.Forms.Label lab_EndYear;
+        private System.Windows.Forms.Label label7;
+        private System.Windows.Forms.Label lab_StartYear;
+        private System.Windows.Forms.Label lab_StuClass;
+        private System.Windows.Forms.Label lab_StuPhase;
+        private System.Windows.Forms.Label lab_StuName;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Panel pnlKong;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Panel panel5;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.PictureBox pic_Star1;
+        private System.Windows.Forms.PictureBox pic_Star3;
+        private System.Windows.Forms.PictureBox pic_Star2;
+        private System.Windows.Forms.Timer timer_HeartBeat;
+        private System.Windows.Forms.Label labZhanShi1;
+        private System.Windows.Forms.Label labZhanShi;
+        private System.Windows.Forms.Panel panel6;
+        private System.Windows.Forms.Label label12;
+        private System.Windows.Forms.PictureBox pictureBox10;
+        private System.Windows.Forms.PictureBox pictureBox9;
+        private System.Windows.Forms.PictureBox pictureBox8;
+        private System.Windows.Forms.Label label11;
+        private System.Windows.Forms.PictureBox pictureBox7;
+        private System.Windows.Forms.PictureBox pictureBox6;
+        private System.Windows.Forms.Label label10;
+        private System.Windows.Forms.PictureBox pictureBox5;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.PictureBox pic_Title;
+        private System.Windows.Forms.Label lab_StuInfo;
+        private System.Windows.Forms.PictureBox pic_ProjectName;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.PictureBox pic_StarTitle;
+        private System.Windows.Forms.Label labProjectName;
+        private System.Windows.Forms.DataGridViewImageColumn picture;
+        private System.Windows.Forms.DataGridViewTextBoxColumn projectname;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ProjectID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn FinishState;
+        private System.Windows.Forms.Panel panel4;
+    }
+}

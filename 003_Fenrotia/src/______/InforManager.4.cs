@@ -1,0 +1,17 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+
+using System.Xml.Serialization;
+
+namespace Fenrotia.基础信息管理
+{
+    public partial class InforManager : Form
+    {
+        /// <summary>
+        /// Delegate types that supply a location or a size when called.
+        /// </summary>
+        public delegate Point GetLocationDelegate();
+        public delegate Size GetSizeDelegate();
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+
+namespace AlneDor
+{
+    /// <summary>
+    /// Request to delete resources whose ids are listed in DeleteList. The list starts empty.
+    /// </summary>
+    [Serializable]
+    public class ResourceAttributes_ShanChu
+    {
+        /// <summary>
+        /// 初始化Attribute类
+        /// </summary>
+        public ResourceAttributes_ShanChu()
+        {
+            // Created here so the collection is never null after construction.
+            this.DeleteList = new List<string>();
+        }
+        public string strUserLogin { get; set; }
+        public string strPassword { get; set; }
+        public string strClientVer { get; set; }
+        public string strMac { get; set; }
+        /// <summary>
+        /// 资源编号列表
+        /// </summary>
+        public ICollection<string> DeleteList { get; set; }
+
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+
+namespace AlneDor
+{
+    /// <summary>
+    /// Request to edit a catalogue node's name, remark, parent or level.
+    /// </summary>
+    [Serializable]
+    public class ResourceCatalogueAttributes_BianJi
+    {
+        public string strUserLogin { get; set; }
+        public string strPassword { get; set; }
+        public string strClientVer { get; set; }
+        public string strMac { get; set; }
+        
+        /// <summary>
+        /// 资源类型编号
+        /// </summary>
+        public string nResourceBaseID { get; set; }
+        /// <summary>
+        /// 摘要编号
+        /// </summary>
+        public string nNodeID { get; set; }
+        /// <summary>
+        /// 父节点编号
+        /// </summary>
+        public int? nParentNodeID { get; set; }
+        /// <summary>
+        /// 摘要层级 左为第一层
+        /// </summary>
+        public int? nNodeLevel { get; set; }
+        /// <summary>
+        /// 摘要名称
+        /// </summary>
+        public string strNodeName { get; set; }
+        /// <summary>
+        /// 摘要备注
+        /// </summary>
+        public string strNodeRemark { get; set; }
+        /// <summary>
+        /// 部门编号
+        /// </summary>
+        public string strOrgID { get; set; }
+    }
+}

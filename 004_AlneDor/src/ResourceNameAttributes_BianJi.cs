@@ -1,0 +1,33 @@
+using System;
+
+namespace AlneDor
+{
+    /// <summary>
+    /// Request to edit the resource type named by ResourceBaseID, including its LevelCount.
+    /// </summary>
+    [Serializable]
+    public class ResourceNameAttributes_BianJi
+    {
+        public string strUserLogin { get; set; }
+        public string strPassword { get; set; }
+        public string strClientVer { get; set; }
+        public string strMac { get; set; }
+       
+        /// <summary>
+        /// 资源类型名称
+        /// </summary>
+        public string strResourceBaseName { get; set; }
+        /// <summary>
+        /// 资源编号
+        /// </summary>
+        public string ResourceBaseID { get; set; }
+        /// <summary>
+        /// 实验类别编号
+        /// </summary>
+        public string ResourceTypeID { get; set; }
+        /// <summary>
+        /// 资源层级
+        /// </summary>
+        public int LevelCount { get; set; }
+    }
+}

@@ -1,0 +1,29 @@
+namespace AlneDor.ViewModels
+{
+    public class ResultNumViewModel
+    {
+        public string CountyName { get; set; }
+
+        public string SchoolName { get; set; }
+
+        public string ProjectID { get; set; }
+
+        public string ProjectName { get; set; }
+
+        public string GradeName { get; set; }
+
+        public string ClassName { get; set; }
+
+        public string EvaluationWay { get; set; } 
+
+        public string ResultedNum { get; set; }
+
+        public string NoResultedNum { get; set; }
+
+        public string Percent { get; set; }
+        
+        public int? PageCount { get; set; }
+
+        public int? DateCount { get; set; }
+    }
+}
