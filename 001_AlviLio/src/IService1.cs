@@ -49,6 +49,8 @@ namespace AlviLio
         [MessageHeader]
         public string IFDirectory; 
         [MessageHeader]
+        public string IFCompressed;
+        [MessageHeader]
         public bool bFirst;
         [MessageHeader]
         public bool bLast;

@@ -1,7 +1,7 @@
 using System.ServiceModel;
 using System.ServiceModel.Channels;
 using System.Web;
-using FenrotiaDB;
+
 
 namespace AlviLio
 {

@@ -23,12 +23,10 @@ using NPOI.XSSF.Util;
 using NPOI.XSSF.UserModel;
 using AlneDor.ViewModels;
 using FenrotiaSystemModel.Model;
-using 起步走功能;
 using System.Net.Sockets;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
 using System.ServiceModel;
-using Fenrotia.查询;
 using Fenrotia.个人记录;
 using Fenrotia;
 
@@ -267,7 +265,7 @@ namespace Fenrotia
                         {
                             //当前项目在后台设置为未开放
                             item.FinishState = "未开放";
-                            item.picture = Helper.ImageHelper.GetImage("未开放", "png");
+                            item.picture = ImageHelper.GetImage("未开放", "png");
                         }
                     }
 
@@ -490,13 +488,13 @@ namespace Fenrotia
             pic_TiJiao.BackgroundImageLayout = ImageLayout.Stretch;
             pic_Return.BackgroundImageLayout = ImageLayout.Stretch;
 
-            pictureBox4.BackgroundImage = Helper.ImageHelper.GetImage("竖条", "png");
-            pictureBox2.BackgroundImage = Helper.ImageHelper.GetImage("横条", "png");
-            pictureBox1.BackgroundImage = Helper.ImageHelper.GetImage("横条", "png");
-            btn_BaoCun.BackgroundImage = Helper.ImageHelper.GetImage("保存原", "png");
-            pic_TiJiao.BackgroundImage = Helper.ImageHelper.GetImage("提交-原", "png");
-            pic_Return.BackgroundImage = Helper.ImageHelper.GetImage("返回-原", "png");
-            picture.Image = Helper.ImageHelper.GetImage("未完成", "png");
+            pictureBox4.BackgroundImage = ImageHelper.GetImage("竖条", "png");
+            pictureBox2.BackgroundImage = ImageHelper.GetImage("横条", "png");
+            pictureBox1.BackgroundImage = ImageHelper.GetImage("横条", "png");
+            btn_BaoCun.BackgroundImage = ImageHelper.GetImage("保存原", "png");
+            pic_TiJiao.BackgroundImage = ImageHelper.GetImage("提交-原", "png");
+            pic_Return.BackgroundImage = ImageHelper.GetImage("返回-原", "png");
+            picture.Image = ImageHelper.GetImage("未完成", "png");
         }
 
         private bool IFShow = true;
@@ -1744,7 +1742,7 @@ namespace Fenrotia
 
 
                                     string strList2 = JsonSerializer.DataContractJsonSerialize(AddList2);
-                                    ProcessOperator processOperator2 = new AlneDor.Helper.ProcessOperator();
+                                    ProcessOperator processOperator2 = new ProcessOperator();
                                     processOperator2.MessageInfo = "正在更新附件数据。。。。";
                                     processOperator2.BackgroundWork = RefreshFile_DoWork;
                                     processOperator2.BackgroundWorkerCompleted += RefreshFile_WorkerCompleted;
@@ -1926,7 +1924,7 @@ namespace Fenrotia
 
 
                                     string strList2 = JsonSerializer.DataContractJsonSerialize(AddList2);
-                                    ProcessOperator processOperator2 = new AlneDor.Helper.ProcessOperator();
+                                    ProcessOperator processOperator2 = new ProcessOperator();
                                     processOperator2.MessageInfo = "正在更新附件数据。。。。";
                                     processOperator2.BackgroundWork = RefreshFile_DoWork;
                                     processOperator2.BackgroundWorkerCompleted += RefreshFile_WorkerCompleted;
@@ -3385,10 +3383,10 @@ namespace Fenrotia
             switch (pb.Name)
             {
                 case "pic_TiJiao":
-                    pic_TiJiao.BackgroundImage = Helper.ImageHelper.GetImage("提交-悬停点击", "png");
+                    pic_TiJiao.BackgroundImage = ImageHelper.GetImage("提交-悬停点击", "png");
                     break;
                 case "btn_BaoCun":
-                    btn_BaoCun.BackgroundImage = Helper.ImageHelper.GetImage("保存悬停点击", "png");
+                    btn_BaoCun.BackgroundImage = ImageHelper.GetImage("保存悬停点击", "png");
                     break;
 
             }
@@ -3400,10 +3398,10 @@ namespace Fenrotia
             switch (pb.Name)
             {
                 case "pic_TiJiao":
-                    pic_TiJiao.BackgroundImage = Helper.ImageHelper.GetImage("提交-原", "png");
+                    pic_TiJiao.BackgroundImage = ImageHelper.GetImage("提交-原", "png");
                     break;
                 case "btn_BaoCun":
-                    btn_BaoCun.BackgroundImage = Helper.ImageHelper.GetImage("保存原", "png");
+                    btn_BaoCun.BackgroundImage = ImageHelper.GetImage("保存原", "png");
                     break;
 
             }
@@ -3676,13 +3674,13 @@ namespace Fenrotia
 
         private void pic_Return_MouseEnter(object sender, EventArgs e)
         {
-            pic_Return.BackgroundImage = Helper.ImageHelper.GetImage("返回-悬停点击", "png");
+            pic_Return.BackgroundImage = ImageHelper.GetImage("返回-悬停点击", "png");
 
         }
 
         private void pic_Return_MouseLeave(object sender, EventArgs e)
         {
-            pic_Return.BackgroundImage = Helper.ImageHelper.GetImage("返回-原", "png");
+            pic_Return.BackgroundImage = ImageHelper.GetImage("返回-原", "png");
         }
         #endregion
 

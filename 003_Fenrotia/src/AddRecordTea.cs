@@ -14,8 +14,6 @@ using AlneDor;
 using AlneDor.Attributes;
 using AlneDor.ViewModels;
 using AlneDor.Helper;
-using AlneDor.SearchModels;
-using ICSharpCode.SharpZipLib.Checksums;
 using ICSharpCode.SharpZipLib.Zip;
 using AlviLio;
 using MediaReduce;

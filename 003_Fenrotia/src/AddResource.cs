@@ -1,7 +1,6 @@
 namespace Fenrotia
 {
     using ICSharpCode.SharpZipLib.Zip;
-    using Inbar.Core.Extendsions;
     using Inbar.Core.Json;
     using AlviLio;
     using System;
@@ -13,14 +12,11 @@ namespace Fenrotia
     using System.ServiceModel;
     using System.Text;
     using System.Text.RegularExpressions;
-    using System.Windows;
     using System.Windows.Forms;
     using System.Windows.Forms.DataVisualization.Charting;
     using System.Xml.Serialization;
     using AlneDor;
     using AlneDor.Helper;
-    using AlneDor.ResourceClass;
-    using AlneDor.RoadSegment;
     using FenrotiaSystemModel;
 
     /// <summary>

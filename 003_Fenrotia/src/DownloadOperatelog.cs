@@ -9,8 +9,6 @@ using AlneDor.Helper;
 using System.Collections.Concurrent;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using Inbar.Core.Data;
-using CefSharp.WinForms;
 
 
 namespace Fenrotia

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using AlneDor;
 using Newtonsoft.Json;
 using AlneDor.Attributes;
-using FenrotiaSystemModel.Attributes;
 
 namespace Fenrotia
 {

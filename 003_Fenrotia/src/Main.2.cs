@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Inbar.Core.Json;
 using AlviLio;
-using Fenrotia.Helper;
 using AlneDor;
 using AlneDor.Attributes;
 using AlneDor.Helper;

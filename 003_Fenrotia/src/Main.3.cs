@@ -1,17 +1,10 @@
 using System;
 using System.Windows.Forms;
-using Fenrotia.Interface;
-using AgHelper;
 
-using Inbar.Model;
-using Inbar.IBLL;
-using Inbar.BLL;
 using FenrotiaSystemModel;
-using Fenrotia.工具类;
 using ICSharpCode.SharpZipLib.Zip;
 using Fenrotia.个人记录;
 using Fenrotia.系统管理;
-using Fenrotia.资源管理;
 using AlviLio;
 using System.ServiceModel;
 using Fenrotia.学生评价;
@@ -840,9 +833,9 @@ namespace Fenrotia
                     }
                     // Record-entry pages also raise OnInput, which Main_OnInput handles. This is
                     // subscribed only for the record-entry page types that expose it.
-                    FrmChuangTi = new 个人记录.TeacherAddRecord();
-                    ((个人记录.TeacherAddRecord)FrmChuangTi).GetLocationEvent += new TeacherAddRecord.GetLocationDelegate(this.GetLocation);
-                    ((个人记录.TeacherAddRecord)FrmChuangTi).GetSizeEvent += new TeacherAddRecord.GetSizeDelegate(this.GetSize);
+                    FrmChuangTi = new TeacherAddRecord();
+                    ((TeacherAddRecord)FrmChuangTi).GetLocationEvent += new TeacherAddRecord.GetLocationDelegate(this.GetLocation);
+                    ((TeacherAddRecord)FrmChuangTi).GetSizeEvent += new TeacherAddRecord.GetSizeDelegate(this.GetSize);
                     ((TeacherAddRecord)FrmChuangTi).OnInput += new EventHandler<MyEventArgs>(Main_OnInput);
                     break;
                 case "AddRecordNew"://学生记录录入
@@ -1722,9 +1715,9 @@ namespace Fenrotia
                             return;
                         }
                     }
-                    FrmChuangTi = new 信息统计.SchoolActivatedState();
-                    ((信息统计.SchoolActivatedState)FrmChuangTi).GetLocationEvent += new 信息统计.SchoolActivatedState.GetLocationDelegate(this.GetLocation);
-                    ((信息统计.SchoolActivatedState)FrmChuangTi).GetSizeEvent += new 信息统计.SchoolActivatedState.GetSizeDelegate(this.GetSize);
+                    FrmChuangTi = new SchoolActivatedState();
+                    ((SchoolActivatedState)FrmChuangTi).GetLocationEvent += new SchoolActivatedState.GetLocationDelegate(this.GetLocation);
+                    ((SchoolActivatedState)FrmChuangTi).GetSizeEvent += new SchoolActivatedState.GetSizeDelegate(this.GetSize);
                     break;
                 case "AddReocrdSameByTeacher":
                     pictureBox1.Visible = true;

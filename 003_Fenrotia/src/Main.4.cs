@@ -1,23 +1,9 @@
-using Common;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Fenrotia.Developer;
-using Fenrotia.Feedback;
-using Fenrotia.ProjectResource;
-using Fenrotia.SystemManage;
-using Fenrotia.ProjectManager;
-using Fenrotia.Remark;
 using Fenrotia.个人记录;
-using Fenrotia.教师用户界面.面板;
-using Fenrotia.结果统计;
 using Fenrotia.权限分配;
-using Fenrotia.项目评价;
 using AlneDor;
-using Fenrotia.ResultSchedule;
-using Fenrotia.其他;
-using Fenrotia.数据统计;
-using Fenrotia.Edit;
 namespace Fenrotia
 {
     public partial class Main : StabdardForm

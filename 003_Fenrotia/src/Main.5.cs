@@ -3,16 +3,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Media;
 using System.Windows.Forms;
-using Fenrotia.Aop;
-using Fenrotia.Service;
-using Fenrotia.Service.Model;
-using Fenrotia.Service.Entity;
-using Fenrotia.Service.ProjectWebService;
-using Fenrotia.Service.UserSystemService;
-using CefSharp;
-using CefSharp.WinForms;
 using System.Threading;
-using Fenrotia.Service.Interface;
 
 namespace Fenrotia
 {

@@ -7,7 +7,6 @@ using System.IO;
 using Fenrotia;
 using AlneDor;
 using System.Xml;
-using AlneDor.Helpers;
 
 
 namespace Fenrotia
@@ -43,8 +42,8 @@ namespace Fenrotia
         private Panel LastPanel = new Panel();
         public Image LastInmage = null;
         private RoleFunctionAttribute_ChaXun p_RoleFunctionAttr_ChaXun = new RoleFunctionAttribute_ChaXun();
-        private Attributes.OperateTimeAttributes_ChaXun p_OperateTimeAttributes_ChaXun = new Attributes.OperateTimeAttributes_ChaXun();
-        private List<ViewModels.OperateTimeViewModel> TimeList = new List<ViewModels.OperateTimeViewModel>();
+        private AlneDor.Attributes.OperateTimeAttributes_ChaXun p_OperateTimeAttributes_ChaXun = new AlneDor.Attributes.OperateTimeAttributes_ChaXun();
+        private List<AlneDor.ViewModels.OperateTimeViewModel> TimeList = new List<AlneDor.ViewModels.OperateTimeViewModel>();
         private bool if_inprojectadd = false;
         private bool if_edited = false;
         private IContainer components = null;

@@ -14,6 +14,11 @@ namespace Fenrotia
     /// </summary>
     public class MessageHelper
     {
+        /// <summary>
+        /// 提示框的默认标题与失败代码（标题|代码）
+        /// </summary>
+        public const string TITLE = "示例市促进中小学生全面发展\"十个一\"项目管理系统";
+        public const string CODE_FAILED = "3";
         //创建新窗体，并返回执行后，组件的值
         public static DialogResult BoxShow(string Title, string Content, Point p, Size s,Form e, bool IFCancel = false)
         {

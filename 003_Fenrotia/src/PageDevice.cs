@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Timers;
-using DjyPlugin;
 using System.Text.RegularExpressions;
 
 namespace Fenrotia

@@ -3,10 +3,8 @@ using System.IO;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Drawing.Imaging;
-using Inbar.Framework;
 using Fenrotia.个人记录;
 using Fenrotia;
-using Fenrotia.Module._0.共通;
 
 namespace Fenrotia
 {
@@ -214,7 +212,7 @@ namespace Fenrotia
 					}
 					else if (functionName == "教师录入")
 					{
-						Fenrotia.个人记录.AddRecordTea addRecordTea = new Fenrotia.个人记录.AddRecordTea();
+						Fenrotia.AddRecordTea addRecordTea = new Fenrotia.AddRecordTea();
 						imagePath = addRecordTea.getFuJianPath(lab_Name.Text, nProjectID, userlogin, Term, "");
 						MessageHelper.VideoPlay("JPG", GetLocationEvent1(), GetSizeEvent1(), ParentForm, "VideoPlayer", imagePath);
 					}

@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using AlneDor.ViewModels;
 using AlneDor;
-using FenrotiaSystemModel.Models.Result;
 using Newtonsoft.Json;
-using FenrotiaSystemModel.Attributes;
 
 namespace Fenrotia
 {

@@ -44,6 +44,29 @@ namespace Fenrotia
         }
 
         /// <summary>
+        /// 连接服务，返回调用的结果
+        /// </summary>
+        public static T Connect<T>(Func<AlviLio.JalmeVioService, T> deleconnect)
+        {
+            // 与字符串版本一样，异常时字符串结果为 "ERROR:" 开头的提示
+            try
+            {
+                FenrotiaServiceCallback callback = new FenrotiaServiceCallback();
+                InstanceContext instanceContext = new InstanceContext(callback);
+                var factory = new DuplexChannelFactory<AlviLio.JalmeVioService>(instanceContext, Fenrotia.Global.Items["Service"].ToString());
+                AlviLio.JalmeVioService proxy = factory.CreateChannel();
+                T result = deleconnect(proxy);
+                instanceContext.Close();
+                factory.Close();
+                return result;
+            }
+            catch (Exception)
+            {
+                return typeof(T) == typeof(string) ? (T)(object)"ERROR:当前网络异常，请稍后重试" : default(T);
+            }
+        }
+
+        /// <summary>
         /// 连接文件传输服务
         /// </summary>
         public static AlviLio.FileWrapper_Up ConnectFile_Up(Func<AlviLio.JalmeVioService, AlviLio.FileWrapper_Up> deleconnect)

@@ -11,8 +11,6 @@ using System.Media;
 using AlneDor.Attributes;
 using System.Drawing;
 using Fenrotia.个人记录;
-using Fenrotia.Record;
-using Fenrotia.Record.Export;
 
 namespace Fenrotia
 {

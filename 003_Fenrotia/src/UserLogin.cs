@@ -16,7 +16,6 @@ using System.Runtime.InteropServices;
 using System.Diagnostics;
 using Microsoft.Win32;
 
-using FenrotiaSystemModel.DBHelper;
 
 namespace Fenrotia
 {

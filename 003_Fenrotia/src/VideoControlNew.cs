@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Fenrotia.个人记录;
 using Fenrotia.学生评价;
-using Fenrotia.学生评价.PC端.数据统计;
 
 namespace Fenrotia
 {

@@ -5,13 +5,11 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Fenrotia.ServicesReference;
 using Inbar.Core.Json;
 using AlneDor;
 using AlneDor.ViewModels;
 using AlneDor.Attributes;
 using AlneDor.Helper;
-using Fenrotia.Legacy.WinForms.Helper;
 
 namespace Fenrotia.个人记录
 {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Inbar.Core;
-using Inbar.Core.SystemManagement ;
 using System.IO;
 using Inbar.Core.Json;
 

@@ -7,10 +7,8 @@ using AlneDor.ViewModels;
 using AlneDor.Helper;
 using AlneDor.Attributes;
 using FenrotiaSystemModel.Model;
-using Fenrotia.Service;
 using System.Text.RegularExpressions;
 using Inbar.Core.Json;
-using Inbar.Core.Data;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace Fenrotia.系统管理

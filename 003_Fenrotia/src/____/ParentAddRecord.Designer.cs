@@ -1,4 +1,3 @@
-using Inbar.Core.Forms;
 namespace Fenrotia.个人记录
 {
     partial class ParentAddRecord

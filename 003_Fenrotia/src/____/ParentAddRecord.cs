@@ -8,18 +8,15 @@ using System.Windows.Forms;
 using Inbar.Core.Json;
 using System.IO;
 using System.Net.Sockets;
-using Inbar.Core.Forms;
 using Inbar.Core;
 using AlviLio;
 using ICSharpCode.SharpZipLib.Zip;
 using System.Timers;
 using System.Diagnostics;
-using Fenrotia.Manage;
 using AlneDor.Attributes;
 using AlneDor.ViewModels;
 using AlneDor;
 using AlneDor.Helper;
-using AlneDor.Extensions;
 using FenrotiaSystemModel.Model;
 
 namespace Fenrotia.个人记录

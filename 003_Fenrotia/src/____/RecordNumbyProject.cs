@@ -115,11 +115,11 @@ namespace Fenrotia.信息统计
         {
             // These encoded values are sent with every service call below, so they must be filled
             // before InitialCombo runs later in this handler.
-            e_strSign = Helper.JiaJieMi.EncodeStr(Helper.JiaJieMi.GetSign(strUserLogin, strPassword, strClientVer, strMac));
-            e_strUserLogin = Helper.JiaJieMi.EncodeStr(strUserLogin);
-            e_strPassword = Helper.JiaJieMi.EncodeStr(strPassword);
-            e_strClientVer = Helper.JiaJieMi.EncodeStr(strClientVer);
-            e_strMac = Helper.JiaJieMi.EncodeStr(strMac);
+            e_strSign = AlneDor.Helper.JiaJieMi.EncodeStr(AlneDor.Helper.JiaJieMi.GetSign(strUserLogin, strPassword, strClientVer, strMac));
+            e_strUserLogin = AlneDor.Helper.JiaJieMi.EncodeStr(strUserLogin);
+            e_strPassword = AlneDor.Helper.JiaJieMi.EncodeStr(strPassword);
+            e_strClientVer = AlneDor.Helper.JiaJieMi.EncodeStr(strClientVer);
+            e_strMac = AlneDor.Helper.JiaJieMi.EncodeStr(strMac);
 
             InitImage();
             // Grid columns and filter boxes depend on the role. Only r007 keeps the grade and
@@ -182,10 +182,10 @@ namespace Fenrotia.信息统计
             this.panel_Download.BackgroundImageLayout = ImageLayout.Stretch;
             this.btn_ChaXun.BackgroundImageLayout = ImageLayout.Stretch;
 
-            this.pictureBox4.BackgroundImage = AlneDor.ImageHelper.GetImage("竖条", "png");
-            this.panel_Download.BackgroundImage = AlneDor.ImageHelper.GetImage("横条", "png");
-            this.btn_ChaXun.BackgroundImage = AlneDor.ImageHelper.GetImage("查询-原", "png");
-            this.btn_DaoChu.BackgroundImage = AlneDor.ImageHelper.GetImage("导出-原", "png");
+            this.pictureBox4.BackgroundImage = ImageHelper.GetImage("竖条", "png");
+            this.panel_Download.BackgroundImage = ImageHelper.GetImage("横条", "png");
+            this.btn_ChaXun.BackgroundImage = ImageHelper.GetImage("查询-原", "png");
+            this.btn_DaoChu.BackgroundImage = ImageHelper.GetImage("导出-原", "png");
 
         }
 
@@ -202,7 +202,7 @@ namespace Fenrotia.信息统计
             this.FrmFenYe.Width = this.panel_FenYe.Width;
             this.FrmFenYe.Height = this.panel_FenYe.Height;
             FrmFenYe.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.FrmFenYe.myevent += new AlneDor.ViewModels.PageDevice.mydelegate(this.Refresh_PageDevice);
+            this.FrmFenYe.myevent += new PageDevice.mydelegate(this.Refresh_PageDevice);
             this.FrmFenYe.Show();
         }
 
@@ -269,8 +269,8 @@ namespace Fenrotia.信息统计
                 List<Register_ChaXunViewModel> registerList = new List<Register_ChaXunViewModel>();
                 registerList = Inbar.Core.Json.JsonSerializer.DataContractJsonDeserialize<List<Register_ChaXunViewModel>>(backMessage0);
 
-                string e_RoleID = Helper.JiaJieMi.EncodeStr(roleid);
-                string e_OrganID = Helper.JiaJieMi.EncodeStr(organid);
+                string e_RoleID = AlneDor.Helper.JiaJieMi.EncodeStr(roleid);
+                string e_OrganID = AlneDor.Helper.JiaJieMi.EncodeStr(organid);
 
                 string backMessage = ServicesAPI.Connect(proxy => {
                     return proxy.InitProjectByOrganID(e_strSign, e_strUserLogin, e_strPassword, e_strClientVer, e_strMac,e_RoleID, e_OrganID);
@@ -565,9 +565,9 @@ namespace Fenrotia.信息统计
                 maxQueryNum = Global.Items.ContainsKey("MaxQueryNum") ? Global.Items["MaxQueryNum"].ToString().ToInt32() : -1;
                 int pageIndex = 1;
                 this.CurrentPageIndex = pageIndex;
-                string e_maxQueryNum = Helper.JiaJieMi.EncodeStr(maxQueryNum.ToString());
-                string e_pageIndex = Helper.JiaJieMi.EncodeStr(this.CurrentPageIndex.ToString());
-                string e_strattributes = Helper.JiaJieMi.EncodeStr(attribute_old);
+                string e_maxQueryNum = AlneDor.Helper.JiaJieMi.EncodeStr(maxQueryNum.ToString());
+                string e_pageIndex = AlneDor.Helper.JiaJieMi.EncodeStr(this.CurrentPageIndex.ToString());
+                string e_strattributes = AlneDor.Helper.JiaJieMi.EncodeStr(attribute_old);
                 backMessage = ServicesAPI.Connect(proxy => proxy.ChaXun_RecordNumByProject(e_strSign, e_strUserLogin, e_strPassword, e_strClientVer, e_strMac, e_strattributes, e_maxQueryNum, e_pageIndex));
                 // The reply is not returned from this method. It is handed to the open Main form's
                 // ReturnResultEvent. FormReturnEvent is reset first so that exactly one handler
@@ -646,9 +646,9 @@ namespace Fenrotia.信息统计
                 maxQueryNum = Global.Items.ContainsKey("MaxQueryNum") ? Global.Items["MaxQueryNum"].ToString().ToInt32() : -1;
                 int pageIndex = 1;
 
-                string e_maxQueryNum = Helper.JiaJieMi.EncodeStr(maxQueryNum.ToString());
-                string e_pageNum = Helper.JiaJieMi.EncodeStr(pageIndex.ToString());
-                string e_strattributes = Helper.JiaJieMi.EncodeStr(attribute_old);
+                string e_maxQueryNum = AlneDor.Helper.JiaJieMi.EncodeStr(maxQueryNum.ToString());
+                string e_pageNum = AlneDor.Helper.JiaJieMi.EncodeStr(pageIndex.ToString());
+                string e_strattributes = AlneDor.Helper.JiaJieMi.EncodeStr(attribute_old);
                 backMessage = ServicesAPI.Connect(proxy => proxy.ChaXun_RecordNumByProject(e_strSign, e_strUserLogin, e_strPassword, e_strClientVer, e_strMac, e_strattributes, e_maxQueryNum, e_pageNum));
                 if (backMessage.Contains("ERROR"))
                 {
@@ -797,21 +797,21 @@ namespace Fenrotia.信息统计
 
         private void btn_ChaXun_MouseEnter(object sender, EventArgs e)
         {
-            this.btn_ChaXun.BackgroundImage = AlneDor.ImageHelper.GetImage("查询-悬停点击", "png");
+            this.btn_ChaXun.BackgroundImage = ImageHelper.GetImage("查询-悬停点击", "png");
         }
         private void btn_ChaXun_MouseLeave(object sender, EventArgs e)
         {
-            this.btn_ChaXun.BackgroundImage = AlneDor.ImageHelper.GetImage("查询-原", "png");
+            this.btn_ChaXun.BackgroundImage = ImageHelper.GetImage("查询-原", "png");
         }
 
         private void btn_DaoChu_MouseEnter(object sender, EventArgs e)
         {
-            this.btn_DaoChu.BackgroundImage = AlneDor.ImageHelper.GetImage("导出-悬停点击", "png");
+            this.btn_DaoChu.BackgroundImage = ImageHelper.GetImage("导出-悬停点击", "png");
         }
 
         private void btn_DaoChu_MouseLeave(object sender, EventArgs e)
         {
-            this.btn_DaoChu.BackgroundImage = AlneDor.ImageHelper.GetImage("导出-原", "png");
+            this.btn_DaoChu.BackgroundImage = ImageHelper.GetImage("导出-原", "png");
         }
         protected override CreateParams CreateParams
         {
@@ -901,7 +901,7 @@ namespace Fenrotia.信息统计
                     return;
                 string OrganID = this.cb_School.SelectedValue.ToString();
 
-                string e_OrganID = Helper.JiaJieMi.EncodeStr(OrganID);
+                string e_OrganID = AlneDor.Helper.JiaJieMi.EncodeStr(OrganID);
                 string backMessage = ServicesAPI.Connect(proxy =>
                 {
                     return proxy.GetGradeAndClass(e_OrganID);
@@ -1079,7 +1079,7 @@ namespace Fenrotia.信息统计
             var attribute_old = Inbar.Core.Json.JsonSerializer.DataContractJsonSerialize(p_recordNumAttribute);
 
 
-            string e_strattributes = Helper.JiaJieMi.EncodeStr(attribute_old);
+            string e_strattributes = AlneDor.Helper.JiaJieMi.EncodeStr(attribute_old);
             string backMessage = ServicesAPI.Connect(proxy =>
             {
                 return proxy.RecordNumByProjectDaoChu(e_strSign, e_strUserLogin, e_strPassword, e_strClientVer, e_strMac, e_strattributes);

@@ -8,14 +8,11 @@ using System.ServiceModel;
 using System.Windows.Forms;
 using System.IO;
 using Inbar.Core.Json;
-using Inbar.Core.Serializers;
 using AlneDor;
 using AlneDor.Helper;
 using FenrotiaSystemModel.Model;
 using AlneDor.Attributes;
-using AlneDor.Json;
 using AlviLio;
-using AlneDor.Security;
 using AlneDor.ViewModels;
 
 namespace Fenrotia.信息统计

@@ -9,7 +9,6 @@ using AlneDor.Helper;
 using AlneDor.Attributes;
 using AlneDor.ViewModels;
 using FenrotiaSystemModel.Model;
-using FenrotiaSystemModel.ViewModel;
 
 using Inbar.Core.Json;
 

@@ -6,7 +6,6 @@ using Inbar.Core.Json;
 using AlneDor;
 using AlneDor.Helper;
 using AlneDor.ViewModels;
-using AlneDor.Class;
 using Fenrotia.Properties;
 
 namespace Fenrotia.系统管理

@@ -10,7 +10,6 @@ using AlneDor.Helper;
 using AlneDor.Attributes;
 using AlneDor.ViewModels;
 using Inbar.Core;
-using Fenrotia.Reception;
 
 namespace Fenrotia.学生评价
 {
@@ -158,7 +157,7 @@ namespace Fenrotia.学生评价
                 string e_maxQueryNum = AlneDor.Helper.JiaJieMi.EncodeStr(maxQueryNum.ToString());
                 string e_pageIndex = AlneDor.Helper.JiaJieMi.EncodeStr(pageIndex.ToString());
 
-                passwordString = AlneDor.Helper.ServicesAPI.Connect(
+                passwordString = ServicesAPI.Connect(
                     proxy => proxy.TeaPermission_ChaXun(
                    e_strSign, e_strUserLogin, e_strPassword, e_strClientVer, e_strMac, e_strattributes, e_maxQueryNum, e_pageIndex
                    ));
@@ -225,8 +224,8 @@ namespace Fenrotia.学生评价
         {
             pictureBox4.BackgroundImageLayout = ImageLayout.Stretch;
             btn_PingJia.BackgroundImageLayout = ImageLayout.Stretch;
-            pictureBox4.BackgroundImage = AlneDor.Helper.ImageHelper.GetImage("竖条", "png");
-            btn_PingJia.BackgroundImage = AlneDor.Helper.ImageHelper.GetImage("评价-原", "png");
+            pictureBox4.BackgroundImage = ImageHelper.GetImage("竖条", "png");
+            btn_PingJia.BackgroundImage = ImageHelper.GetImage("评价-原", "png");
         }
 
         /// <summary>
@@ -244,7 +243,7 @@ namespace Fenrotia.学生评价
                 string e_attr = AlneDor.Helper.JiaJieMi.EncodeStr(attrStr);
 
 
-                string result = AlneDor.Helper.ServicesAPI.Connect(
+                string result = ServicesAPI.Connect(
                     proxy => proxy.ChaXun_AssignProject(
                    e_strSign, e_strUserLogin, e_strPassword, e_strClientVer, e_strMac, e_attr
                    ));
@@ -273,7 +272,7 @@ namespace Fenrotia.学生评价
 
                 if (IFShown)
                 {
-                    string permissionResult = AlneDor.Helper.ServicesAPI.Connect(
+                    string permissionResult = ServicesAPI.Connect(
                                       proxy => proxy.ChaXun_TeaPermissionInfo(
                                      e_strSign, e_strUserLogin, e_strPassword, e_strClientVer, e_strMac, e_attr
                                      ));
@@ -296,7 +295,7 @@ namespace Fenrotia.学生评价
 
                 if (IFShown)
                 {
-                    string serviceTime = AlneDor.Helper.ServicesAPI.Connect(
+                    string serviceTime = ServicesAPI.Connect(
                                       proxy => proxy.GetServiceTime()
                                      );
                     DateTime dtServerTime = serviceTime.ToDateTime();
@@ -406,7 +405,7 @@ namespace Fenrotia.学生评价
                     string e_maxQueryNum = AlneDor.Helper.JiaJieMi.EncodeStr(maxQueryNum.ToString());
                     string e_pageIndex = AlneDor.Helper.JiaJieMi.EncodeStr(pageIndex.ToString());
                     string e_strattributes = AlneDor.Helper.JiaJieMi.EncodeStr(teacher);
-                    passwordString = AlneDor.Helper.ServicesAPI.Connect(
+                    passwordString = ServicesAPI.Connect(
                         proxy => proxy.TeaPermission_ChaXun(
                        e_strSign, e_strUserLogin, e_strPassword, e_strClientVer, e_strMac, e_strattributes, e_maxQueryNum, e_pageIndex
                        ));
@@ -562,7 +561,7 @@ namespace Fenrotia.学生评价
                         return;
                     }
 
-                    passwordString = AlneDor.Helper.ServicesAPI.Connect(
+                    passwordString = ServicesAPI.Connect(
                         proxy => proxy.TeacherPermission_ShanChu(
                        e_strSign, e_strUserLogin, e_strPassword, e_strClientVer, e_strMac, e_strattributes, e_strattributes_ShanChu, e_maxQueryNum, e_pageIndex
                        ));
@@ -707,13 +706,13 @@ namespace Fenrotia.学生评价
                                 string EditValue = this.dgv_Class.Rows[e.RowIndex].Cells["Select4"].EditedFormattedValue.ToString();
                                 if (EditValue == "False")
                                 {
-                                    this.dgv_Class.Rows[e.RowIndex].Cells["Select1_Class"].Value = AlneDor.Helper.ImageHelper.GetImage("复选框-选中", "png");
+                                    this.dgv_Class.Rows[e.RowIndex].Cells["Select1_Class"].Value = ImageHelper.GetImage("复选框-选中", "png");
                                     this.dgv_Class.Rows[e.RowIndex].Cells["Select4"].Value = true;
 
                                 }
                                 else if (EditValue == "True")
                                 {
-                                    this.dgv_Class.Rows[e.RowIndex].Cells["Select1_Class"].Value = AlneDor.Helper.ImageHelper.GetImage("复选框", "png");
+                                    this.dgv_Class.Rows[e.RowIndex].Cells["Select1_Class"].Value = ImageHelper.GetImage("复选框", "png");
                                     this.dgv_Class.Rows[e.RowIndex].Cells["Select4"].Value = false;
                                 }
                             }
@@ -813,13 +812,13 @@ namespace Fenrotia.学生评价
                         string EditValue = this.dgv_Grade.Rows[e.RowIndex].Cells["Select2"].EditedFormattedValue.ToString();
                         if (EditValue == "False")
                         {
-                            this.dgv_Grade.Rows[e.RowIndex].Cells["Select1_Grade"].Value = AlneDor.Helper.ImageHelper.GetImage("复选框-选中", "png");
+                            this.dgv_Grade.Rows[e.RowIndex].Cells["Select1_Grade"].Value = ImageHelper.GetImage("复选框-选中", "png");
                             this.dgv_Grade.Rows[e.RowIndex].Cells["Select2"].Value = true;
                             graderesult = "选中";
                         }
                         else if (EditValue == "True")
                         {
-                            this.dgv_Grade.Rows[e.RowIndex].Cells["Select1_Grade"].Value = AlneDor.Helper.ImageHelper.GetImage("复选框", "png");
+                            this.dgv_Grade.Rows[e.RowIndex].Cells["Select1_Grade"].Value = ImageHelper.GetImage("复选框", "png");
                             this.dgv_Grade.Rows[e.RowIndex].Cells["Select2"].Value = false;
                             graderesult = "未选中";
                         }
@@ -1101,13 +1100,13 @@ namespace Fenrotia.学生评价
                         string EditValue = this.dgv_Student.Rows[e.RowIndex].Cells["Select1"].EditedFormattedValue.ToString();
                         if (EditValue == "False")
                         {
-                            this.dgv_Student.Rows[e.RowIndex].Cells["Select1_Student"].Value = AlneDor.Helper.ImageHelper.GetImage("复选框-选中", "png");
+                            this.dgv_Student.Rows[e.RowIndex].Cells["Select1_Student"].Value = ImageHelper.GetImage("复选框-选中", "png");
                             this.dgv_Student.Rows[e.RowIndex].Cells["Select1"].Value = true;
 
                         }
                         else if (EditValue == "True")
                         {
-                            this.dgv_Student.Rows[e.RowIndex].Cells["Select1_Student"].Value = AlneDor.Helper.ImageHelper.GetImage("复选框", "png");
+                            this.dgv_Student.Rows[e.RowIndex].Cells["Select1_Student"].Value = ImageHelper.GetImage("复选框", "png");
                             this.dgv_Student.Rows[e.RowIndex].Cells["Select1"].Value = false;
 
                         }
@@ -1212,7 +1211,7 @@ namespace Fenrotia.学生评价
                     string e_strList = AlneDor.Helper.JiaJieMi.EncodeStr(attrsString);
                     string e_Result = AlneDor.Helper.JiaJieMi.EncodeStr(EResult);
 
-                    resutlMessage = AlneDor.Helper.ServicesAPI.Connect(
+                    resutlMessage = ServicesAPI.Connect(
                         proxy => proxy.XinJian_SameResult(
                             e_strSign, e_strUserLogin, e_strPassword, e_strClientVer, e_strMac, e_strList, e_Result
                             ));
@@ -1366,12 +1365,12 @@ namespace Fenrotia.学生评价
         }
         private void btn_PingJia_MouseEnter(object sender, EventArgs e)
         {
-            btn_PingJia.BackgroundImage = AlneDor.Helper.ImageHelper.GetImage("评价-悬停点击", "png");
+            btn_PingJia.BackgroundImage = ImageHelper.GetImage("评价-悬停点击", "png");
         }
 
         private void btn_PingJia_MouseLeave(object sender, EventArgs e)
         {
-            btn_PingJia.BackgroundImage = AlneDor.Helper.ImageHelper.GetImage("评价-原", "png");
+            btn_PingJia.BackgroundImage = ImageHelper.GetImage("评价-原", "png");
         }
 
         protected override void Dispose(bool disposing)

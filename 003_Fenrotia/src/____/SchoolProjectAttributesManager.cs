@@ -5,12 +5,9 @@ using System.Linq;
 using System.Windows.Forms;
 
 using AlviLio;
-using AlviLio.ViewModels;
 using Inbar.Core.Json;
 using AlneDor;
 using AlneDor.ViewModels;
-using AlviLio.Models;
-using FenrotiaSystemModel.Models;
 
 using AlneDor.Helper;
 using AlneDor.Attributes;

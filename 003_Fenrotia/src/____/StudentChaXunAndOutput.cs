@@ -5,7 +5,6 @@ using System.Linq;
 using Inbar.Core.Json;
 using System.Windows.Forms;
 using System.IO;
-using AlneDor.Utils;
 using AlneDor;
 using AlneDor.Helper;
 

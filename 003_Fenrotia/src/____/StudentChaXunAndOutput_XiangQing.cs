@@ -1,4 +1,3 @@
-using AlviLio;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -13,10 +13,8 @@ using AlneDor.Attributes;
 using AlneDor.Helper;
 using AlneDor.ViewModels;
 using FenrotiaSystemModel.Model;
-using FenrotiaSystemModel.Model.ViewModel;
 using ICSharpCode.SharpZipLib.Zip;
 using AlviLio;
-using Fenrotia.Services;
 
 namespace Fenrotia.学生评价
 {
@@ -234,22 +232,22 @@ namespace Fenrotia.学生评价
                         if (TimeList != null && TimeList.Where(s => s.ProjectID == item.ProjectID && s.IFOpen == "否").Count() > 0)
                         {
                             item.FinishState = "未开放";
-                            item.picture = AlneDor.ImageHelper.GetImage("s未开放", "png");
+                            item.picture = ImageHelper.GetImage("s未开放", "png");
                         }
                         else
                         {
                             if (item.FinishState == "已评价")
                             {
-                                item.picture = AlneDor.ImageHelper.GetImage("s已评价", "png");
+                                item.picture = ImageHelper.GetImage("s已评价", "png");
                             }
                             else if (item.FinishState == "未评价")
                             {
-                                item.picture = AlneDor.ImageHelper.GetImage("s未评价", "png");
+                                item.picture = ImageHelper.GetImage("s未评价", "png");
                             }
                             else
                             {
                                 // Any other state, including null, shows the 未完成 icon.
-                                item.picture = AlneDor.ImageHelper.GetImage("s未完成", "png");
+                                item.picture = ImageHelper.GetImage("s未完成", "png");
                             }
                         }
 
@@ -1478,11 +1476,11 @@ namespace Fenrotia.学生评价
                     // its old text.
                     if (result.JudgeResult == "0")
                     {
-                        dgv_project.CurrentRow.Cells["picture"].Value = AlneDor.ImageHelper.GetImage("s未评价", "png");
+                        dgv_project.CurrentRow.Cells["picture"].Value = ImageHelper.GetImage("s未评价", "png");
                     }
                     else
                     {
-                        dgv_project.CurrentRow.Cells["picture"].Value = AlneDor.ImageHelper.GetImage("s已评价", "png");
+                        dgv_project.CurrentRow.Cells["picture"].Value = ImageHelper.GetImage("s已评价", "png");
                     }
                 }
             }
@@ -1538,7 +1536,7 @@ namespace Fenrotia.学生评价
                 }
                 else
                 {
-                    dgv_project.CurrentRow.Cells["picture"].Value = AlneDor.ImageHelper.GetImage("s已评价", "png");
+                    dgv_project.CurrentRow.Cells["picture"].Value = ImageHelper.GetImage("s已评价", "png");
                 }
             }
         }
@@ -1592,7 +1590,7 @@ namespace Fenrotia.学生评价
                 }
                 else
                 {
-                    dgv_project.CurrentRow.Cells["picture"].Value = AlneDor.ImageHelper.GetImage("s已评价", "png");
+                    dgv_project.CurrentRow.Cells["picture"].Value = ImageHelper.GetImage("s已评价", "png");
                 }
             }
         }

@@ -10,7 +10,6 @@ using AlneDor.Attributes;
 using AlneDor.Helper;
 using AlneDor.ViewModels;
 using FenrotiaSystemModel.Model;
-using AlviLio;
 using System.ServiceModel;
 using Inbar.Core.Json;
 

@@ -10,7 +10,6 @@ using FenrotiaSystemModel.Model;
 using AlneDor.Helper;
 
 using AlviLio;
-using ServiceModel;
 
 
 namespace Fenrotia.基础信息管理

@@ -17,7 +17,6 @@ namespace Fenrotia.基础信息管理
     using AlneDor.Helper;
     using FenrotiaSystemModel.Model;
     using Fenrotia.Properties;
-    using CefSharp.WinForms;
 
     #endregion
 

@@ -1,4 +1,3 @@
-using Fenrotia.Controls;
 
 namespace Fenrotia.基础信息管理
 {

@@ -9,7 +9,6 @@ using Inbar.Core.Json;
 using AlneDor.Helper;
 using AlviLio;
 using AlneDor.Attributes;
-using Fenrotia.Controls;
 using System.IO;
 using AlneDor;
 

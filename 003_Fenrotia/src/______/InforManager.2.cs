@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using System.ServiceModel;
 using AlviLio;
 using Inbar.Core.Json;
-using Inbar.Core.File;
-using Inbar.Core.FTP;
 using FenrotiaSystemModel;
 using FenrotiaSystemModel.Model;
 using AlneDor.ViewModels;

@@ -5,21 +5,15 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using AlneDor.Helper;
-using AlneDor.Controls;
 
 using Inbar.Core.Json;
-using Inbar.Core.Helper;
 using Fenrotia.Properties;
-using Fenrotia.基础信息管理.绑定;
-using FenrotiaSystemModel.ViewModels;
 using FenrotiaSystemModel;
 using AlviLio;
 using FenrotiaSystemModel.Model;
 using AlneDor.ViewModels;
 using AlneDor;
-using CefSharp.WinForms;
 using System.ServiceModel;
-using CefSharp;
 
 namespace Fenrotia.基础信息管理
 {

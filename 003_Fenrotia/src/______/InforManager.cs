@@ -5,27 +5,14 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using AlneDor.Attributes;
-using FenrotiaSystemModel.Model.Repositories.SQLite.Management;
 using AlneDor;
 using System.ServiceModel;
 using FenrotiaSystemModel.Model;
-using Fenrotia.DatabaseManager;
 using AlneDor.Helper;
-using Fenrotia.Update.UniversalForms;
-using Fenrotia.DataCache;
-using MediaReduce.TestCard;
-using Fenrotia.Test.TemporaryLocalityForm;
-using Fenrotia.LocalClassAnalysis;
 using Inbar.Core.Json;
-using MediaReduce.Common;
-using AlneDor.Attributes.Universal;
-using MediaReduce.Abilities.SurplusCapacity;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
-using Fenrotia.Forms;
 using AlneDor.ViewModels;
-using AlneDor.Helper.SecurityAttribute;
-using Fenrotia.Utility.UI;
 
 namespace Fenrotia.基础信息管理
 {

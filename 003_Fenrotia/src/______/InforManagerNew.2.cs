@@ -8,33 +8,14 @@ using AlneDor.ViewModels;
 using Inbar.Core.Json;
 using AlneDor.Attributes;
 using System.ServiceModel;
-using Fenrotia.MessageForm;
 using AlviLio;
-using Fenrotia.基础信息管理.ServicesHelper;
 using FenrotiaSystemModel.Model;
 using AlneDor.Helper;
 using System.Text.RegularExpressions;
-using Inbar.Core.FtpVs;
-using Fenrotia.PublicForm;
 using System.Net.NetworkInformation;
-using Fenrotia.Module.ShuJuQueJiu;
-using Fenrotia.Module.SyncResourceSystem.ResourceSysDownload;
-using Fenrotia.Module.SyncResourceSystem.Util;
-using Fenrotia.Module.SyncResourceSystem.Data;
-using Fenrotia.Module.SyncResourceSystem.Manager.Util;
-using Fenrotia.Module.SyncResourceSystem.Manager.Data;
-using Fenrotia.Module.SyncResourceSystem.Manager.Network;
-using Fenrotia.Module.SyncResourceSystem.Network;
 using FenrotiaSystemModel;
 using System.Data.SQLite;
-using Fenrotia.学情监测.测评情况报告;
-using Fenrotia.学情监测.数据获取启动页;
-using Fenrotia.PublicForm.ChangeJsFile;
-using left03;
-using Newtonsoft.Json;
 using System.Drawing.Imaging;
-using Fenrotia.Module.ShuJuQueJiu.Control;
-using Fenrotia.Module.ShuJuQueJiu.CaroselChart;
 
 namespace Fenrotia.基础信息管理
 {

@@ -1,5 +1,4 @@
 using Inbar.Core.Json;
-using MediaReduce.MultiPlayer;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 using System;

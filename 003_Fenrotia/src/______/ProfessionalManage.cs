@@ -8,9 +8,7 @@ using FenrotiaSystemModel.Model;
 using Inbar.Core.Json;
 using AlneDor.Helper;
 using AlneDor;
-using Fenrotia.AddEditDialog;
 using AlneDor.Attributes;
-using Fenrotia.TaskMan;
 
 namespace Fenrotia.基础信息管理
 {
@@ -682,7 +680,7 @@ namespace Fenrotia.基础信息管理
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label lab_TalerName;
         private System.Windows.Forms.Panel panel_Load;
-        private Fenrotia.标记状态.standardDGV dgv_Record;
+        private Fenrotia.standardDGV dgv_Record;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Panel panel_Download;
         private System.Windows.Forms.DataGridViewImageColumn Select1;
@@ -738,7 +736,7 @@ namespace Fenrotia.基础信息管理
             this.label1 = new System.Windows.Forms.Label();
             this.lab_TalerName = new System.Windows.Forms.Label();
             this.panel_Load = new System.Windows.Forms.Panel();
-            this.dgv_Record = new Fenrotia.标记状态.standardDGV();
+            this.dgv_Record = new Fenrotia.standardDGV();
             this.Select1 = new System.Windows.Forms.DataGridViewImageColumn();
             this.number = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.ProfessionID = new System.Windows.Forms.DataGridViewTextBoxColumn();

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using System.ServiceModel;
 using Inbar.Core.Json;
 using AlneDor;
-using AlneDor.InAccrodanceFileter;
-using AlneDor.Common;
 using FenrotiaSystemModel.Model;
 using AlneDor.ViewModels;
 using DocumentFormat.OpenXml.Packaging;
@@ -24,8 +22,6 @@ using System.Drawing.Imaging;
 using AlneDor.Helper;
 using System.IO;
 using AlneDor.Attributes;
-using AlneDor.Properties;
-using AlneDor.机构管理员;
 
 namespace Fenrotia.评价结果统计
 {

@@ -9,11 +9,9 @@ namespace Fenrotia.基础信息管理
     using System.Windows.Forms;
     using Inbar.Core.Json;
     using AlneDor;
-    using AlneDor.Enums;
     using AlneDor.Helper;
     using AlneDor.ViewModels;
     using FenrotiaSystemModel.Model;
-    using Fenrotia.HelperClasss;
 
     public partial class UserRegister : Form
     {

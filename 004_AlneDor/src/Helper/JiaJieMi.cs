@@ -5,7 +5,7 @@ using System.Security.Cryptography;
 
 namespace AlneDor.Helper
 {
-    public class JiaJieMi
+    public static class JiaJieMi
     {
         public static string DecodeStr(string lpszSrc)
         {
@@ -30,7 +30,7 @@ namespace AlneDor.Helper
             }
             return szDecode;
         }
-        public static string EncodeStr(string lpszSrc)
+        public static string EncodeStr(this string lpszSrc)
         {
             string szEncode = "";
             int i, j, k;

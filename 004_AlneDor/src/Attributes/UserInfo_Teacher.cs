@@ -1,0 +1,17 @@
+namespace AlneDor.Attributes
+{
+    /// <summary>
+    /// 教师个人信息
+    /// </summary>
+    public class UserInfo_Teacher
+    {
+        public string UserLogin { get; set; }
+        public string Name { get; set; }
+        public string IDNumber { get; set; }
+        public string Sex { get; set; }
+        public string Telephone { get; set; }
+        public string Email { get; set; }
+        public string Phase { get; set; }
+        public string School { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace FenrotiaSystemModel.Model
+{
+    /// <summary>
+    /// 记录
+    /// </summary>
+    public class record
+    {
+    }
+}
