@@ -9,7 +9,7 @@ namespace AlneDor
     public class ResultByOrganInfo
     {
         public string city { get; set; }
-        public List<string> countyList { get; set; }
+        public List<organization> countyList { get; set; }
         public List<organization> schoolList { get; set; }
         public List<project> projectList { get; set; }
         public List<studyingphase> phaseList { get; set; }
