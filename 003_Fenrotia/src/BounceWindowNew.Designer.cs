@@ -71,14 +71,14 @@ namespace Fenrotia
             // 
             // lab_Title
             // 
-            this.lab_Title.AutoEllipsis = true;
             this.lab_Title.Font = new System.Drawing.Font("黑体", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lab_Title.ForeColor = System.Drawing.Color.White;
-            this.lab_Title.Location = new System.Drawing.Point(12, 9);
+            this.lab_Title.Location = new System.Drawing.Point(12, 4);
             this.lab_Title.Name = "lab_Title";
-            this.lab_Title.Size = new System.Drawing.Size(368, 18);
+            this.lab_Title.Size = new System.Drawing.Size(368, 28);
             this.lab_Title.TabIndex = 0;
             this.lab_Title.Text = "提示信息";
+            this.lab_Title.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // pic_TiShi
             // 
@@ -100,13 +100,11 @@ namespace Fenrotia
             // 
             // lab_Content
             // 
-            this.lab_Content.AutoSize = true;
             this.lab_Content.Font = new System.Drawing.Font("黑体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.lab_Content.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
             this.lab_Content.Location = new System.Drawing.Point(0, 10);
-            this.lab_Content.MaximumSize = new System.Drawing.Size(300, 0);
             this.lab_Content.Name = "lab_Content";
-            this.lab_Content.Size = new System.Drawing.Size(0, 14);
+            this.lab_Content.Size = new System.Drawing.Size(300, 20);
             this.lab_Content.TabIndex = 0;
             // 
             // chk_BuZaiTiShi

@@ -70,6 +70,9 @@ namespace Fenrotia
             }
             lab_Title.Text = strTitle;
             lab_Content.Text = strContent;
+            //按内容计算高度，超出时由 panel_Content 滚动
+            Size szContent = TextRenderer.MeasureText(strContent, lab_Content.Font, new Size(lab_Content.Width, int.MaxValue), TextFormatFlags.WordBreak);
+            lab_Content.Height = szContent.Height + lab_Content.Font.Height;
             this.Text = strTitle;
 
             //图标
