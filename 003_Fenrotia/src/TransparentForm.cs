@@ -509,7 +509,7 @@ namespace Fenrotia
                     this.form = frm4;
                     break;
                 case "UploadRecord":
-                    UploadRecord frm5 = new UploadRecord();
+                    BatchRecord frm5 = new BatchRecord();
                     frm5.Title = Title;
                     frm5.Location = new Point((s.Width - frm5.Size.Width) / 2, (s.Height - frm5.Size.Height) / 2);
                     frm5.StartPosition = FormStartPosition.CenterParent;
