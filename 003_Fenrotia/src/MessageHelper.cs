@@ -32,6 +32,11 @@ namespace Fenrotia
             DialogResult result = dlg.ShowDialog(e);
             return result;
         }
+        //更新程序的调用形式：内容、位置、大小、父窗体、提示类型、标题、是否显示取消
+        public static DialogResult BoxShow(string Content, Point p, Size s, Form e, string Type, string Title, bool IFCancel)
+        {
+            return BoxShow(Title + "|" + Type, Content, p, s, e, IFCancel);
+        }
         public static string DownloadBoxShow(string Title,Point p, Size s, Form e)
         {
             // (string, Size) selects a different overload from the (Size, string) one in
