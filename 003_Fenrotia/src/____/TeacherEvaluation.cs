@@ -1775,6 +1775,8 @@ namespace Fenrotia.学生评价
         //下载批量评价模板
         private void btn_DownloadTemplate_Click(object sender, EventArgs e)
         {
+            // 与项目信息录入的“下载批量录入模板”相同：经 TransparentForm 打开下载对话框，标题需含“下载”。
+            MessageHelper.AddShow("下载", GetLocationEvent(), GetSizeEvent(), this, "DownloadEvaluationTemplate", "");
         }
 
         /// <summary>
