@@ -25,6 +25,10 @@ namespace AlneDor.ViewModels
         public string Term { get; set; }
         public string UserState { get; set; }
         public string ConfigNum { get; set; }
+        /// <summary>
+        /// 导入失败的原因（导入用户时返回的列表中使用）
+        /// </summary>
+        public string ErrorInfo { get; set; }
         public int? PageCount { get; set; }
         public int? DateCount { get; set; }
     }

@@ -1,0 +1,192 @@
+namespace Fenrotia.基础信息管理
+{
+    partial class DownloadUserTemp
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.lab_title = new System.Windows.Forms.Label();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.label2 = new System.Windows.Forms.Label();
+            this.lab_tishi = new System.Windows.Forms.Label();
+            this.text_Path = new System.Windows.Forms.TextBox();
+            this.btn_liulan = new System.Windows.Forms.Button();
+            this.label3 = new System.Windows.Forms.Label();
+            this.lab_TempType = new System.Windows.Forms.Label();
+            this.cbb_TempType = new System.Windows.Forms.ComboBox();
+            this.folderBrowser = new System.Windows.Forms.FolderBrowserDialog();
+            this.pic_daoru = new System.Windows.Forms.PictureBox();
+            this.pic_quxiao = new System.Windows.Forms.PictureBox();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_daoru)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_quxiao)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // lab_title
+            // 
+            this.lab_title.AutoSize = true;
+            this.lab_title.Font = new System.Drawing.Font("黑体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lab_title.Location = new System.Drawing.Point(24, 39);
+            this.lab_title.Name = "lab_title";
+            this.lab_title.Size = new System.Drawing.Size(104, 16);
+            this.lab_title.TabIndex = 17;
+            this.lab_title.Text = "下载用户导入模板";
+            // 
+            // panel1
+            // 
+            this.panel1.Location = new System.Drawing.Point(24, 20);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(35, 4);
+            this.panel1.TabIndex = 16;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Font = new System.Drawing.Font("黑体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(1)))), ((int)(((byte)(107)))), ((int)(((byte)(255)))));
+            this.label2.Location = new System.Drawing.Point(24, 118);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(14, 14);
+            this.label2.TabIndex = 87;
+            this.label2.Text = "*";
+            // 
+            // lab_tishi
+            // 
+            this.lab_tishi.AutoSize = true;
+            this.lab_tishi.Font = new System.Drawing.Font("黑体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lab_tishi.Location = new System.Drawing.Point(38, 117);
+            this.lab_tishi.Name = "lab_tishi";
+            this.lab_tishi.Size = new System.Drawing.Size(77, 14);
+            this.lab_tishi.TabIndex = 86;
+            this.lab_tishi.Text = "请选择路径";
+            // 
+            // text_Path
+            // 
+            this.text_Path.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.text_Path.Location = new System.Drawing.Point(27, 134);
+            this.text_Path.Name = "text_Path";
+            this.text_Path.Size = new System.Drawing.Size(279, 23);
+            this.text_Path.TabIndex = 85;
+            // 
+            // btn_liulan
+            // 
+            this.btn_liulan.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btn_liulan.Font = new System.Drawing.Font("黑体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.btn_liulan.Location = new System.Drawing.Point(313, 133);
+            this.btn_liulan.Name = "btn_liulan";
+            this.btn_liulan.Size = new System.Drawing.Size(60, 23);
+            this.btn_liulan.TabIndex = 88;
+            this.btn_liulan.Text = "浏览";
+            this.btn_liulan.UseVisualStyleBackColor = true;
+            this.btn_liulan.Click += new System.EventHandler(this.btn_liulan_Click);
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.Font = new System.Drawing.Font("黑体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(1)))), ((int)(((byte)(107)))), ((int)(((byte)(255)))));
+            this.label3.Location = new System.Drawing.Point(24, 78);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(14, 14);
+            this.label3.TabIndex = 92;
+            this.label3.Text = "*";
+            // 
+            // lab_TempType
+            // 
+            this.lab_TempType.AutoSize = true;
+            this.lab_TempType.Font = new System.Drawing.Font("黑体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.lab_TempType.Location = new System.Drawing.Point(38, 77);
+            this.lab_TempType.Name = "lab_TempType";
+            this.lab_TempType.Size = new System.Drawing.Size(77, 14);
+            this.lab_TempType.TabIndex = 93;
+            this.lab_TempType.Text = "模板类型";
+            // 
+            // cbb_TempType
+            // 
+            this.cbb_TempType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbb_TempType.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.cbb_TempType.FormattingEnabled = true;
+            this.cbb_TempType.Location = new System.Drawing.Point(120, 74);
+            this.cbb_TempType.Name = "cbb_TempType";
+            this.cbb_TempType.Size = new System.Drawing.Size(186, 22);
+            this.cbb_TempType.TabIndex = 94;
+            // 
+            // folderBrowser
+            // 
+            this.folderBrowser.Description = "请选择保存路径";
+            // 
+            // pic_daoru
+            // 
+            this.pic_daoru.Location = new System.Drawing.Point(231, 196);
+            this.pic_daoru.Name = "pic_daoru";
+            this.pic_daoru.Size = new System.Drawing.Size(70, 36);
+            this.pic_daoru.TabIndex = 89;
+            this.pic_daoru.TabStop = false;
+            this.pic_daoru.Click += new System.EventHandler(this.pic_daoru_Click);
+            this.pic_daoru.MouseLeave += new System.EventHandler(this.pic_daoru_MouseLeave);
+            this.pic_daoru.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pic_daoru_MouseMove);
+            // 
+            // pic_quxiao
+            // 
+            this.pic_quxiao.Location = new System.Drawing.Point(307, 196);
+            this.pic_quxiao.Name = "pic_quxiao";
+            this.pic_quxiao.Size = new System.Drawing.Size(70, 36);
+            this.pic_quxiao.TabIndex = 90;
+            this.pic_quxiao.TabStop = false;
+            this.pic_quxiao.Click += new System.EventHandler(this.pic_quxiao_Click);
+            this.pic_quxiao.MouseLeave += new System.EventHandler(this.pic_daoru_MouseLeave);
+            this.pic_quxiao.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pic_daoru_MouseMove);
+            // 
+            // DownloadUserTemp
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(401, 253);
+            this.Controls.Add(this.pic_quxiao);
+            this.Controls.Add(this.pic_daoru);
+            this.Controls.Add(this.cbb_TempType);
+            this.Controls.Add(this.lab_TempType);
+            this.Controls.Add(this.label3);
+            this.Controls.Add(this.btn_liulan);
+            this.Controls.Add(this.text_Path);
+            this.Controls.Add(this.lab_tishi);
+            this.Controls.Add(this.label2);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.lab_title);
+            this.DoubleBuffered = true;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "DownloadUserTemp";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.Text = "DownloadUserTemp";
+            this.Load += new System.EventHandler(this.DownloadUserTemp_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.pic_daoru)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pic_quxiao)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.Label lab_title;
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Label lab_tishi;
+        private System.Windows.Forms.TextBox text_Path;
+        private System.Windows.Forms.Button btn_liulan;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.Label lab_TempType;
+        private System.Windows.Forms.ComboBox cbb_TempType;
+        private System.Windows.Forms.FolderBrowserDialog folderBrowser;
+        private System.Windows.Forms.PictureBox pic_daoru;
+        private System.Windows.Forms.PictureBox pic_quxiao;
+    }
+}
