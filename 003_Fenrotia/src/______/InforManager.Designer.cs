@@ -828,11 +828,11 @@ namespace Fenrotia.基础信息管理
             // 
             // rdMan_stu
             // 
-            this.rdMan_stu.AutoSize = true;
             this.rdMan_stu.Checked = true;
             this.rdMan_stu.Font = new System.Drawing.Font("黑体", 12F);
-            this.rdMan_stu.Location = new System.Drawing.Point(0, 3);
+            this.rdMan_stu.Location = new System.Drawing.Point(0, 1);
             this.rdMan_stu.Name = "rdMan_stu";
+            this.rdMan_stu.Size = new System.Drawing.Size(64, 24);
             this.rdMan_stu.TabIndex = 0;
             this.rdMan_stu.TabStop = true;
             this.rdMan_stu.Text = "男";
@@ -840,10 +840,10 @@ namespace Fenrotia.基础信息管理
             // 
             // rdWomen_stu
             // 
-            this.rdWomen_stu.AutoSize = true;
             this.rdWomen_stu.Font = new System.Drawing.Font("黑体", 12F);
-            this.rdWomen_stu.Location = new System.Drawing.Point(70, 3);
+            this.rdWomen_stu.Location = new System.Drawing.Point(70, 1);
             this.rdWomen_stu.Name = "rdWomen_stu";
+            this.rdWomen_stu.Size = new System.Drawing.Size(64, 24);
             this.rdWomen_stu.TabIndex = 1;
             this.rdWomen_stu.Text = "女";
             this.rdWomen_stu.UseVisualStyleBackColor = true;
@@ -1270,11 +1270,11 @@ namespace Fenrotia.基础信息管理
             // 
             // rdMan_Par
             // 
-            this.rdMan_Par.AutoSize = true;
             this.rdMan_Par.Checked = true;
             this.rdMan_Par.Font = new System.Drawing.Font("黑体", 12F);
-            this.rdMan_Par.Location = new System.Drawing.Point(0, 3);
+            this.rdMan_Par.Location = new System.Drawing.Point(0, 1);
             this.rdMan_Par.Name = "rdMan_Par";
+            this.rdMan_Par.Size = new System.Drawing.Size(64, 24);
             this.rdMan_Par.TabIndex = 0;
             this.rdMan_Par.TabStop = true;
             this.rdMan_Par.Text = "男";
@@ -1282,10 +1282,10 @@ namespace Fenrotia.基础信息管理
             // 
             // rdWomen_Par
             // 
-            this.rdWomen_Par.AutoSize = true;
             this.rdWomen_Par.Font = new System.Drawing.Font("黑体", 12F);
-            this.rdWomen_Par.Location = new System.Drawing.Point(70, 3);
+            this.rdWomen_Par.Location = new System.Drawing.Point(70, 1);
             this.rdWomen_Par.Name = "rdWomen_Par";
+            this.rdWomen_Par.Size = new System.Drawing.Size(64, 24);
             this.rdWomen_Par.TabIndex = 1;
             this.rdWomen_Par.Text = "女";
             this.rdWomen_Par.UseVisualStyleBackColor = true;
@@ -1547,11 +1547,11 @@ namespace Fenrotia.基础信息管理
             // 
             // rdMan_Tea
             // 
-            this.rdMan_Tea.AutoSize = true;
             this.rdMan_Tea.Checked = true;
             this.rdMan_Tea.Font = new System.Drawing.Font("黑体", 12F);
-            this.rdMan_Tea.Location = new System.Drawing.Point(0, 3);
+            this.rdMan_Tea.Location = new System.Drawing.Point(0, 1);
             this.rdMan_Tea.Name = "rdMan_Tea";
+            this.rdMan_Tea.Size = new System.Drawing.Size(64, 24);
             this.rdMan_Tea.TabIndex = 0;
             this.rdMan_Tea.TabStop = true;
             this.rdMan_Tea.Text = "男";
@@ -1559,10 +1559,10 @@ namespace Fenrotia.基础信息管理
             // 
             // rdWomen_Tea
             // 
-            this.rdWomen_Tea.AutoSize = true;
             this.rdWomen_Tea.Font = new System.Drawing.Font("黑体", 12F);
-            this.rdWomen_Tea.Location = new System.Drawing.Point(70, 3);
+            this.rdWomen_Tea.Location = new System.Drawing.Point(70, 1);
             this.rdWomen_Tea.Name = "rdWomen_Tea";
+            this.rdWomen_Tea.Size = new System.Drawing.Size(64, 24);
             this.rdWomen_Tea.TabIndex = 1;
             this.rdWomen_Tea.Text = "女";
             this.rdWomen_Tea.UseVisualStyleBackColor = true;
@@ -1762,7 +1762,7 @@ namespace Fenrotia.基础信息管理
             this.panel_Attribute.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.panel_Attribute.Location = new System.Drawing.Point(0, 298);
             this.panel_Attribute.Name = "panel_Attribute";
-            this.panel_Attribute.Size = new System.Drawing.Size(370, 34);
+            this.panel_Attribute.Size = new System.Drawing.Size(380, 34);
             this.panel_Attribute.TabIndex = 22;
             // 
             // label49
@@ -1820,9 +1820,9 @@ namespace Fenrotia.基础信息管理
             this.pnl_AddTea.Controls.Add(this.dgv_attribute);
             this.pnl_AddTea.BackColor = System.Drawing.Color.FromArgb(245, 248, 255);
             this.pnl_AddTea.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.pnl_AddTea.Location = new System.Drawing.Point(375, 10);
+            this.pnl_AddTea.Location = new System.Drawing.Point(385, 10);
             this.pnl_AddTea.Name = "pnl_AddTea";
-            this.pnl_AddTea.Size = new System.Drawing.Size(335, 430);
+            this.pnl_AddTea.Size = new System.Drawing.Size(325, 430);
             this.pnl_AddTea.TabIndex = 23;
             this.pnl_AddTea.Visible = false;
             // 
@@ -1926,21 +1926,21 @@ namespace Fenrotia.基础信息管理
             // 
             // rbYes
             // 
-            this.rbYes.AutoSize = true;
             this.rbYes.Font = new System.Drawing.Font("黑体", 12F);
-            this.rbYes.Location = new System.Drawing.Point(70, 145);
+            this.rbYes.Location = new System.Drawing.Point(70, 143);
             this.rbYes.Name = "rbYes";
+            this.rbYes.Size = new System.Drawing.Size(64, 24);
             this.rbYes.TabIndex = 8;
             this.rbYes.Text = "是";
             this.rbYes.UseVisualStyleBackColor = true;
             // 
             // rbNo
             // 
-            this.rbNo.AutoSize = true;
             this.rbNo.Checked = true;
             this.rbNo.Font = new System.Drawing.Font("黑体", 12F);
-            this.rbNo.Location = new System.Drawing.Point(130, 145);
+            this.rbNo.Location = new System.Drawing.Point(140, 143);
             this.rbNo.Name = "rbNo";
+            this.rbNo.Size = new System.Drawing.Size(64, 24);
             this.rbNo.TabIndex = 9;
             this.rbNo.TabStop = true;
             this.rbNo.Text = "否";
@@ -2008,7 +2008,7 @@ namespace Fenrotia.基础信息管理
             this.dgv_attribute.RowHeadersVisible = false;
             this.dgv_attribute.RowTemplate.Height = 28;
             this.dgv_attribute.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgv_attribute.Size = new System.Drawing.Size(315, 216);
+            this.dgv_attribute.Size = new System.Drawing.Size(305, 216);
             this.dgv_attribute.TabIndex = 14;
             this.dgv_attribute.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_attribute_CellClick);
             // 
@@ -2120,11 +2120,11 @@ namespace Fenrotia.基础信息管理
             // 
             // rdMan
             // 
-            this.rdMan.AutoSize = true;
             this.rdMan.Checked = true;
             this.rdMan.Font = new System.Drawing.Font("黑体", 12F);
-            this.rdMan.Location = new System.Drawing.Point(0, 3);
+            this.rdMan.Location = new System.Drawing.Point(0, 1);
             this.rdMan.Name = "rdMan";
+            this.rdMan.Size = new System.Drawing.Size(64, 24);
             this.rdMan.TabIndex = 0;
             this.rdMan.TabStop = true;
             this.rdMan.Text = "男";
@@ -2132,10 +2132,10 @@ namespace Fenrotia.基础信息管理
             // 
             // rdWomen
             // 
-            this.rdWomen.AutoSize = true;
             this.rdWomen.Font = new System.Drawing.Font("黑体", 12F);
-            this.rdWomen.Location = new System.Drawing.Point(70, 3);
+            this.rdWomen.Location = new System.Drawing.Point(70, 1);
             this.rdWomen.Name = "rdWomen";
+            this.rdWomen.Size = new System.Drawing.Size(64, 24);
             this.rdWomen.TabIndex = 1;
             this.rdWomen.Text = "女";
             this.rdWomen.UseVisualStyleBackColor = true;
@@ -2335,11 +2335,11 @@ namespace Fenrotia.基础信息管理
             // 
             // rb_Man_County
             // 
-            this.rb_Man_County.AutoSize = true;
             this.rb_Man_County.Checked = true;
             this.rb_Man_County.Font = new System.Drawing.Font("黑体", 12F);
-            this.rb_Man_County.Location = new System.Drawing.Point(0, 3);
+            this.rb_Man_County.Location = new System.Drawing.Point(0, 1);
             this.rb_Man_County.Name = "rb_Man_County";
+            this.rb_Man_County.Size = new System.Drawing.Size(64, 24);
             this.rb_Man_County.TabIndex = 0;
             this.rb_Man_County.TabStop = true;
             this.rb_Man_County.Text = "男";
@@ -2347,10 +2347,10 @@ namespace Fenrotia.基础信息管理
             // 
             // rb_Women_County
             // 
-            this.rb_Women_County.AutoSize = true;
             this.rb_Women_County.Font = new System.Drawing.Font("黑体", 12F);
-            this.rb_Women_County.Location = new System.Drawing.Point(70, 3);
+            this.rb_Women_County.Location = new System.Drawing.Point(70, 1);
             this.rb_Women_County.Name = "rb_Women_County";
+            this.rb_Women_County.Size = new System.Drawing.Size(64, 24);
             this.rb_Women_County.TabIndex = 1;
             this.rb_Women_County.Text = "女";
             this.rb_Women_County.UseVisualStyleBackColor = true;
@@ -2565,11 +2565,11 @@ namespace Fenrotia.基础信息管理
             // 
             // rb_Man_School
             // 
-            this.rb_Man_School.AutoSize = true;
             this.rb_Man_School.Checked = true;
             this.rb_Man_School.Font = new System.Drawing.Font("黑体", 12F);
-            this.rb_Man_School.Location = new System.Drawing.Point(0, 3);
+            this.rb_Man_School.Location = new System.Drawing.Point(0, 1);
             this.rb_Man_School.Name = "rb_Man_School";
+            this.rb_Man_School.Size = new System.Drawing.Size(64, 24);
             this.rb_Man_School.TabIndex = 0;
             this.rb_Man_School.TabStop = true;
             this.rb_Man_School.Text = "男";
@@ -2577,10 +2577,10 @@ namespace Fenrotia.基础信息管理
             // 
             // rb_Women_School
             // 
-            this.rb_Women_School.AutoSize = true;
             this.rb_Women_School.Font = new System.Drawing.Font("黑体", 12F);
-            this.rb_Women_School.Location = new System.Drawing.Point(70, 3);
+            this.rb_Women_School.Location = new System.Drawing.Point(70, 1);
             this.rb_Women_School.Name = "rb_Women_School";
+            this.rb_Women_School.Size = new System.Drawing.Size(64, 24);
             this.rb_Women_School.TabIndex = 1;
             this.rb_Women_School.Text = "女";
             this.rb_Women_School.UseVisualStyleBackColor = true;
@@ -3456,8 +3456,8 @@ namespace Fenrotia.基础信息管理
             // 
             // InforManager
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(900, 640);
             this.Controls.Add(this.panel1);

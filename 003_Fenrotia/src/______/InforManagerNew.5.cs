@@ -30,6 +30,9 @@ namespace Fenrotia.基础信息管理
 
         #region 判断角色，初始化个人信息
 
+        //地址下拉单是否已各自使用一份列表
+        private bool IFFenLi = false;
+
         /// <summary>
         /// 判断登录用户的角色，显示该角色的个人信息面板
         /// </summary>
@@ -52,6 +55,7 @@ namespace Fenrotia.基础信息管理
         /// </summary>
         private void InitialRoleInfo()
         {
+            FenLi_Combo();
             UserViewModel userInfo = ChaXun_RoleInfo("修改个人信息");
             if (userInfo == null)
             {
@@ -131,6 +135,28 @@ namespace Fenrotia.基础信息管理
                     text_tel.Text = userInfo.Tel;
                     text_email.Text = userInfo.Email;
                     break;
+            }
+        }
+
+        /// <summary>
+        /// 地址下拉单原先共用同一个列表（学校管理员的列表还插入了“青岛市”），
+        /// 共用时选中一项会带动其他下拉单越界，这里给每个下拉单各自一份列表
+        /// </summary>
+        private void FenLi_Combo()
+        {
+            if (IFFenLi)
+            {
+                return;
+            }
+            IFFenLi = true;
+            foreach (ComboBox combo in new ComboBox[] { combo_organ_parent, cb_Organ_TirdParty, cb_County_School, cb_County_County })
+            {
+                List<Register_ChaXunViewModel> list = combo.DataSource as List<Register_ChaXunViewModel>;
+                if (list != null)
+                {
+                    combo.DataSource = new List<Register_ChaXunViewModel>(list);
+                    combo.SelectedIndex = 0;
+                }
             }
         }
 

@@ -471,11 +471,11 @@ namespace Fenrotia.基础信息管理
             // 
             // rb_Man_Student
             // 
-            this.rb_Man_Student.AutoSize = true;
             this.rb_Man_Student.Checked = true;
             this.rb_Man_Student.Font = new System.Drawing.Font("黑体", 12F);
-            this.rb_Man_Student.Location = new System.Drawing.Point(205, 121);
+            this.rb_Man_Student.Location = new System.Drawing.Point(205, 119);
             this.rb_Man_Student.Name = "rb_Man_Student";
+            this.rb_Man_Student.Size = new System.Drawing.Size(64, 24);
             this.rb_Man_Student.TabIndex = 11;
             this.rb_Man_Student.TabStop = true;
             this.rb_Man_Student.Text = "男";
@@ -483,10 +483,10 @@ namespace Fenrotia.基础信息管理
             // 
             // rb_Woman_Student
             // 
-            this.rb_Woman_Student.AutoSize = true;
             this.rb_Woman_Student.Font = new System.Drawing.Font("黑体", 12F);
-            this.rb_Woman_Student.Location = new System.Drawing.Point(275, 121);
+            this.rb_Woman_Student.Location = new System.Drawing.Point(275, 119);
             this.rb_Woman_Student.Name = "rb_Woman_Student";
+            this.rb_Woman_Student.Size = new System.Drawing.Size(64, 24);
             this.rb_Woman_Student.TabIndex = 12;
             this.rb_Woman_Student.Text = "女";
             this.rb_Woman_Student.UseVisualStyleBackColor = true;
@@ -886,11 +886,11 @@ namespace Fenrotia.基础信息管理
             // 
             // rb_Man_Teacher
             // 
-            this.rb_Man_Teacher.AutoSize = true;
             this.rb_Man_Teacher.Checked = true;
             this.rb_Man_Teacher.Font = new System.Drawing.Font("黑体", 12F);
-            this.rb_Man_Teacher.Location = new System.Drawing.Point(205, 121);
+            this.rb_Man_Teacher.Location = new System.Drawing.Point(205, 119);
             this.rb_Man_Teacher.Name = "rb_Man_Teacher";
+            this.rb_Man_Teacher.Size = new System.Drawing.Size(64, 24);
             this.rb_Man_Teacher.TabIndex = 10;
             this.rb_Man_Teacher.TabStop = true;
             this.rb_Man_Teacher.Text = "男";
@@ -898,10 +898,10 @@ namespace Fenrotia.基础信息管理
             // 
             // rb_Woman_Teacher
             // 
-            this.rb_Woman_Teacher.AutoSize = true;
             this.rb_Woman_Teacher.Font = new System.Drawing.Font("黑体", 12F);
-            this.rb_Woman_Teacher.Location = new System.Drawing.Point(275, 121);
+            this.rb_Woman_Teacher.Location = new System.Drawing.Point(275, 119);
             this.rb_Woman_Teacher.Name = "rb_Woman_Teacher";
+            this.rb_Woman_Teacher.Size = new System.Drawing.Size(64, 24);
             this.rb_Woman_Teacher.TabIndex = 11;
             this.rb_Woman_Teacher.Text = "女";
             this.rb_Woman_Teacher.UseVisualStyleBackColor = true;
@@ -1189,21 +1189,21 @@ namespace Fenrotia.基础信息管理
             // 
             // rb_IsDirector_Teacher
             // 
-            this.rb_IsDirector_Teacher.AutoSize = true;
             this.rb_IsDirector_Teacher.Font = new System.Drawing.Font("黑体", 12F);
-            this.rb_IsDirector_Teacher.Location = new System.Drawing.Point(85, 117);
+            this.rb_IsDirector_Teacher.Location = new System.Drawing.Point(85, 115);
             this.rb_IsDirector_Teacher.Name = "rb_IsDirector_Teacher";
+            this.rb_IsDirector_Teacher.Size = new System.Drawing.Size(64, 24);
             this.rb_IsDirector_Teacher.TabIndex = 7;
             this.rb_IsDirector_Teacher.Text = "是";
             this.rb_IsDirector_Teacher.UseVisualStyleBackColor = true;
             // 
             // rb_NotDirector_Teacher
             // 
-            this.rb_NotDirector_Teacher.AutoSize = true;
             this.rb_NotDirector_Teacher.Checked = true;
             this.rb_NotDirector_Teacher.Font = new System.Drawing.Font("黑体", 12F);
-            this.rb_NotDirector_Teacher.Location = new System.Drawing.Point(155, 117);
+            this.rb_NotDirector_Teacher.Location = new System.Drawing.Point(155, 115);
             this.rb_NotDirector_Teacher.Name = "rb_NotDirector_Teacher";
+            this.rb_NotDirector_Teacher.Size = new System.Drawing.Size(64, 24);
             this.rb_NotDirector_Teacher.TabIndex = 8;
             this.rb_NotDirector_Teacher.TabStop = true;
             this.rb_NotDirector_Teacher.Text = "否";
@@ -1443,11 +1443,11 @@ namespace Fenrotia.基础信息管理
             // 
             // rb_Man_Parent
             // 
-            this.rb_Man_Parent.AutoSize = true;
             this.rb_Man_Parent.Checked = true;
             this.rb_Man_Parent.Font = new System.Drawing.Font("黑体", 12F);
-            this.rb_Man_Parent.Location = new System.Drawing.Point(205, 121);
+            this.rb_Man_Parent.Location = new System.Drawing.Point(205, 119);
             this.rb_Man_Parent.Name = "rb_Man_Parent";
+            this.rb_Man_Parent.Size = new System.Drawing.Size(64, 24);
             this.rb_Man_Parent.TabIndex = 11;
             this.rb_Man_Parent.TabStop = true;
             this.rb_Man_Parent.Text = "男";
@@ -1455,10 +1455,10 @@ namespace Fenrotia.基础信息管理
             // 
             // rb_Woman_Parent
             // 
-            this.rb_Woman_Parent.AutoSize = true;
             this.rb_Woman_Parent.Font = new System.Drawing.Font("黑体", 12F);
-            this.rb_Woman_Parent.Location = new System.Drawing.Point(275, 121);
+            this.rb_Woman_Parent.Location = new System.Drawing.Point(275, 119);
             this.rb_Woman_Parent.Name = "rb_Woman_Parent";
+            this.rb_Woman_Parent.Size = new System.Drawing.Size(64, 24);
             this.rb_Woman_Parent.TabIndex = 12;
             this.rb_Woman_Parent.Text = "女";
             this.rb_Woman_Parent.UseVisualStyleBackColor = true;
@@ -2092,8 +2092,8 @@ namespace Fenrotia.基础信息管理
             // 
             // UserRegister
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(1024, 768);
             this.Controls.Add(this.pnl_Top);
