@@ -253,8 +253,6 @@ namespace Fenrotia.基础信息管理
                     //更换角色后需重新获取验证码
                     IFGetCode = false;
                     txt_Code.Text = "";
-                    btn_true.Enabled = false;
-                    lab_CodeInfo.Text = "请先获取邮箱验证码";
 
                     pnl_Bottom.Visible = true;
                     pnl_Finish.Visible = false;
@@ -268,30 +266,6 @@ namespace Fenrotia.基础信息管理
                     pnl_Bottom.Visible = false;
                     pnl_Finish.Visible = true;
                     break;
-            }
-        }
-
-        /// <summary>
-        /// 验证码输入：与邮箱收到的验证码一致时才能注册
-        /// </summary>
-        private void txt_Code_TextChanged(object sender, EventArgs e)
-        {
-            string strCode = Global.Items.ContainsKey("code") ? Global.Items["code"].ToString() : "";
-            string strInput = txt_Code.Text.Trim();
-            if (!IFGetCode || strCode == "")
-            {
-                btn_true.Enabled = false;
-                lab_CodeInfo.Text = "请先获取邮箱验证码";
-            }
-            else if (strInput == strCode)
-            {
-                btn_true.Enabled = true;
-                lab_CodeInfo.Text = "验证码正确";
-            }
-            else
-            {
-                btn_true.Enabled = false;
-                lab_CodeInfo.Text = strInput == "" ? "请输入邮箱收到的验证码" : "验证码错误";
             }
         }
 

@@ -161,7 +161,6 @@ namespace Fenrotia.基础信息管理
             this.label77 = new System.Windows.Forms.Label();
             this.txt_Code = new System.Windows.Forms.TextBox();
             this.btn_getcode = new System.Windows.Forms.Button();
-            this.lab_CodeInfo = new System.Windows.Forms.Label();
             this.label78 = new System.Windows.Forms.Label();
             this.cb_Student = new System.Windows.Forms.PictureBox();
             this.cb_Teacher = new System.Windows.Forms.PictureBox();
@@ -1879,7 +1878,6 @@ namespace Fenrotia.基础信息管理
             this.pnl_Bottom.Controls.Add(this.label77);
             this.pnl_Bottom.Controls.Add(this.txt_Code);
             this.pnl_Bottom.Controls.Add(this.btn_getcode);
-            this.pnl_Bottom.Controls.Add(this.lab_CodeInfo);
             this.pnl_Bottom.Controls.Add(this.label78);
             this.pnl_Bottom.Controls.Add(this.cb_Student);
             this.pnl_Bottom.Controls.Add(this.cb_Teacher);
@@ -1915,7 +1913,6 @@ namespace Fenrotia.基础信息管理
             this.txt_Code.Name = "txt_Code";
             this.txt_Code.Size = new System.Drawing.Size(130, 26);
             this.txt_Code.TabIndex = 1;
-            this.txt_Code.TextChanged += new System.EventHandler(this.txt_Code_TextChanged);
             // 
             // btn_getcode
             // 
@@ -1933,16 +1930,6 @@ namespace Fenrotia.基础信息管理
             this.btn_getcode.Text = "获取验证码";
             this.btn_getcode.UseVisualStyleBackColor = false;
             this.btn_getcode.Click += new System.EventHandler(this.btn_getcode_Click);
-            // 
-            // lab_CodeInfo
-            // 
-            this.lab_CodeInfo.AutoSize = true;
-            this.lab_CodeInfo.Font = new System.Drawing.Font("黑体", 10.5F);
-            this.lab_CodeInfo.ForeColor = System.Drawing.Color.FromArgb(128, 128, 128);
-            this.lab_CodeInfo.Location = new System.Drawing.Point(477, 15);
-            this.lab_CodeInfo.Name = "lab_CodeInfo";
-            this.lab_CodeInfo.TabIndex = 3;
-            this.lab_CodeInfo.Text = "";
             // 
             // label78
             // 
@@ -2284,7 +2271,6 @@ namespace Fenrotia.基础信息管理
         private System.Windows.Forms.Label label77;
         private System.Windows.Forms.TextBox txt_Code;
         private System.Windows.Forms.Button btn_getcode;
-        private System.Windows.Forms.Label lab_CodeInfo;
         private System.Windows.Forms.Label label78;
         private System.Windows.Forms.PictureBox cb_Student;
         private System.Windows.Forms.PictureBox cb_Teacher;
