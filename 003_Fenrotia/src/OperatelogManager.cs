@@ -406,8 +406,12 @@ namespace Fenrotia
 
         private void dgv_OperateLog_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            //序号按当前页从1开始
-            dgv_OperateLog.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            //序号按当前页从1开始；值相同时不再赋值，避免赋值引起的重绘反复触发本事件
+            DataGridViewCell cell = dgv_OperateLog.Rows[e.RowIndex].Cells["number"];
+            if (!object.Equals(cell.Value, e.RowIndex + 1))
+            {
+                cell.Value = e.RowIndex + 1;
+            }
         }
 
         protected override CreateParams CreateParams

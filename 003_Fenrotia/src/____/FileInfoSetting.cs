@@ -714,7 +714,11 @@ namespace Fenrotia.系统管理
         {
             // Row numbers are written while painting, so they follow the displayed order after
             // sorting and are rewritten on every repaint.
-            dgv_FileInfoSet.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            // Mono下每次赋值都会引起重绘并再次触发本事件，值相同时不再赋值
+            if (!object.Equals(dgv_FileInfoSet.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1))
+            {
+                dgv_FileInfoSet.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            }
             dgv_FileInfoSet.Rows[e.RowIndex].Cells["Select1"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;  
         }
         #region 双缓冲设置

@@ -873,7 +873,11 @@ namespace Fenrotia.系统管理
         {
             // Row numbers are written on every paint and start at 1 on each page. For example, the
             // first row of page 2 also shows 1.
-            dgv_OperateTime.Rows[e.RowIndex].Cells["nunber1"].Value = e.RowIndex + 1;
+            // Mono下每次赋值都会引起重绘并再次触发本事件，值相同时不再赋值
+            if (!object.Equals(dgv_OperateTime.Rows[e.RowIndex].Cells["nunber1"].Value, e.RowIndex + 1))
+            {
+                dgv_OperateTime.Rows[e.RowIndex].Cells["nunber1"].Value = e.RowIndex + 1;
+            }
             dgv_OperateTime.Rows[e.RowIndex].Cells["Select1"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
         protected override CreateParams CreateParams
@@ -894,7 +898,11 @@ namespace Fenrotia.系统管理
 
         private void dgv_Record_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            dgv_OperateTime.Rows[e.RowIndex].Cells["nunber1"].Value = e.RowIndex + 1;
+            // Mono下每次赋值都会引起重绘并再次触发本事件，值相同时不再赋值
+            if (!object.Equals(dgv_OperateTime.Rows[e.RowIndex].Cells["nunber1"].Value, e.RowIndex + 1))
+            {
+                dgv_OperateTime.Rows[e.RowIndex].Cells["nunber1"].Value = e.RowIndex + 1;
+            }
             dgv_OperateTime.Rows[e.RowIndex].Cells["select2"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
 

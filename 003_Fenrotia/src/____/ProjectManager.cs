@@ -376,7 +376,11 @@ namespace Fenrotia.项目管理
         {
             // Row numbers are rewritten on every paint from the display index, so they restart at
             // 1 after each rebind.
-            dataGridView_Project.Rows[e.RowIndex].Cells["number"].Value =  e.RowIndex+ 1;
+            // Mono下每次赋值都会引起重绘并再次触发本事件，值相同时不再赋值
+            if (!object.Equals(dataGridView_Project.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1))
+            {
+                dataGridView_Project.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            }
             dataGridView_Project.Rows[e.RowIndex].Cells["Check"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
         }

@@ -357,7 +357,11 @@ namespace Fenrotia.系统管理
         private void dataGridView_RoleFunction_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             //用该方式防止一部分的序号显示空白无序号
-            this.dataGridView_RoleFunction.Rows[e.RowIndex].Cells[1].Value = e.RowIndex + 1;
+            // Mono下每次赋值都会引起重绘并再次触发本事件，值相同时不再赋值
+            if (!object.Equals(this.dataGridView_RoleFunction.Rows[e.RowIndex].Cells[1].Value, e.RowIndex + 1))
+            {
+                this.dataGridView_RoleFunction.Rows[e.RowIndex].Cells[1].Value = e.RowIndex + 1;
+            }
             this.dataGridView_RoleFunction.Rows[e.RowIndex].Cells[0].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
         }

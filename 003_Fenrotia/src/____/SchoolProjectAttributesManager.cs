@@ -731,7 +731,11 @@ namespace Fenrotia.项目管理
         {
             // The sequence number comes from the row index on each paint, so numbering restarts at
             // 1 on every page.
-            dataGridView_Project.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            // Mono下每次赋值都会引起重绘并再次触发本事件，值相同时不再赋值
+            if (!object.Equals(dataGridView_Project.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1))
+            {
+                dataGridView_Project.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            }
             dataGridView_Project.Rows[e.RowIndex].Cells["Check"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
 
@@ -812,7 +816,11 @@ namespace Fenrotia.项目管理
         private void dataGridView_Project_RowPostPaint_1(object sender, DataGridViewRowPostPaintEventArgs e)
         {
 
-            dataGridView_Project.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            // Mono下每次赋值都会引起重绘并再次触发本事件，值相同时不再赋值
+            if (!object.Equals(dataGridView_Project.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1))
+            {
+                dataGridView_Project.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            }
             dataGridView_Project.Rows[e.RowIndex].Cells["Check"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
 

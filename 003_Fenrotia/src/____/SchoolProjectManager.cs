@@ -902,7 +902,11 @@ namespace Fenrotia.项目管理
         private void dataGridView_Project_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)//设置序号
         {
             // The numbers start at 1 on each page because they come from the row index.
-            dataGridView_Project.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            // Mono下每次赋值都会引起重绘并再次触发本事件，值相同时不再赋值
+            if (!object.Equals(dataGridView_Project.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1))
+            {
+                dataGridView_Project.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            }
 
             //复选框列居中
             dataGridView_Project.Rows[e.RowIndex].Cells["Check"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -985,7 +989,11 @@ namespace Fenrotia.项目管理
         //设置datagridview行号
         private void dataGridView_Project_RowPostPaint_1(object sender, DataGridViewRowPostPaintEventArgs e)//设置序号
         {
-            dataGridView_Project.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            // Mono下每次赋值都会引起重绘并再次触发本事件，值相同时不再赋值
+            if (!object.Equals(dataGridView_Project.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1))
+            {
+                dataGridView_Project.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            }
             //复选框列居中
             dataGridView_Project.Rows[e.RowIndex].Cells["Check"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
