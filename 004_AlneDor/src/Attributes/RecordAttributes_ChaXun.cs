@@ -64,5 +64,17 @@ namespace AlneDor.Attributes
     {
         public string ProjectName { get; set; }
         public string EvaResult { get; set; }
+        /// <summary>
+        /// 项目编号（ChaXun_AllEvaluationResult 返回，查看评价结果窗体据此查询录入内容）
+        /// </summary>
+        public string ProjectID { get; set; }
+        /// <summary>
+        /// 该项目本学期的记录编号，未录入时为空
+        /// </summary>
+        public string RecordID { get; set; }
+        /// <summary>
+        /// 被评价学生的登录名
+        /// </summary>
+        public string UserLogin { get; set; }
     }
 }

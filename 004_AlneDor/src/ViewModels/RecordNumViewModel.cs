@@ -14,5 +14,20 @@ namespace AlneDor.ViewModels
         public int? PageCount { get; set; }
 
         public int? DateCount { get; set; }
+
+        /// <summary>
+        /// 区县名称（教育局查询全部区县时按区县统计）
+        /// </summary>
+        public string CountyName { get; set; }
+
+        /// <summary>
+        /// 年级（学校管理员按班级统计）
+        /// </summary>
+        public string GradeName { get; set; }
+
+        /// <summary>
+        /// 班级（学校管理员按班级统计）
+        /// </summary>
+        public string ClassName { get; set; }
     }
 }
