@@ -1,0 +1,599 @@
+namespace Fenrotia.评价结果统计
+{
+    partial class RecordNum
+    {
+        /// <summary>
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows 窗体设计器生成的代码
+
+        /// <summary>
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle4 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle5 = new System.Windows.Forms.DataGridViewCellStyle();
+            System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.panel_FenYe = new System.Windows.Forms.Panel();
+            this.dgv_Record = new Fenrotia.standardDGV();
+            this.GradeName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ClassName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.CountyName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SchoolName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.PeopleCount = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.label2 = new System.Windows.Forms.Label();
+            this.panel_Download = new System.Windows.Forms.Panel();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.label1 = new System.Windows.Forms.Label();
+            this.num_End = new System.Windows.Forms.NumericUpDown();
+            this.num_Start = new System.Windows.Forms.NumericUpDown();
+            this.label3 = new System.Windows.Forms.Label();
+            this.cb_Term = new System.Windows.Forms.ComboBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.lab_Class = new System.Windows.Forms.Label();
+            this.cb_Class = new System.Windows.Forms.ComboBox();
+            this.lab_Grade = new System.Windows.Forms.Label();
+            this.cb_Grade = new System.Windows.Forms.ComboBox();
+            this.btn_ChaXun = new System.Windows.Forms.PictureBox();
+            this.cb_County = new System.Windows.Forms.ComboBox();
+            this.cb_School = new System.Windows.Forms.ComboBox();
+            this.label8 = new System.Windows.Forms.Label();
+            this.lab_year = new System.Windows.Forms.Label();
+            this.cb_City = new System.Windows.Forms.ComboBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.pictureBox4 = new System.Windows.Forms.PictureBox();
+            this.panel1.SuspendLayout();
+            this.panel3.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgv_Record)).BeginInit();
+            this.panel2.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.num_End)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.num_Start)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn_ChaXun)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // panel1
+            // 
+            this.panel1.BackColor = System.Drawing.SystemColors.Control;
+            this.panel1.Controls.Add(this.panel3);
+            this.panel1.Controls.Add(this.panel2);
+            this.panel1.Location = new System.Drawing.Point(0, 10);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(1100, 719);
+            this.panel1.TabIndex = 25;
+            // 
+            // panel3
+            // 
+            this.panel3.BackColor = System.Drawing.Color.White;
+            this.panel3.Controls.Add(this.panel_FenYe);
+            this.panel3.Controls.Add(this.dgv_Record);
+            this.panel3.Controls.Add(this.label2);
+            this.panel3.Controls.Add(this.panel_Download);
+            this.panel3.Location = new System.Drawing.Point(5, 185);
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(1090, 529);
+            this.panel3.TabIndex = 1;
+            // 
+            // panel_FenYe
+            // 
+            this.panel_FenYe.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.panel_FenYe.Location = new System.Drawing.Point(0, 499);
+            this.panel_FenYe.Name = "panel_FenYe";
+            this.panel_FenYe.Size = new System.Drawing.Size(1087, 25);
+            this.panel_FenYe.TabIndex = 84;
+            // 
+            // dgv_Record
+            // 
+            this.dgv_Record.AllowUserToAddRows = false;
+            this.dgv_Record.AllowUserToDeleteRows = false;
+            this.dgv_Record.AllowUserToResizeRows = false;
+            dataGridViewCellStyle1.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle1.BackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle1.Font = new System.Drawing.Font("黑体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle1.ForeColor = System.Drawing.Color.Black;
+            dataGridViewCellStyle1.SelectionBackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle1.SelectionForeColor = System.Drawing.Color.Black;
+            this.dgv_Record.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle1;
+            this.dgv_Record.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgv_Record.BackgroundColor = System.Drawing.Color.White;
+            this.dgv_Record.BorderColor = new System.Nullable<System.Drawing.Color>(System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230))))));
+            this.dgv_Record.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.dgv_Record.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
+            dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(134)))), ((int)(((byte)(182)))), ((int)(((byte)(249)))));
+            dataGridViewCellStyle2.Font = new System.Drawing.Font("黑体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(247)))), ((int)(((byte)(247)))), ((int)(((byte)(247)))));
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle2.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dgv_Record.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle2;
+            this.dgv_Record.ColumnHeadersHeight = 30;
+            this.dgv_Record.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            this.dgv_Record.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.GradeName,
+            this.ClassName,
+            this.CountyName,
+            this.SchoolName,
+            this.PeopleCount});
+            dataGridViewCellStyle3.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle3.BackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle3.Font = new System.Drawing.Font("黑体", 12F);
+            dataGridViewCellStyle3.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle3.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(252)))), ((int)(((byte)(232)))), ((int)(((byte)(221)))));
+            dataGridViewCellStyle3.SelectionForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle3.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
+            this.dgv_Record.DefaultCellStyle = dataGridViewCellStyle3;
+            this.dgv_Record.DoubleRowColor = new System.Nullable<System.Drawing.Color>(System.Drawing.Color.White);
+            this.dgv_Record.EnableHeadersVisualStyles = false;
+            this.dgv_Record.GridColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230)))));
+            this.dgv_Record.Location = new System.Drawing.Point(21, 53);
+            this.dgv_Record.MergeColumnHeaderBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(230)))), ((int)(((byte)(230)))), ((int)(((byte)(230)))));
+            this.dgv_Record.MergeColumnNames = new System.Collections.Generic.List<string>();
+            this.dgv_Record.MultiSelect = false;
+            this.dgv_Record.Name = "dgv_Record";
+            this.dgv_Record.RowHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
+            dataGridViewCellStyle4.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle4.BackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle4.Font = new System.Drawing.Font("黑体", 12F);
+            dataGridViewCellStyle4.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle4.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(252)))), ((int)(((byte)(232)))), ((int)(((byte)(221)))));
+            dataGridViewCellStyle4.SelectionForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle4.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
+            this.dgv_Record.RowHeadersDefaultCellStyle = dataGridViewCellStyle4;
+            this.dgv_Record.RowHeadersVisible = false;
+            dataGridViewCellStyle5.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            dataGridViewCellStyle5.BackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle5.Font = new System.Drawing.Font("黑体", 12F);
+            dataGridViewCellStyle5.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle5.SelectionBackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle5.SelectionForeColor = System.Drawing.SystemColors.WindowText;
+            this.dgv_Record.RowsDefaultCellStyle = dataGridViewCellStyle5;
+            this.dgv_Record.RowTemplate.DefaultCellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
+            this.dgv_Record.RowTemplate.DefaultCellStyle.BackColor = System.Drawing.Color.White;
+            this.dgv_Record.RowTemplate.DefaultCellStyle.Font = new System.Drawing.Font("黑体", 12F);
+            this.dgv_Record.RowTemplate.DefaultCellStyle.ForeColor = System.Drawing.SystemColors.WindowText;
+            this.dgv_Record.RowTemplate.DefaultCellStyle.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(213)))), ((int)(((byte)(227)))), ((int)(((byte)(247)))));
+            this.dgv_Record.RowTemplate.DefaultCellStyle.SelectionForeColor = System.Drawing.SystemColors.WindowText;
+            this.dgv_Record.RowTemplate.Height = 30;
+            this.dgv_Record.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgv_Record.ShowEditingIcon = false;
+            this.dgv_Record.SingleRowColor = new System.Nullable<System.Drawing.Color>(System.Drawing.Color.White);
+            this.dgv_Record.Size = new System.Drawing.Size(1050, 440);
+            this.dgv_Record.TabIndex = 83;
+            // 
+            // GradeName
+            // 
+            this.GradeName.DataPropertyName = "GradeName";
+            this.GradeName.HeaderText = "年级";
+            this.GradeName.Name = "GradeName";
+            this.GradeName.ReadOnly = true;
+            // 
+            // ClassName
+            // 
+            this.ClassName.DataPropertyName = "ClassName";
+            this.ClassName.HeaderText = "班级";
+            this.ClassName.Name = "ClassName";
+            this.ClassName.ReadOnly = true;
+            // 
+            // CountyName
+            // 
+            this.CountyName.DataPropertyName = "CountyName";
+            this.CountyName.HeaderText = "区县名称";
+            this.CountyName.Name = "CountyName";
+            this.CountyName.ReadOnly = true;
+            // 
+            // SchoolName
+            // 
+            this.SchoolName.DataPropertyName = "SchoolName";
+            this.SchoolName.HeaderText = "学校名称";
+            this.SchoolName.MinimumWidth = 70;
+            this.SchoolName.Name = "SchoolName";
+            this.SchoolName.ReadOnly = true;
+            // 
+            // PeopleCount
+            // 
+            this.PeopleCount.DataPropertyName = "PeopleCount";
+            dataGridViewCellStyle6.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleCenter;
+            dataGridViewCellStyle6.BackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle6.Font = new System.Drawing.Font("黑体", 10.5F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            dataGridViewCellStyle6.ForeColor = System.Drawing.SystemColors.WindowText;
+            dataGridViewCellStyle6.SelectionBackColor = System.Drawing.Color.White;
+            dataGridViewCellStyle6.SelectionForeColor = System.Drawing.SystemColors.WindowText;
+            this.PeopleCount.DefaultCellStyle = dataGridViewCellStyle6;
+            this.PeopleCount.HeaderText = "已录入人数";
+            this.PeopleCount.Name = "PeopleCount";
+            this.PeopleCount.ReadOnly = true;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Font = new System.Drawing.Font("黑体", 12F);
+            this.label2.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
+            this.label2.Location = new System.Drawing.Point(18, 24);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(120, 16);
+            this.label2.TabIndex = 82;
+            this.label2.Text = "已录入人数显示";
+            // 
+            // panel_Download
+            // 
+            this.panel_Download.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.panel_Download.Location = new System.Drawing.Point(21, 12);
+            this.panel_Download.Name = "panel_Download";
+            this.panel_Download.Size = new System.Drawing.Size(35, 4);
+            this.panel_Download.TabIndex = 81;
+            // 
+            // panel2
+            // 
+            this.panel2.BackColor = System.Drawing.Color.White;
+            this.panel2.Controls.Add(this.label1);
+            this.panel2.Controls.Add(this.num_End);
+            this.panel2.Controls.Add(this.num_Start);
+            this.panel2.Controls.Add(this.label3);
+            this.panel2.Controls.Add(this.cb_Term);
+            this.panel2.Controls.Add(this.label7);
+            this.panel2.Controls.Add(this.lab_Class);
+            this.panel2.Controls.Add(this.cb_Class);
+            this.panel2.Controls.Add(this.lab_Grade);
+            this.panel2.Controls.Add(this.cb_Grade);
+            this.panel2.Controls.Add(this.btn_ChaXun);
+            this.panel2.Controls.Add(this.cb_County);
+            this.panel2.Controls.Add(this.cb_School);
+            this.panel2.Controls.Add(this.label8);
+            this.panel2.Controls.Add(this.lab_year);
+            this.panel2.Controls.Add(this.cb_City);
+            this.panel2.Controls.Add(this.label6);
+            this.panel2.Controls.Add(this.label4);
+            this.panel2.Controls.Add(this.pictureBox4);
+            this.panel2.Location = new System.Drawing.Point(5, 0);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(1090, 180);
+            this.panel2.TabIndex = 0;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.label1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            this.label1.Location = new System.Drawing.Point(116, 94);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(14, 14);
+            this.label1.TabIndex = 100;
+            this.label1.Text = "-";
+            // 
+            // num_End
+            // 
+            this.num_End.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.num_End.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            this.num_End.Location = new System.Drawing.Point(131, 90);
+            this.num_End.Maximum = new decimal(new int[] {
+            3000,
+            0,
+            0,
+            0});
+            this.num_End.Minimum = new decimal(new int[] {
+            2000,
+            0,
+            0,
+            0});
+            this.num_End.Name = "num_End";
+            this.num_End.Size = new System.Drawing.Size(55, 23);
+            this.num_End.TabIndex = 99;
+            this.num_End.Value = new decimal(new int[] {
+            2020,
+            0,
+            0,
+            0});
+            this.num_End.ValueChanged += new System.EventHandler(this.num_End_ValueChanged);
+            // 
+            // num_Start
+            // 
+            this.num_Start.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.num_Start.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            this.num_Start.Location = new System.Drawing.Point(60, 90);
+            this.num_Start.Maximum = new decimal(new int[] {
+            3000,
+            0,
+            0,
+            0});
+            this.num_Start.Minimum = new decimal(new int[] {
+            2000,
+            0,
+            0,
+            0});
+            this.num_Start.Name = "num_Start";
+            this.num_Start.Size = new System.Drawing.Size(55, 23);
+            this.num_Start.TabIndex = 98;
+            this.num_Start.Value = new decimal(new int[] {
+            2019,
+            0,
+            0,
+            0});
+            this.num_Start.ValueChanged += new System.EventHandler(this.num_Start_ValueChanged);
+            // 
+            // label3
+            // 
+            this.label3.AutoSize = true;
+            this.label3.BackColor = System.Drawing.Color.Transparent;
+            this.label3.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.label3.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            this.label3.Location = new System.Drawing.Point(12, 94);
+            this.label3.Name = "label3";
+            this.label3.Size = new System.Drawing.Size(42, 14);
+            this.label3.TabIndex = 97;
+            this.label3.Text = "学 年";
+            // 
+            // cb_Term
+            // 
+            this.cb_Term.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cb_Term.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.cb_Term.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            this.cb_Term.FormattingEnabled = true;
+            this.cb_Term.Items.AddRange(new object[] {
+            "上学期",
+            "下学期"});
+            this.cb_Term.Location = new System.Drawing.Point(250, 90);
+            this.cb_Term.Name = "cb_Term";
+            this.cb_Term.Size = new System.Drawing.Size(126, 22);
+            this.cb_Term.TabIndex = 96;
+            // 
+            // label7
+            // 
+            this.label7.AutoSize = true;
+            this.label7.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.label7.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            this.label7.Location = new System.Drawing.Point(207, 94);
+            this.label7.Name = "label7";
+            this.label7.Size = new System.Drawing.Size(35, 14);
+            this.label7.TabIndex = 95;
+            this.label7.Text = "学期";
+            // 
+            // lab_Class
+            // 
+            this.lab_Class.AutoSize = true;
+            this.lab_Class.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Class.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.lab_Class.Location = new System.Drawing.Point(786, 61);
+            this.lab_Class.Name = "lab_Class";
+            this.lab_Class.Size = new System.Drawing.Size(35, 14);
+            this.lab_Class.TabIndex = 93;
+            this.lab_Class.Text = "班级";
+            this.lab_Class.Visible = false;
+            // 
+            // cb_Class
+            // 
+            this.cb_Class.DisplayMember = "ClassName";
+            this.cb_Class.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cb_Class.DropDownWidth = 200;
+            this.cb_Class.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.cb_Class.FormattingEnabled = true;
+            this.cb_Class.Location = new System.Drawing.Point(829, 57);
+            this.cb_Class.Name = "cb_Class";
+            this.cb_Class.Size = new System.Drawing.Size(126, 22);
+            this.cb_Class.TabIndex = 92;
+            this.cb_Class.ValueMember = "OrganID";
+            this.cb_Class.Visible = false;
+            // 
+            // lab_Grade
+            // 
+            this.lab_Grade.AutoSize = true;
+            this.lab_Grade.BackColor = System.Drawing.Color.Transparent;
+            this.lab_Grade.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.lab_Grade.Location = new System.Drawing.Point(593, 61);
+            this.lab_Grade.Name = "lab_Grade";
+            this.lab_Grade.Size = new System.Drawing.Size(35, 14);
+            this.lab_Grade.TabIndex = 91;
+            this.lab_Grade.Text = "年级";
+            this.lab_Grade.Visible = false;
+            // 
+            // cb_Grade
+            // 
+            this.cb_Grade.DisplayMember = "GradeName";
+            this.cb_Grade.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cb_Grade.DropDownWidth = 200;
+            this.cb_Grade.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.cb_Grade.FormattingEnabled = true;
+            this.cb_Grade.Location = new System.Drawing.Point(636, 57);
+            this.cb_Grade.Name = "cb_Grade";
+            this.cb_Grade.Size = new System.Drawing.Size(126, 22);
+            this.cb_Grade.TabIndex = 90;
+            this.cb_Grade.ValueMember = "OrganID";
+            this.cb_Grade.Visible = false;
+            this.cb_Grade.SelectedIndexChanged += new System.EventHandler(this.cb_Grade_SelectedIndexChanged);
+            // 
+            // btn_ChaXun
+            // 
+            this.btn_ChaXun.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
+            this.btn_ChaXun.Location = new System.Drawing.Point(18, 125);
+            this.btn_ChaXun.Name = "btn_ChaXun";
+            this.btn_ChaXun.Size = new System.Drawing.Size(70, 36);
+            this.btn_ChaXun.TabIndex = 69;
+            this.btn_ChaXun.TabStop = false;
+            this.btn_ChaXun.Click += new System.EventHandler(this.btn_ChaXun_Click);
+            this.btn_ChaXun.MouseEnter += new System.EventHandler(this.btn_ChaXun_MouseEnter);
+            this.btn_ChaXun.MouseLeave += new System.EventHandler(this.btn_ChaXun_MouseLeave);
+            // 
+            // cb_County
+            // 
+            this.cb_County.DisplayMember = "Name";
+            this.cb_County.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cb_County.DropDownWidth = 200;
+            this.cb_County.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.cb_County.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            this.cb_County.FormattingEnabled = true;
+            this.cb_County.Location = new System.Drawing.Point(250, 57);
+            this.cb_County.Name = "cb_County";
+            this.cb_County.Size = new System.Drawing.Size(126, 22);
+            this.cb_County.TabIndex = 67;
+            this.cb_County.ValueMember = "strID";
+            this.cb_County.SelectedIndexChanged += new System.EventHandler(this.cb_County_SelectedIndexChanged);
+            // 
+            // cb_School
+            // 
+            this.cb_School.DisplayMember = "Name";
+            this.cb_School.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cb_School.DropDownWidth = 200;
+            this.cb_School.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.cb_School.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            this.cb_School.FormattingEnabled = true;
+            this.cb_School.Location = new System.Drawing.Point(443, 57);
+            this.cb_School.Name = "cb_School";
+            this.cb_School.Size = new System.Drawing.Size(126, 22);
+            this.cb_School.TabIndex = 59;
+            this.cb_School.ValueMember = "strID";
+            this.cb_School.SelectedIndexChanged += new System.EventHandler(this.cb_School_SelectedIndexChanged);
+            // 
+            // label8
+            // 
+            this.label8.AutoSize = true;
+            this.label8.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.label8.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            this.label8.Location = new System.Drawing.Point(400, 61);
+            this.label8.Name = "label8";
+            this.label8.Size = new System.Drawing.Size(35, 14);
+            this.label8.TabIndex = 58;
+            this.label8.Text = "学校";
+            // 
+            // lab_year
+            // 
+            this.lab_year.AutoSize = true;
+            this.lab_year.BackColor = System.Drawing.Color.Transparent;
+            this.lab_year.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.lab_year.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            this.lab_year.Location = new System.Drawing.Point(207, 61);
+            this.lab_year.Name = "lab_year";
+            this.lab_year.Size = new System.Drawing.Size(35, 14);
+            this.lab_year.TabIndex = 54;
+            this.lab_year.Text = "区县";
+            // 
+            // cb_City
+            // 
+            this.cb_City.DisplayMember = "SectionName";
+            this.cb_City.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cb_City.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.cb_City.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            this.cb_City.FormattingEnabled = true;
+            this.cb_City.Items.AddRange(new object[] {
+            "示例市"});
+            this.cb_City.Location = new System.Drawing.Point(60, 57);
+            this.cb_City.Name = "cb_City";
+            this.cb_City.Size = new System.Drawing.Size(126, 22);
+            this.cb_City.TabIndex = 36;
+            this.cb_City.ValueMember = "SectionID";
+            // 
+            // label6
+            // 
+            this.label6.AutoSize = true;
+            this.label6.Font = new System.Drawing.Font("黑体", 10.5F);
+            this.label6.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
+            this.label6.Location = new System.Drawing.Point(33, 61);
+            this.label6.Name = "label6";
+            this.label6.Size = new System.Drawing.Size(21, 14);
+            this.label6.TabIndex = 35;
+            this.label6.Text = "市";
+            // 
+            // label4
+            // 
+            this.label4.AutoSize = true;
+            this.label4.Font = new System.Drawing.Font("黑体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+            this.label4.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(51)))), ((int)(((byte)(51)))), ((int)(((byte)(51)))));
+            this.label4.Location = new System.Drawing.Point(28, 10);
+            this.label4.Name = "label4";
+            this.label4.Size = new System.Drawing.Size(152, 16);
+            this.label4.TabIndex = 24;
+            this.label4.Text = "已录入项目人数查询";
+            // 
+            // pictureBox4
+            // 
+            this.pictureBox4.Location = new System.Drawing.Point(18, 10);
+            this.pictureBox4.Name = "pictureBox4";
+            this.pictureBox4.Size = new System.Drawing.Size(4, 14);
+            this.pictureBox4.TabIndex = 23;
+            this.pictureBox4.TabStop = false;
+            // 
+            // RecordNum
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScroll = true;
+            this.ClientSize = new System.Drawing.Size(1100, 741);
+            this.Controls.Add(this.panel1);
+            this.DoubleBuffered = true;
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Name = "RecordNum";
+            this.Text = "已录入项目人数查询";
+            this.Load += new System.EventHandler(this.RecordNum_Load);
+            this.panel1.ResumeLayout(false);
+            this.panel3.ResumeLayout(false);
+            this.panel3.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgv_Record)).EndInit();
+            this.panel2.ResumeLayout(false);
+            this.panel2.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.num_End)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.num_Start)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.btn_ChaXun)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox4)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.Panel panel1;
+        private System.Windows.Forms.Panel panel3;
+        private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.Panel panel_Download;
+        private System.Windows.Forms.Panel panel2;
+        private System.Windows.Forms.PictureBox btn_ChaXun;
+        private System.Windows.Forms.ComboBox cb_County;
+        private System.Windows.Forms.ComboBox cb_School;
+        private System.Windows.Forms.Label label8;
+        private System.Windows.Forms.Label lab_year;
+        private System.Windows.Forms.ComboBox cb_City;
+        private System.Windows.Forms.Label label6;
+        private System.Windows.Forms.Label label4;
+        private System.Windows.Forms.PictureBox pictureBox4;
+        private standardDGV dgv_Record;
+        private System.Windows.Forms.Panel panel_FenYe;
+        private System.Windows.Forms.DataGridViewTextBoxColumn GradeName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ClassName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn CountyName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn SchoolName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PeopleCount;
+        private System.Windows.Forms.Label lab_Class;
+        private System.Windows.Forms.ComboBox cb_Class;
+        private System.Windows.Forms.Label lab_Grade;
+        private System.Windows.Forms.ComboBox cb_Grade;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.NumericUpDown num_End;
+        private System.Windows.Forms.NumericUpDown num_Start;
+        private System.Windows.Forms.Label label3;
+        private System.Windows.Forms.ComboBox cb_Term;
+        private System.Windows.Forms.Label label7;
+    }
+}
