@@ -52,6 +52,14 @@ namespace AlneDor
         /// 属性列表
         /// </summary>
         public ICollection<ResourceAtt_BianJi> AttributeList { get; set; }
+        /// <summary>
+        /// 总页数（查询结果用）
+        /// </summary>
+        public int? PageCount { get; set; }
+        /// <summary>
+        /// 总条数（查询结果用）
+        /// </summary>
+        public int? DateCount { get; set; }
     }
 
     /// <summary>

@@ -29,5 +29,17 @@ namespace AlneDor
         /// 资源层级
         /// </summary>
         public int LevelCount { get; set; }
+        /// <summary>
+        /// 资源类型名称（查询结果显示用）
+        /// </summary>
+        public string ResourceTypeName { get; set; }
+        /// <summary>
+        /// 总页数（查询结果用）
+        /// </summary>
+        public int? PageCount { get; set; }
+        /// <summary>
+        /// 总条数（查询结果用）
+        /// </summary>
+        public int? DateCount { get; set; }
     }
 }
