@@ -381,6 +381,17 @@ namespace Fenrotia
             {
                 return;
             }
+            //操作列显示列的文字（UseColumnTextForLinkValue 在 Mono 下不生效）
+            DataGridViewLinkColumn linkColumn = dgv_Resource.Columns[e.ColumnIndex] as DataGridViewLinkColumn;
+            if (linkColumn != null)
+            {
+                if (e.Value == null)
+                {
+                    e.Value = linkColumn.Text;
+                    e.FormattingApplied = true;
+                }
+                return;
+            }
             string strColName = dgv_Resource.Columns[e.ColumnIndex].Name;
             if (strColName != "strResourceName" && strColName != "ResourceInfo")
             {
@@ -436,7 +447,12 @@ namespace Fenrotia
 
         private void dgv_Resource_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            dgv_Resource.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            //只在序号变化时赋值，避免赋值引起的重绘再次触发本事件
+            DataGridViewCell cell = dgv_Resource.Rows[e.RowIndex].Cells["number"];
+            if (!object.Equals(cell.Value, e.RowIndex + 1))
+            {
+                cell.Value = e.RowIndex + 1;
+            }
         }
         #endregion
 

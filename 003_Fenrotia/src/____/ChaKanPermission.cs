@@ -619,7 +619,9 @@ namespace Fenrotia.权限分配
         {
             // The number is set on every repaint from the row's index within the bound list, so
             // numbering restarts on each page: the first row of page 2 also shows 1.
-            dgv_record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            // 序号不变时不再赋值：Mono 下赋值会重绘该行并再次触发本事件，造成死循环
+            if (!object.Equals(dgv_record.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1))
+                dgv_record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
         }
         #endregion
 

@@ -562,7 +562,9 @@ namespace Fenrotia.权限分配
         {
             #region 设置序号
             //特别注意：列序号和物理绑定的，名称必须对应 
-            dgv_record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            // 序号不变时不再赋值：Mono 下赋值会重绘该行并再次触发本事件，造成死循环
+            if (!object.Equals(dgv_record.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1))
+                dgv_record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
             // The centring of the select image is reapplied on every row paint, together with the
             // row number.
             dgv_record.Rows[e.RowIndex].Cells["Select1"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;

@@ -355,7 +355,9 @@ namespace Fenrotia.系统管理
         {
             // The row number is rewritten on every paint from the row's position, so it restarts
             // at 1 on each page.
-            this.dgv_record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            // 序号不变时不再赋值：Mono 下赋值会重绘该行并再次触发本事件，造成死循环
+            if (!object.Equals(this.dgv_record.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1))
+                this.dgv_record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
             this.dgv_record.Rows[e.RowIndex].Cells["Select1"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
 
