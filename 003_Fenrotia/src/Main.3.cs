@@ -194,6 +194,12 @@ namespace Fenrotia
                     {
                         FrmChuangTi = new ResourceManager_strudent();
                     }
+                    if (FrmChuangTi is ResourceManager_strudent)
+                    {
+                        ((ResourceManager_strudent)FrmChuangTi).GetLocationEvent += new ResourceManager_strudent.GetLocationDelegate(this.GetLocation);
+                        ((ResourceManager_strudent)FrmChuangTi).GetSizeEvent += new ResourceManager_strudent.GetSizeDelegate(this.GetSize);
+                        break;
+                    }
                     ((ResourceNameManager)FrmChuangTi).GetLocationEvent += new ResourceNameManager.GetLocationDelegate(this.GetLocation);
                     ((ResourceNameManager)FrmChuangTi).GetSizeEvent += new ResourceNameManager.GetSizeDelegate(this.GetSize);
                     break;
