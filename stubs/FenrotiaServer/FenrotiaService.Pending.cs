@@ -8,29 +8,6 @@ namespace FenrotiaServer
     // 尚未实现的被调用操作（开发中的临时文件）：实现一个操作时把它从这里删去，全部实现后删除本文件。
     public partial class FenrotiaService
     {
-        // issue 3
-        public string GetHeartBeat() { throw new NotImplementedException(); }
-        public string Initialcombo() { throw new NotImplementedException(); }
-        public string GetCode(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string Email_Encode, string Func_Encode) { throw new NotImplementedException(); }
-        public string userRegister(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strModel_Encode) { throw new NotImplementedException(); }
-        public string GetStudentInfo(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string stuNo) { throw new NotImplementedException(); }
-        public string GetUserAgreemnet() { throw new NotImplementedException(); }
-        public string ChaXun_Role() { throw new NotImplementedException(); }
-        public string ChaXun_RoleFunction(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode) { throw new NotImplementedException(); }
-        public string userLogin(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string str1_Encode, string str2_Encode, string Style_Encode, string EAttr_Encode) { throw new NotImplementedException(); }
-        public string IFBindEID(string EID_Encode) { throw new NotImplementedException(); }
-        public string GetServiceTime() { throw new NotImplementedException(); }
-        public string ChaXun_EvaluationSchedule(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode, string maxQueryNum_Encode, string pageIndex_Encode) { throw new NotImplementedException(); }
-        public string OperateTime_ChaXun(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attributes_ChaXun_Encode, string maxQueryNum_Encode, string pageIndex_Encode, string type = "1") { throw new NotImplementedException(); }
-        public string OperateTime_PanDuan(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Encode) { throw new NotImplementedException(); }
-        public string ChaXun_PwdInfo(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attributes_Encode) { throw new NotImplementedException(); }
-        public string XiuGai_PwdInfo(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attributes_Encode) { throw new NotImplementedException(); }
-        public string GetUserInfo(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string userLogin_Encode) { throw new NotImplementedException(); }
-        public string GetGradeAndClass(string str_chaxun_Encode) { throw new NotImplementedException(); }
-        public string GetGlobalVariables_Config(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string str1_Encode, string type = "1") { throw new NotImplementedException(); }
-        // issue 4
-        public string ChaXun_BindParentInfo(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string stuNo_Encode) { throw new NotImplementedException(); }
-        public string Delete_BindParentInfo(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string stuNo_Encode, string ParUserLogin_Encode) { throw new NotImplementedException(); }
         // issue 5
         public string GetVerion(string strattributes) { throw new NotImplementedException(); }
         public string CheckCRC(string strattributes) { throw new NotImplementedException(); }

@@ -1,0 +1,178 @@
+-- 替代品：产品服务器的替代服务的数据库结构（SQLite）。首次启动时执行，然后执行 seed.sql。
+-- 列名与客户端类（FenrotiaSystemModel.Model、AlneDor.ViewModels）的属性名一致，Db 按列名填充对象。
+-- 各功能区在自己的标记下面加表。
+
+-- issue 3 核心表
+
+-- 用户（FenrotiaSystemModel.Model.user 的全部属性，另加 SocialCode、Address、EID、LastLoginTime）
+-- 学生的 IDnumber 是学籍号；家长的 IDnumber1/IDnumber2 是孩子的学籍号；Grade 如 "2024"、Class 如 "1"（客户端显示为 2024级1班）
+CREATE TABLE users (
+    UserLogin     TEXT PRIMARY KEY,
+    Password      TEXT NOT NULL,
+    Name          TEXT,
+    Sex           TEXT,
+    Email         TEXT,
+    Tel           TEXT,
+    RoleID        TEXT NOT NULL,
+    OrganID       TEXT,
+    SectionID     TEXT,
+    Grade         TEXT,
+    Class         TEXT,
+    Term          TEXT,
+    IDnumber      TEXT,
+    IDnumber1     TEXT,
+    IDnumber2     TEXT,
+    RegisterTime  TEXT,
+    UserState     TEXT NOT NULL DEFAULT '有效',
+    ConfigNum     TEXT NOT NULL DEFAULT 'Num001',
+    SocialCode    TEXT,
+    Address       TEXT,
+    EID           TEXT,
+    LastLoginTime TEXT
+);
+CREATE INDEX ix_users_IDnumber ON users (IDnumber);
+CREATE INDEX ix_users_OrganID ON users (OrganID);
+CREATE INDEX ix_users_RoleID ON users (RoleID);
+
+-- 角色 r001..r008
+CREATE TABLE role (
+    RoleID   TEXT PRIMARY KEY,
+    RoleName TEXT NOT NULL
+);
+
+-- 功能（左侧菜单）：FunctionType 决定父级按钮，FunctionName 决定子菜单项；按 FunctionID 排序
+CREATE TABLE functions (
+    FunctionID   TEXT PRIMARY KEY,
+    FunctionType TEXT NOT NULL,
+    FunctionName TEXT NOT NULL
+);
+
+-- 角色的功能：IFUsed 1 为启用
+CREATE TABLE rolefunction (
+    RoleID     TEXT NOT NULL,
+    FunctionID TEXT NOT NULL,
+    IFUsed     INTEGER NOT NULL DEFAULT 0,
+    PRIMARY KEY (RoleID, FunctionID)
+);
+
+-- 代码表（Code14 市、Code15 区县、Code16 学校；Code17..Code19 一星..三星）
+CREATE TABLE codetable (
+    CodeID   TEXT PRIMARY KEY,
+    CodeName TEXT NOT NULL,
+    CodeType TEXT
+);
+
+-- 机构：市 - 区县 - 学校（OrgTypeID 为代码表的 CodeID，HighOrganID 为上级机构）
+CREATE TABLE organization (
+    OrganID     TEXT PRIMARY KEY,
+    OrganName   TEXT NOT NULL,
+    OrgTypeID   TEXT NOT NULL,
+    HighOrganID TEXT
+);
+
+-- 学段：phase1 小学、phase2 初中、phase3 高中（用户的 SectionID 即 PhaseID）
+CREATE TABLE studyingphase (
+    PhaseID   TEXT PRIMARY KEY,
+    PhaseName TEXT NOT NULL,
+    Years     INTEGER
+);
+
+-- 班级（年级即 GradeName，如 "2024级"；班级名如 "1班"）
+CREATE TABLE classes (
+    ClassID        INTEGER PRIMARY KEY AUTOINCREMENT,
+    OrganID        TEXT NOT NULL,
+    PhaseID        TEXT,
+    GradeName      TEXT NOT NULL,
+    ClassName      TEXT NOT NULL,
+    ProfessionName TEXT,
+    UNIQUE (OrganID, GradeName, ClassName)
+);
+
+-- 课程（每个学校自己的课程）
+CREATE TABLE course (
+    CourseID   TEXT PRIMARY KEY,
+    CourseName TEXT NOT NULL,
+    OrganID    TEXT NOT NULL
+);
+
+-- 全局参数：用户的 ConfigNum 选一组参数；ConfigType '1' 为客户端登录时读取的参数
+CREATE TABLE configinfodetail (
+    ConfigNum   TEXT NOT NULL,
+    ConfigName  TEXT NOT NULL,
+    ConfigValue TEXT,
+    ConfigType  TEXT NOT NULL DEFAULT '1',
+    PRIMARY KEY (ConfigNum, ConfigName)
+);
+
+-- 平台操作时段：某角色、学段、机构、项目的某功能在 StartFullTime..EndFullTime 间开放；
+-- IFOpen '否' 表示关闭（不论时间）。PhaseID/OrganID/ProjectID 为 '-1' 表示全部。ProjectName 随设置保存。
+CREATE TABLE operatetime (
+    OTSettingID   TEXT PRIMARY KEY,
+    RoleID        TEXT NOT NULL,
+    FunctionID    TEXT NOT NULL,
+    PhaseID       TEXT NOT NULL DEFAULT '-1',
+    OrganID       TEXT NOT NULL DEFAULT '-1',
+    ProjectID     TEXT NOT NULL DEFAULT '-1',
+    ProjectName   TEXT,
+    StartDate     TEXT,
+    StartTime     TEXT,
+    EndDate       TEXT,
+    EndTime       TEXT,
+    StartFullTime TEXT NOT NULL,
+    EndFullTime   TEXT NOT NULL,
+    IFOpen        TEXT NOT NULL DEFAULT '是'
+);
+
+-- 教师任教信息（FenrotiaSystemModel.Model.teacher）：Grade 如 "2024"，Class 如 "1"
+CREATE TABLE teacher (
+    UserLogin    TEXT NOT NULL,
+    Grade        TEXT NOT NULL,
+    Class        TEXT NOT NULL,
+    Course       TEXT NOT NULL,
+    IFHeadmaster TEXT,
+    PRIMARY KEY (UserLogin, Grade, Class, Course)
+);
+
+-- 家长与孩子（学籍号）的绑定
+CREATE TABLE parentbind (
+    ParUserLogin TEXT NOT NULL,
+    StuNo        TEXT NOT NULL,
+    BindTime     TEXT,
+    PRIMARY KEY (ParUserLogin, StuNo)
+);
+
+-- 邮箱验证码（Func：'注册'、'登录'（找回密码））；找回密码后 Used 置 1
+CREATE TABLE verifycode (
+    CodeID     INTEGER PRIMARY KEY AUTOINCREMENT,
+    Email      TEXT,
+    UserLogin  TEXT,
+    Func       TEXT NOT NULL,
+    Code       TEXT NOT NULL,
+    CreateTime TEXT NOT NULL,
+    Used       INTEGER NOT NULL DEFAULT 0
+);
+
+-- 用户协议
+CREATE TABLE useragreement (
+    AgreementID INTEGER PRIMARY KEY,
+    Title       TEXT,
+    Content     TEXT NOT NULL,
+    UpdateTime  TEXT
+);
+
+-- issue 5 更新程序
+
+-- issue 6 用户与基础信息
+
+-- issue 7 项目与系统设置
+
+-- issue 8 权限与资源库
+
+-- issue 9 记录录入
+
+-- issue 10 批量录入
+
+-- issue 11 评价
+
+-- issue 12 查询与统计
+
