@@ -160,6 +160,115 @@ CREATE TABLE useragreement (
     UpdateTime  TEXT
 );
 
+-- 共享：项目、项目内容（属性）、上传规则、记录、附件、评价结果、教师与第三方权限
+-- （issue 7 管理项目，issue 8 管理权限，issue 9/10 写记录与附件，issue 11 写评价，issue 12 查询）
+
+-- 项目：OrganID 为 'Org100001' 的是市级项目（Pro001..Pro010 即“十个一”，顺序同 Global.RECORD_TYPE_*）；
+-- OrganID 为学校的是该校的特色项目。State '启用'/'停用'
+CREATE TABLE project (
+    ProjectID   TEXT PRIMARY KEY,
+    ProjectName TEXT NOT NULL,
+    OrganID     TEXT NOT NULL,
+    State       TEXT NOT NULL DEFAULT '启用',
+    CreateTime  TEXT
+);
+
+-- 项目内容（RecordAttributess）：AttributeValueType 如 'nvarchar(500)'（长度决定录入框）；
+-- AttributeType '学生记录选择' 为下拉，选项在 AttributeValueRange（以 '|' 分隔）；AttributeValueIFNull '是' 可空
+CREATE TABLE projectattribute (
+    AttributeID          TEXT PRIMARY KEY,
+    ProjectID            TEXT NOT NULL,
+    AttributeName        TEXT NOT NULL,
+    AttributeType        TEXT,
+    AttributeValueType   TEXT NOT NULL DEFAULT 'nvarchar(200)',
+    AttributeValueRange  TEXT,
+    AttributeValueIFNull TEXT NOT NULL DEFAULT '否',
+    DataSource           TEXT,
+    TiShi                TEXT,
+    IFExistInfo          TEXT,
+    OrderNum             INTEGER NOT NULL DEFAULT 0
+);
+
+-- 上传资料信息设置（每个项目的附件规则）：FileType 如 '图片|音频|视频|文档'，FileLength 如 '图片1|音频10|视频30|文档5'（MB）
+CREATE TABLE filesetting (
+    ProjectID  TEXT PRIMARY KEY,
+    FileType   TEXT NOT NULL,
+    FileCount  INTEGER NOT NULL,
+    FileLength TEXT NOT NULL
+);
+
+-- 记录：一个学生、一个项目、一个学期一条。Term 如 '2024-2025学年 上学期'。
+-- State '录入中'（草稿）/'已提交'；InputUser 为录入人（学生、家长或教师）
+CREATE TABLE record (
+    RecordID   TEXT PRIMARY KEY,
+    ProjectID  TEXT NOT NULL,
+    UserLogin  TEXT NOT NULL,
+    Term       TEXT NOT NULL,
+    State      TEXT NOT NULL DEFAULT '录入中',
+    InputUser  TEXT,
+    InputTime  TEXT,
+    SubmitTime TEXT,
+    UNIQUE (ProjectID, UserLogin, Term)
+);
+
+-- 记录的各项内容
+CREATE TABLE recordattributevalue (
+    RecordID       TEXT NOT NULL,
+    AttributeID    TEXT NOT NULL,
+    AttributeValue TEXT,
+    ProjectID      TEXT,
+    TermID         TEXT,
+    PRIMARY KEY (RecordID, AttributeID)
+);
+
+-- 记录的附件：FileUrlPath 为附件服务中的文件 ID（fid）
+CREATE TABLE projectannex (
+    AnnexID     INTEGER PRIMARY KEY AUTOINCREMENT,
+    RecordID    TEXT,
+    ProjectID   TEXT NOT NULL,
+    UserLogin   TEXT NOT NULL,
+    Term        TEXT NOT NULL,
+    FileName    TEXT NOT NULL,
+    FileType    TEXT,
+    FileLength  INTEGER,
+    FileUrlPath TEXT,
+    UploadTime  TEXT,
+    HashValue   TEXT
+);
+
+-- 评价结果：JudgeResult 为代码表的 Code17/Code18/Code19（一星/二星/三星）；JudgerRoleID 为评价人的角色
+CREATE TABLE result (
+    RecordID     TEXT NOT NULL,
+    ProjectID    TEXT NOT NULL,
+    Judger       TEXT NOT NULL,
+    JudgerRoleID TEXT,
+    JudgeResult  TEXT NOT NULL,
+    JudgeTime    TEXT,
+    PRIMARY KEY (RecordID, Judger)
+);
+
+-- 教师权限：教师对某项目、某年级某班的学生录入与评价。Grade 如 '2024级'，Class 如 '1班'
+CREATE TABLE teacherpermission (
+    UserLogin TEXT NOT NULL,
+    ProjectID TEXT NOT NULL,
+    Grade     TEXT NOT NULL,
+    Class     TEXT NOT NULL,
+    OrganID   TEXT,
+    PRIMARY KEY (UserLogin, ProjectID, Grade, Class)
+);
+
+-- 第三方机构权限：机构（其账号的 OrganID 或账号本身）对某校某项目、某年级某班的社会评价
+CREATE TABLE thirdpartypermission (
+    PartyUserLogin  TEXT NOT NULL,
+    SchoolUserLogin TEXT,
+    OrganID         TEXT,
+    ProjectID       TEXT NOT NULL,
+    ProjectName     TEXT,
+    Grade           TEXT NOT NULL,
+    Class           TEXT NOT NULL,
+    PRIMARY KEY (PartyUserLogin, ProjectID, Grade, Class)
+);
+
 -- issue 5 更新程序
 
 -- issue 6 用户与基础信息
