@@ -508,6 +508,40 @@ namespace FenrotiaServer
             });
         }
 
+        /// <summary>
+        /// 个人中心按登录用户判断角色：该用户的 UserViewModel JSON（含 RoleName，不含密码）
+        /// </summary>
+        public string PanDuan_Role(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string userLogin_Encode)
+        {
+            return Signed(strSign, strUserLogin, strPassword, strClientVer, strMac, req =>
+            {
+                UserViewModel model = Db.First<UserViewModel>(
+                    @"SELECT u.UserLogin, u.Name, u.Sex, u.IDnumber, u.IDnumber1, u.IDnumber2, u.Tel, u.Email, u.SocialCode, u.SectionID,
+                             u.OrganID, u.Grade, u.Class, u.RoleID, r.RoleName
+                      FROM users u LEFT JOIN role r ON r.RoleID = u.RoleID
+                      WHERE u.UserLogin = @UserLogin", new { UserLogin = req.Text(userLogin_Encode) });
+                if (model == null)
+                    throw new ServiceError("用户不存在");
+                return Json(model);
+            });
+        }
+
+        /// <summary>
+        /// 教师修改自己的任教信息：List&lt;teacher&gt; JSON 替换本人的任教行
+        /// </summary>
+        public string XiuGai_TeacherCourse(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attributes_Encode)
+        {
+            return Signed(strSign, strUserLogin, strPassword, strClientVer, strMac, req =>
+            {
+                user caller = req.RequireCaller();
+                if (caller.RoleID != "r003")
+                    throw new ServiceError("只有教师可以修改任教信息");
+                List<teacher> list = req.Json<List<teacher>>(attributes_Encode) ?? new List<teacher>();
+                Db.InTransaction(s => SaveTeacherClasses(s, caller.UserLogin, list));
+                return XinXi("修改成功");
+            });
+        }
+
         #endregion
 
         #region 家长绑定

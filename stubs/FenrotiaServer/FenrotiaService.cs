@@ -48,8 +48,6 @@ namespace FenrotiaServer
         public string FileInfoSetting_Add(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attributes_Encode) { throw new NotImplementedException(); }
         public string FileInfoSetting_Modify(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attributes_Encode) { throw new NotImplementedException(); }
         public string GetUpdateFiles(string strCheckVersionAttr) { throw new NotImplementedException(); }
-        public string PanDuan_Role(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string userLogin_Encode) { throw new NotImplementedException(); }
-        public string XiuGai_TeacherCourse(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attributes_Encode) { throw new NotImplementedException(); }
         public string ChaXun_StudentInfo(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string OrganID_Encode) { throw new NotImplementedException(); }
         public string DaoRu_Record(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode) { throw new NotImplementedException(); }
         public string Initial_Class(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strRoleID, string strOrg = "") { throw new NotImplementedException(); }
