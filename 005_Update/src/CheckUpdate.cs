@@ -98,9 +98,16 @@ namespace Update
             // Every process named Fenrotia is ended before the check goes on.
             foreach (System.Diagnostics.Process process in System.Diagnostics.Process.GetProcesses())
             {
-                if (process.ProcessName == "Fenrotia")
+                try
                 {
-                    process.Kill();
+                    if (process.ProcessName == "Fenrotia")
+                    {
+                        process.Kill();
+                    }
+                }
+                catch (InvalidOperationException)
+                {
+                    // 列出之后已经退出的进程没有名字可读，跳过
                 }
             }
             if (!File.Exists(clientpath + "\\Tenoneconfig.xml"))
@@ -266,17 +273,24 @@ namespace Update
         //获取CPU号
         private string GetCpuNumber()
         {
-            // Only the first processor's ProcessorId is used; with no instances the result is an
-            // empty string.
+            // Only the first processor's ProcessorId is used; with no instances, or no WMI at all
+            // (Mono), the result is an empty string.
             string retStr = string.Empty;
-            ManagementClass managementClass = new ManagementClass("Win32_Processor");
-            foreach (ManagementBaseObject managementBaseObject in managementClass.GetInstances())
+            try
             {
-                //将ManagementBaseObject类重新赋值成ManagementObject类
-                ManagementObject item = (ManagementObject)managementBaseObject;
-                //取出属性的值
-                retStr = item["ProcessorId"].ToString();
-                break;
+                ManagementClass managementClass = new ManagementClass("Win32_Processor");
+                foreach (ManagementBaseObject managementBaseObject in managementClass.GetInstances())
+                {
+                    //将ManagementBaseObject类重新赋值成ManagementObject类
+                    ManagementObject item = (ManagementObject)managementBaseObject;
+                    //取出属性的值
+                    retStr = item["ProcessorId"].ToString();
+                    break;
+                }
+            }
+            catch (NotImplementedException)
+            {
+                // Mono 没有 WMI（ManagementClass 未实现）：CPU 号为空
             }
             return retStr;
         }

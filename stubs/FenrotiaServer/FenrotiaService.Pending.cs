@@ -9,10 +9,6 @@ namespace FenrotiaServer
     public partial class FenrotiaService
     {
         // issue 5
-        public string GetVerion(string strattributes) { throw new NotImplementedException(); }
-        public string CheckCRC(string strattributes) { throw new NotImplementedException(); }
-        public long GetFilesLength(string DownLoadPath) { throw new NotImplementedException(); }
-        public string DownLoadFiles(string strattributes) { throw new NotImplementedException(); }
         // issue 6
         public string GetOrganType() { throw new NotImplementedException(); }
         public string GetHighOrgan(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string organtypeid_Encode) { throw new NotImplementedException(); }

@@ -32,6 +32,11 @@ namespace FenrotiaServer
         public static string DataFolder { get; private set; }
 
         /// <summary>
+        /// 发布给更新程序的客户端文件夹的完整路径（默认为数据目录下的 client）
+        /// </summary>
+        public static string ClientFolder { get; private set; }
+
+        /// <summary>
         /// 数据库密码（为空则不加密）
         /// </summary>
         public static string DbPassword { get; private set; }
@@ -88,6 +93,10 @@ namespace FenrotiaServer
                     throw new ArgumentException("附件服务端口不正确：" + args[2]);
             }
             DataFolder = Path.GetFullPath(Path.IsPathRooted(dataFolder) ? dataFolder : Path.Combine(BaseFolder, dataFolder));
+            string clientFolder = ConfigurationManager.AppSettings["ClientFolder"];
+            ClientFolder = string.IsNullOrEmpty(clientFolder)
+                ? Path.Combine(DataFolder, "client")
+                : Path.GetFullPath(Path.IsPathRooted(clientFolder) ? clientFolder : Path.Combine(BaseFolder, clientFolder));
         }
 
         private static int ParsePort(string text, int defaultValue)

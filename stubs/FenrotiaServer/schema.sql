@@ -270,6 +270,14 @@ CREATE TABLE thirdpartypermission (
 );
 
 -- issue 5 更新程序
+-- 发布的客户端版本：每个软件编号（Tenoneconfig.xml 的 SoftNum）一行。LastVersion 取自服务器客户端文件夹中
+-- Tenoneconfig.xml 的 Version（文件夹里的版本变了就更新这一行）；IFEnterSoft 为"是"时更新失败后仍可进入软件
+CREATE TABLE softversion (
+    SoftNum     TEXT PRIMARY KEY,
+    LastVersion TEXT NOT NULL,
+    IFEnterSoft TEXT NOT NULL DEFAULT '是',
+    PublishTime TEXT
+);
 
 -- issue 6 用户与基础信息
 

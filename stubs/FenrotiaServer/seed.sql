@@ -277,6 +277,7 @@ INSERT INTO users (UserLogin, Password, Name, Sex, Email, Tel, RoleID, OrganID, 
  ('student3', '123456', '赵同学', '男', 'student3@example.com', '', 'r004', 'Org300001', 'phase2', '2024', '2', '', 'S2024003', '', '', '2024-09-01 08:00:00', '有效', 'Num001', '');
 
 -- issue 5 更新程序
+INSERT INTO softversion (SoftNum, LastVersion, IFEnterSoft, PublishTime) VALUES ('Fenrotia', '1.0.0.0', '是', '2024-09-01 08:00:00');
 
 -- issue 6 用户与基础信息
 
