@@ -656,10 +656,18 @@ namespace Fenrotia
 
         private void dgv_Record_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            // Row numbers are rewritten on every paint from the row position, so each page starts
-            // again at 1.
-            dgv_Record.Rows[e.RowIndex].Cells["number"].Value = (e.RowIndex + 1);
-            dgv_Record.Rows[e.RowIndex].Cells["Select"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            // Row numbers are checked on every paint from the row position, so each page starts
+            // again at 1. A cell is written only when it differs: every write invalidates the cell,
+            // and under Mono that paints the row again, so writing on every paint never lets the
+            // grid finish painting.
+            if (!Equals(dgv_Record.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1))
+            {
+                dgv_Record.Rows[e.RowIndex].Cells["number"].Value = (e.RowIndex + 1);
+            }
+            if (dgv_Record.Rows[e.RowIndex].Cells["Select"].Style.Alignment != DataGridViewContentAlignment.MiddleCenter)
+            {
+                dgv_Record.Rows[e.RowIndex].Cells["Select"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            }
         }
         #endregion
 

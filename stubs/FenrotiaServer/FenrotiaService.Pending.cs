@@ -137,24 +137,5 @@ namespace FenrotiaServer
         public string ChaXun_GradeClass(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string teaUserLogin_Encode, string ProjectID_Encode, string Grade_Encode, string OrgID_Encode) { throw new NotImplementedException(); }
         public string XinJian_SameResult(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strList_Encode, string strResult_Encode) { throw new NotImplementedException(); }
         // issue 12
-        public string ChaXun_CountryName() { throw new NotImplementedException(); }
-        public string ChaXun_StuEvaluationResult(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes, string strMaxQueryNum_Encode, string strPageIndex_Encode) { throw new NotImplementedException(); }
-        public string ChaXun_AllEvaluationResult(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string stuUserLogin_encode, string JudgerUserLogin_encode, string stuNo_Encode, string recordID_Encode) { throw new NotImplementedException(); }
-        public string ChaXun_StuQueryAndOutInfo(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string UserLogin_Encode) { throw new NotImplementedException(); }
-        public string ChaXun_Star_OneProject(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattribute_Encode) { throw new NotImplementedException(); }
-        public string ChaXun_ResultByOrgan(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode) { throw new NotImplementedException(); }
-        public string ChaXun_ResultByClass(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode) { throw new NotImplementedException(); }
-        public string ChaXun_ResultByYear(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode) { throw new NotImplementedException(); }
-        public string InitProjectByOrganID(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string RoleID_Encode, string OrganID_Encode) { throw new NotImplementedException(); }
-        public string ChaXun_RegistNum(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Enocde, string strMaxQueryNum_Encode, string strPageIndex_Encode) { throw new NotImplementedException(); }
-        public string ChaXun_RecordNumByProject(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Enocde, string strMaxQueryNum_Encode, string strPageIndex_Encode) { throw new NotImplementedException(); }
-        public string RecordNumByProjectDaoChu(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Enocde) { throw new NotImplementedException(); }
-        public string ChaXun_RecordNumByProjectDetail(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Enocde, string strMaxQueryNum_Encode, string strPageIndex_Encode) { throw new NotImplementedException(); }
-        public string RecordNumByProjectDetailDaoChu(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Enocde) { throw new NotImplementedException(); }
-        public string RegistNumDaoChu(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Enocde) { throw new NotImplementedException(); }
-        public string ChaXun_ResultNumByProject(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Enocde, string strMaxQueryNum_Encode, string strPageIndex_Encode) { throw new NotImplementedException(); }
-        public string ResultNumByProjectDaoChu(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Enocde) { throw new NotImplementedException(); }
-        public string SchoolActiveState_ChaXun(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Enocde, string strMaxQueryNum_Encode, string strPageIndex_Encode) { throw new NotImplementedException(); }
-        public string SchoolActivatedDaoChu(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Enocde) { throw new NotImplementedException(); }
     }
 }

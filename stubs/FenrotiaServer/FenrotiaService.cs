@@ -53,10 +53,8 @@ namespace FenrotiaServer
         public string ChaXun_StudentInfo(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string OrganID_Encode) { throw new NotImplementedException(); }
         public string DaoRu_Record(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode) { throw new NotImplementedException(); }
         public string Initial_Class(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strRoleID, string strOrg = "") { throw new NotImplementedException(); }
-        public string Result_Query(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattribute, string maxQueryNum_Encode, string pageIndex_Encode) { throw new NotImplementedException(); }
         public string XiuGai_Class(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string str_xiugai_Encode, string str_chaxun_Encode, string str_OldClassName) { throw new NotImplementedException(); }
         public string XinJian_Class(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string str_xinzeng_Encode, string str_chaxun_Encode, string num, string ProfessionName) { throw new NotImplementedException(); }
-        public string ProjectList_ChaXun(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac) { throw new NotImplementedException(); }
         public string ThirdParty_ChaXun(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac) { throw new NotImplementedException(); }
         public string ThirdPartyPermission_Save(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode) { throw new NotImplementedException(); }
         public string Teacher_ChaXun(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac) { throw new NotImplementedException(); }
@@ -65,7 +63,6 @@ namespace FenrotiaServer
         public string TeaPermission_XiuGai_ChaXun(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string OrganID_Encode, string TeaUserLogin_Encode) { throw new NotImplementedException(); }
         public string TeaPermission_XiuGai(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Encode) { throw new NotImplementedException(); }
         public string ChaXun_School(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac) { throw new NotImplementedException(); }
-        public string DaoChu_Project(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode, string IFOutput) { throw new NotImplementedException(); }
         public string InitCountyAndSchool(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac) { throw new NotImplementedException(); }
         public string AddUser(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Encode) { throw new NotImplementedException(); }
         public string ShanChuFile_Parent(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string Userlogin, string ProjectID, string Term, string FileName) { throw new NotImplementedException(); }
@@ -75,6 +72,5 @@ namespace FenrotiaServer
         public string XiuGai_SchoolProjectAttribute(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attr_Encode) { throw new NotImplementedException(); }
         public string ShanChu_RecordValue(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strEncode) { throw new NotImplementedException(); }
         public string AddLogClient(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strEncode) { throw new NotImplementedException(); }
-        public string ChaXun_RecordNum(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Enocde, string strMaxQueryNum_Encode, string strPageIndex_Encode) { throw new NotImplementedException(); }
     }
 }

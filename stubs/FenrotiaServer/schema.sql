@@ -284,4 +284,5 @@ CREATE TABLE thirdpartypermission (
 -- issue 11 评价
 
 -- issue 12 查询与统计
-
+-- （不另建表：统计与查询取自共享表 users、organization、classes、project、projectattribute、record、recordattributevalue、projectannex、result、teacherpermission；
+--  学校激活 = 该校的学校管理员账号登录过，即 users.LastLoginTime 有值）

@@ -291,4 +291,118 @@ INSERT INTO users (UserLogin, Password, Name, Sex, Email, Tel, RoleID, OrganID, 
 -- issue 11 评价
 
 -- issue 12 查询与统计
-
+-- 统计与查询用的数据（只用本节新加的学校、班级和学生，不动共享的 student/student2/student3）：
+-- 市南区第二实验中学（学校管理员 school12 已登录过，即已激活）；实验中学新加 2024级3班（12 名学生，教师 teacher 没有这个班的权限），
+-- 二实验 2024级1班（3 名学生，教师 tjteacher）。记录与评价都在当前学期：学期由当天日期算出，与客户端按 GetServiceTime 得到的
+-- 默认学年学期相同（9–12 月为 Y-(Y+1)学年 上学期，1–2 月为 (Y-1)-Y学年 上学期，3–8 月为 (Y-1)-Y学年 下学期）。密码均为 123456。
+INSERT INTO organization (OrganID, OrganName, OrgTypeID, HighOrganID) VALUES
+ ('Org300012', '市南区第二实验中学', 'Code16', 'Org200001');
+INSERT INTO classes (OrganID, PhaseID, GradeName, ClassName, ProfessionName) VALUES
+ ('Org300001', 'phase2', '2024级', '3班', NULL),
+ ('Org300012', 'phase2', '2024级', '1班', NULL);
+INSERT INTO users (UserLogin, Password, Name, Sex, Email, Tel, RoleID, OrganID, SectionID, Grade, Class, Term, IDnumber, IDnumber1, IDnumber2, RegisterTime, UserState, ConfigNum, SocialCode, LastLoginTime) VALUES
+ ('school12', '123456', '二实验管理员', '女', 'school12@example.com', '', 'r007', 'Org300012', 'phase2', '', '', '', '', '', '', '2024-09-01 08:00:00', '有效', 'Num001', '', '2024-09-02 08:30:00'),
+ ('tjteacher', '123456', '孙老师', '男', 'tjteacher@example.com', '', 'r003', 'Org300012', 'phase2', '', '', '', '', '', '', '2024-09-01 08:00:00', '有效', 'Num001', '', NULL),
+ ('tj0301', '123456', '陈一鸣', '男', 'tj0301@example.com', '', 'r004', 'Org300001', 'phase2', '2024', '3', '', 'S2024301', '', '', '2024-09-01 08:00:00', '有效', 'Num001', '', NULL),
+ ('tj0302', '123456', '刘思远', '男', 'tj0302@example.com', '', 'r004', 'Org300001', 'phase2', '2024', '3', '', 'S2024302', '', '', '2024-09-01 08:00:00', '有效', 'Num001', '', NULL),
+ ('tj0303', '123456', '王雨桐', '女', 'tj0303@example.com', '', 'r004', 'Org300001', 'phase2', '2024', '3', '', 'S2024303', '', '', '2024-09-01 08:00:00', '有效', 'Num001', '', NULL),
+ ('tj0304', '123456', '杨子涵', '女', 'tj0304@example.com', '', 'r004', 'Org300001', 'phase2', '2024', '3', '', 'S2024304', '', '', '2024-09-01 08:00:00', '有效', 'Num001', '', NULL),
+ ('tj0305', '123456', '黄浩然', '男', 'tj0305@example.com', '', 'r004', 'Org300001', 'phase2', '2024', '3', '', 'S2024305', '', '', '2024-09-01 08:00:00', '有效', 'Num001', '', NULL),
+ ('tj0306', '123456', '周欣怡', '女', 'tj0306@example.com', '', 'r004', 'Org300001', 'phase2', '2024', '3', '', 'S2024306', '', '', '2024-09-01 08:00:00', '有效', 'Num001', '', NULL),
+ ('tj0307', '123456', '吴俊杰', '男', 'tj0307@example.com', '', 'r004', 'Org300001', 'phase2', '2024', '3', '', 'S2024307', '', '', '2024-09-01 08:00:00', '有效', 'Num001', '', NULL),
+ ('tj0308', '123456', '徐梓萱', '女', 'tj0308@example.com', '', 'r004', 'Org300001', 'phase2', '2024', '3', '', 'S2024308', '', '', '2024-09-01 08:00:00', '有效', 'Num001', '', NULL),
+ ('tj0309', '123456', '孙宇航', '男', 'tj0309@example.com', '', 'r004', 'Org300001', 'phase2', '2024', '3', '', 'S2024309', '', '', '2024-09-05 08:00:00', '有效', 'Num001', '', NULL),
+ ('tj0310', '123456', '马诗涵', '女', 'tj0310@example.com', '', 'r004', 'Org300001', 'phase2', '2024', '3', '', 'S2024310', '', '', '2024-09-05 08:00:00', '有效', 'Num001', '', NULL),
+ ('tj0311', '123456', '朱博文', '男', 'tj0311@example.com', '', 'r004', 'Org300001', 'phase2', '2024', '3', '', 'S2024311', '', '', '2024-09-05 08:00:00', '有效', 'Num001', '', NULL),
+ ('tj0312', '123456', '胡可欣', '女', 'tj0312@example.com', '', 'r004', 'Org300001', 'phase2', '2024', '3', '', 'S2024312', '', '', '2024-09-05 08:00:00', '有效', 'Num001', '', NULL),
+ ('tj1201', '123456', '张明远', '男', 'tj1201@example.com', '', 'r004', 'Org300012', 'phase2', '2024', '1', '', 'S2024101', '', '', '2024-09-01 08:00:00', '有效', 'Num001', '', NULL),
+ ('tj1202', '123456', '李佳琪', '男', 'tj1202@example.com', '', 'r004', 'Org300012', 'phase2', '2024', '1', '', 'S2024102', '', '', '2024-09-01 08:00:00', '有效', 'Num001', '', NULL),
+ ('tj1203', '123456', '赵文博', '女', 'tj1203@example.com', '', 'r004', 'Org300012', 'phase2', '2024', '1', '', 'S2024103', '', '', '2024-09-01 08:00:00', '有效', 'Num001', '', NULL);
+INSERT INTO teacherpermission (UserLogin, ProjectID, Grade, Class, OrganID) VALUES
+ ('tjteacher', 'Pro001', '2024级', '1班', 'Org300012'),
+ ('tjteacher', 'Pro002', '2024级', '1班', 'Org300012');
+-- 记录：Pro001 3班前 9 人、二实验 3 人已提交；Pro002 3班前 5 人已提交，第 6 人为草稿
+WITH cur(Term) AS (SELECT CASE
+  WHEN CAST(strftime('%m', 'now', 'localtime') AS INTEGER) >= 9
+    THEN strftime('%Y', 'now', 'localtime') || '-' || (CAST(strftime('%Y', 'now', 'localtime') AS INTEGER) + 1) || '学年 上学期'
+  WHEN CAST(strftime('%m', 'now', 'localtime') AS INTEGER) <= 2
+    THEN (CAST(strftime('%Y', 'now', 'localtime') AS INTEGER) - 1) || '-' || strftime('%Y', 'now', 'localtime') || '学年 上学期'
+  ELSE (CAST(strftime('%Y', 'now', 'localtime') AS INTEGER) - 1) || '-' || strftime('%Y', 'now', 'localtime') || '学年 下学期' END)
+INSERT INTO record (RecordID, ProjectID, UserLogin, Term, State, InputUser, InputTime, SubmitTime)
+SELECT v.column1, v.column2, v.column3, cur.Term, v.column4, v.column3, datetime('now', 'localtime'),
+       CASE WHEN v.column4 = '已提交' THEN datetime('now', 'localtime') END
+FROM cur, (VALUES
+ ('R12P001S0301', 'Pro001', 'tj0301', '已提交'),
+ ('R12P001S0302', 'Pro001', 'tj0302', '已提交'),
+ ('R12P001S0303', 'Pro001', 'tj0303', '已提交'),
+ ('R12P001S0304', 'Pro001', 'tj0304', '已提交'),
+ ('R12P001S0305', 'Pro001', 'tj0305', '已提交'),
+ ('R12P001S0306', 'Pro001', 'tj0306', '已提交'),
+ ('R12P001S0307', 'Pro001', 'tj0307', '已提交'),
+ ('R12P001S0308', 'Pro001', 'tj0308', '已提交'),
+ ('R12P001S0309', 'Pro001', 'tj0309', '已提交'),
+ ('R12P002S0301', 'Pro002', 'tj0301', '已提交'),
+ ('R12P002S0302', 'Pro002', 'tj0302', '已提交'),
+ ('R12P002S0303', 'Pro002', 'tj0303', '已提交'),
+ ('R12P002S0304', 'Pro002', 'tj0304', '已提交'),
+ ('R12P002S0305', 'Pro002', 'tj0305', '已提交'),
+ ('R12P002S0306', 'Pro002', 'tj0306', '录入中'),
+ ('R12P001S1201', 'Pro001', 'tj1201', '已提交'),
+ ('R12P001S1202', 'Pro001', 'tj1202', '已提交'),
+ ('R12P001S1203', 'Pro001', 'tj1203', '已提交')) v;
+WITH cur(Term) AS (SELECT CASE
+  WHEN CAST(strftime('%m', 'now', 'localtime') AS INTEGER) >= 9
+    THEN strftime('%Y', 'now', 'localtime') || '-' || (CAST(strftime('%Y', 'now', 'localtime') AS INTEGER) + 1) || '学年 上学期'
+  WHEN CAST(strftime('%m', 'now', 'localtime') AS INTEGER) <= 2
+    THEN (CAST(strftime('%Y', 'now', 'localtime') AS INTEGER) - 1) || '-' || strftime('%Y', 'now', 'localtime') || '学年 上学期'
+  ELSE (CAST(strftime('%Y', 'now', 'localtime') AS INTEGER) - 1) || '-' || strftime('%Y', 'now', 'localtime') || '学年 下学期' END)
+INSERT INTO recordattributevalue (RecordID, AttributeID, AttributeValue, ProjectID, TermID)
+SELECT v.column1, v.column2, v.column3, v.column4, cur.Term
+FROM cur, (VALUES
+ ('R12P001S0301', 'Attr0011', '西游记', 'Pro001'),
+ ('R12P001S0301', 'Attr0012', '读完《西游记》，收获很多。', 'Pro001'),
+ ('R12P001S0302', 'Attr0011', '红楼梦', 'Pro001'),
+ ('R12P001S0302', 'Attr0012', '读完《红楼梦》，收获很多。', 'Pro001'),
+ ('R12P001S0303', 'Attr0011', '三国演义', 'Pro001'),
+ ('R12P001S0303', 'Attr0012', '读完《三国演义》，收获很多。', 'Pro001'),
+ ('R12P001S0304', 'Attr0011', '水浒传', 'Pro001'),
+ ('R12P001S0304', 'Attr0012', '读完《水浒传》，收获很多。', 'Pro001'),
+ ('R12P001S0305', 'Attr0011', '骆驼祥子', 'Pro001'),
+ ('R12P001S0305', 'Attr0012', '读完《骆驼祥子》，收获很多。', 'Pro001'),
+ ('R12P001S0306', 'Attr0011', '城南旧事', 'Pro001'),
+ ('R12P001S0306', 'Attr0012', '读完《城南旧事》，收获很多。', 'Pro001'),
+ ('R12P001S0307', 'Attr0011', '草房子', 'Pro001'),
+ ('R12P001S0307', 'Attr0012', '读完《草房子》，收获很多。', 'Pro001'),
+ ('R12P001S0308', 'Attr0011', '海底两万里', 'Pro001'),
+ ('R12P001S0308', 'Attr0012', '读完《海底两万里》，收获很多。', 'Pro001'),
+ ('R12P001S0309', 'Attr0011', '昆虫记', 'Pro001'),
+ ('R12P001S0309', 'Attr0012', '读完《昆虫记》，收获很多。', 'Pro001'),
+ ('R12P002S0301', 'Attr0021', '游泳', 'Pro002'),
+ ('R12P002S0302', 'Attr0021', '跳绳', 'Pro002'),
+ ('R12P002S0303', 'Attr0021', '篮球', 'Pro002'),
+ ('R12P002S0304', 'Attr0021', '乒乓球', 'Pro002'),
+ ('R12P002S0305', 'Attr0021', '羽毛球', 'Pro002'),
+ ('R12P002S0306', 'Attr0021', '足球', 'Pro002'),
+ ('R12P001S1201', 'Attr0011', '水浒传', 'Pro001'),
+ ('R12P001S1202', 'Attr0011', '骆驼祥子', 'Pro001'),
+ ('R12P001S1203', 'Attr0011', '城南旧事', 'Pro001')) v;
+-- 评价：Pro001 3班自评 三星 3、二星 2、一星 2，另有两条同学互评；Pro002 自评 3 条；二实验自评 2 条、教师评价 3 条
+INSERT INTO result (RecordID, ProjectID, Judger, JudgerRoleID, JudgeResult, JudgeTime)
+SELECT column1, column2, column3, column4, column5, datetime('now', 'localtime') FROM (VALUES
+ ('R12P001S0301', 'Pro001', 'tj0301', 'r004', 'Code19'),
+ ('R12P001S0302', 'Pro001', 'tj0302', 'r004', 'Code19'),
+ ('R12P001S0303', 'Pro001', 'tj0303', 'r004', 'Code19'),
+ ('R12P001S0304', 'Pro001', 'tj0304', 'r004', 'Code18'),
+ ('R12P001S0305', 'Pro001', 'tj0305', 'r004', 'Code18'),
+ ('R12P001S0306', 'Pro001', 'tj0306', 'r004', 'Code17'),
+ ('R12P001S0307', 'Pro001', 'tj0307', 'r004', 'Code17'),
+ ('R12P001S0301', 'Pro001', 'tj0302', 'r004', 'Code18'),
+ ('R12P001S0302', 'Pro001', 'tj0303', 'r004', 'Code19'),
+ ('R12P002S0301', 'Pro002', 'tj0301', 'r004', 'Code18'),
+ ('R12P002S0302', 'Pro002', 'tj0302', 'r004', 'Code19'),
+ ('R12P002S0303', 'Pro002', 'tj0303', 'r004', 'Code17'),
+ ('R12P001S1201', 'Pro001', 'tj1201', 'r004', 'Code19'),
+ ('R12P001S1202', 'Pro001', 'tj1202', 'r004', 'Code18'),
+ ('R12P001S1201', 'Pro001', 'tjteacher', 'r003', 'Code19'),
+ ('R12P001S1202', 'Pro001', 'tjteacher', 'r003', 'Code18'),
+ ('R12P001S1203', 'Pro001', 'tjteacher', 'r003', 'Code18'));

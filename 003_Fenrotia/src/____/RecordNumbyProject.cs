@@ -524,6 +524,8 @@ namespace Fenrotia.信息统计
             {
                 try
                 {
+                    // A new query always starts at the first page.
+                    CurrentPageIndex = 1;
                     ProcessOperator processOperator = new ProcessOperator();
                     processOperator.MessageInfo = "正在统计数据。。。。";
                     processOperator.BackgroundWork = new Action<FileViewModel>(ChaXun_DoWork);
@@ -547,8 +549,8 @@ namespace Fenrotia.信息统计
         }
 
         /// <summary>
-        /// Runs on the progress operator's background work. It always sends page index 1 and sets
-        /// CurrentPageIndex to 1.
+        /// Runs on the progress operator's background work. It sends CurrentPageIndex: 1 after a
+        /// query click, or the page the pager asked for.
         /// </summary>
         private void ChaXun_DoWork(FileViewModel fileViewModel)
         {
@@ -563,8 +565,6 @@ namespace Fenrotia.信息统计
                 // This local hides the field of the same name. Its default when the key is missing
                 // is -1, not 100.
                 maxQueryNum = Global.Items.ContainsKey("MaxQueryNum") ? Global.Items["MaxQueryNum"].ToString().ToInt32() : -1;
-                int pageIndex = 1;
-                this.CurrentPageIndex = pageIndex;
                 string e_maxQueryNum = AlneDor.Helper.JiaJieMi.EncodeStr(maxQueryNum.ToString());
                 string e_pageIndex = AlneDor.Helper.JiaJieMi.EncodeStr(this.CurrentPageIndex.ToString());
                 string e_strattributes = AlneDor.Helper.JiaJieMi.EncodeStr(attribute_old);

@@ -369,6 +369,8 @@ namespace Fenrotia.信息统计
             }
             try
             {
+                // A new query always starts at the first page.
+                CurrentPageIndex = 1;
                 ProcessOperator frmwaiting = new ProcessOperator();
                 frmwaiting.MessageInfo = "正在统计数据。。。。";
                 frmwaiting.BackgroundWork = ChaXun_DoWork;
@@ -401,10 +403,8 @@ namespace Fenrotia.信息统计
                 // This local shadows the field. When the key is absent, -1 is sent instead of the
                 // field's default of 100.
                 int maxQueryNum = (!Global.Items.ContainsKey("MaxQueryNum")) ? -1 : (Global.Items["MaxQueryNum"].ToString()).ToInt32();
-                int pageIndex = 1;
-                // Every call asks the service for page 1 and stores that in CurrentPageIndex,
-                // which ChaXun_WorkerCompleted passes to the pager.
-                CurrentPageIndex = pageIndex;
+                // Asks for CurrentPageIndex: 1 after a query click, or the page the pager asked
+                // for. ChaXun_WorkerCompleted passes the same index to the pager.
                 string e_maxQueryNum = JiaJieMi.EncodeStr(maxQueryNum.ToString());
                 string e_pageIndex = JiaJieMi.EncodeStr(CurrentPageIndex.ToString());
                 string e_strattributes = JiaJieMi.EncodeStr(strattributes);

@@ -500,6 +500,8 @@ namespace Fenrotia.信息统计
 
             try
             {
+                // A new query always starts at the first page.
+                CurrentPageIndex = 1;
                 ProcessOperator processOperator1 = new ProcessOperator();
 
                 processOperator1.MessageInfo = "正在统计数据。。。。";
@@ -554,8 +556,7 @@ namespace Fenrotia.信息统计
                 string content = string.Empty;
                 //调用后台查询方法
                 int num = !Global.Items.ContainsKey("MaxQueryNum") ? -1 : Global.Items["MaxQueryNum"].ToString().ToInt32(); //最大查询数量 
-                int firstPage = 1;
-                this.CurrentPageIndex = firstPage;
+                // CurrentPageIndex: 1 after a query click, or the page the pager asked for.
                 string e_maxQueryNum = JiaJieMi.EncodeStr(num.ToString());
                 string e_pageIndex = JiaJieMi.EncodeStr(this.CurrentPageIndex.ToString());
                 string e_strattributes = JiaJieMi.EncodeStr(strattributes);

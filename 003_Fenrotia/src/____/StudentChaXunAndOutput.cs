@@ -721,11 +721,19 @@ namespace Fenrotia.学生评价
 
         private void dgv_record_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
-            // Row numbers restart at 1 on every page. They are rewritten on each paint, so sorting
-            // or scrolling never leaves them stale.
-            dgv_record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            // Row numbers restart at 1 on every page. They are checked on each paint, so sorting
+            // or scrolling never leaves them stale. A cell is written only when it differs: every
+            // write invalidates the cell, and under Mono that paints the row again, so writing on
+            // every paint never lets the grid finish painting.
+            if (!Equals(dgv_record.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1))
+            {
+                dgv_record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            }
             //使复选框的新列按钮居中对齐
-            dgv_record.Rows[e.RowIndex].Cells["Select1"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            if (dgv_record.Rows[e.RowIndex].Cells["Select1"].Style.Alignment != DataGridViewContentAlignment.MiddleCenter)
+            {
+                dgv_record.Rows[e.RowIndex].Cells["Select1"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            }
         }
         public void ShowCurrentForm()
         {

@@ -9,7 +9,6 @@ using AlneDor;
 
 using AlviLio;
 using AlneDor.Helper;
-using System.Windows.Forms.DataVisualization.Charting;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
 using System.IO;
@@ -712,27 +711,11 @@ namespace Fenrotia.评价结果统计
         /// </summary>
         private void ChartStyle()
         {
-            // Interval 1 labels every organ, and the designer's ScaleView size of 5 shows five at
-            // a time with a scrollbar. If the chart has fewer than three series, the styling is
-            // skipped silently.
-            try
-            {
-                //控制X轴标签间隔
-                chart_County.ChartAreas[0].AxisX.Interval = 1;
-                //鼠标移动提示数值
-                chart_County.Series[0].ToolTip = "#VAL";
-                // "#VAL" makes the tooltip show the point's Y value. Series 0, 1 and 2 are 3星, 2星
-                // and 1星 in designer order, and the colours below follow that order.
-                chart_County.Series[1].ToolTip = "#VAL";
-                chart_County.Series[2].ToolTip = "#VAL";
-                //自定义颜色
-                chart_County.Series[0].Color = Color.FromArgb(246, 119, 42);
-                chart_County.Series[1].Color = Color.FromArgb(249, 219, 94);
-                chart_County.Series[2].Color = Color.FromArgb(94, 199, 249);
-            }
-            catch (Exception)
-            {
-            }
+            // The chart is a picture drawn by OrganChart.DrawChart (MS Chart does not work under
+            // Mono): one group of 3, 2 and 1 star bars per organ, in that order and colour, every
+            // organ labelled.
+            chart_County.BackColor = Color.White;
+            chart_County.SizeMode = PictureBoxSizeMode.Normal;
         }
 
         /// <summary>
@@ -765,27 +748,6 @@ namespace Fenrotia.评价结果统计
                 // 1–8.
                 dgv_Record.AutoGenerateColumns = false;
                 dgv_Record.DataSource = rbcList;
-                List<string> country = new List<string>();
-                List<int> thirdList = new List<int>();
-                List<int> secondList = new List<int>();
-                List<int> onetList = new List<int>();
-                // thirdList collects OneStarNum and onetList collects ThreeStarNum. With the
-                // bindings below, series 0 (named 3星) shows ThreeStarNum and series 2 (named 1星)
-                // shows OneStarNum, matching the designer series names and the colours set in
-                // ChartStyle.
-                foreach (ResultByCounty rR in rbcList)
-                {
-                    country.Add(rR.OrganName);
-                    thirdList.Add(rR.OneStarNum);
-                    secondList.Add(rR.TwoStarNum);
-                    onetList.Add(rR.ThreeStarNum);
-                }
-                // Only series 0 binds X values, so its points carry the organ names as axis
-                // labels. Series 1 and 2 bind Y only and line up with it by index. This holds only
-                // while all three lists are filled in the same loop, in the same order.
-                chart_County.Series[0].Points.DataBindXY(country, onetList);
-                chart_County.Series[1].Points.DataBindY(secondList);
-                chart_County.Series[2].Points.DataBindY(thirdList);
                 // ChartTitle is kept alongside the on-screen title because OrganChart uses it for
                 // both the exported image and the enlarged view.
                 if (roleid == "r001")//市
@@ -793,28 +755,22 @@ namespace Fenrotia.评价结果统计
                     //显示title
                     string title = cb_Year.Text + "各区" + cb_Way.Text + "的结果统计图";
                     ChartTitle = title;
-                    chart_County.Titles[0].Text = title;
-                    chart_County.Titles[0].Font = new System.Drawing.Font("黑体", 14F, System.Drawing.FontStyle.Regular);
-                    chart_County.Titles[0].ForeColor = Color.FromArgb(51, 136, 254);
                 }
                 else if (roleid == "r002")//区县
                 {
                     //显示title
                     string title = cb_Year.Text + cb_County.Text + "各学校" + cb_Way.Text + "的结果统计图";
-                    chart_County.Titles[0].Text = title;
-                    chart_County.Titles[0].Font = new System.Drawing.Font("黑体", 14F, System.Drawing.FontStyle.Regular);
-                    chart_County.Titles[0].ForeColor = Color.FromArgb(51, 136, 254);
                     ChartTitle = title;
                 }
                 else if (roleid == "r007")//学校
                 {
                     //显示title
                     string title = cb_Year.Text + cb_School.Text + cb_Grade.Text + cb_Way.Text + "的结果统计图";
-                    chart_County.Titles[0].Text = title;
-                    chart_County.Titles[0].Font = new System.Drawing.Font("黑体", 14F, System.Drawing.FontStyle.Regular);
-                    chart_County.Titles[0].ForeColor = Color.FromArgb(51, 136, 254);
                     ChartTitle = title;
                 }
+                // One group of 3, 2 and 1 star bars per organ, labelled with OrganName, under the
+                // title in 黑体 14 blue.
+                chart_County.Image = OrganChart.DrawChart(rbcList, ChartTitle, chart_County.Size, Color.FromArgb(51, 136, 254));
             }
             catch (Exception ex)
             {
@@ -1281,7 +1237,7 @@ namespace Fenrotia.评价结果统计
         /// page上绘制后将其下载
         /// </summary>
         /// <param name="chart1"></param>
-        public void ExportChart(Chart chart1)
+        public void ExportChart(PictureBox chart1)
         {
             string purePath = AppDomain.CurrentDomain.BaseDirectory;
             string fileName = purePath + "统计图.jpg";

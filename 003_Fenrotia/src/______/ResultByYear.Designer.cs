@@ -30,12 +30,6 @@ namespace Fenrotia.评价结果统计
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
-            System.Windows.Forms.DataVisualization.Charting.ChartArea chartArea1 = new System.Windows.Forms.DataVisualization.Charting.ChartArea();
-            System.Windows.Forms.DataVisualization.Charting.Legend legend1 = new System.Windows.Forms.DataVisualization.Charting.Legend();
-            System.Windows.Forms.DataVisualization.Charting.Series series1 = new System.Windows.Forms.DataVisualization.Charting.Series();
-            System.Windows.Forms.DataVisualization.Charting.Series series2 = new System.Windows.Forms.DataVisualization.Charting.Series();
-            System.Windows.Forms.DataVisualization.Charting.Series series3 = new System.Windows.Forms.DataVisualization.Charting.Series();
-            System.Windows.Forms.DataVisualization.Charting.Title title1 = new System.Windows.Forms.DataVisualization.Charting.Title();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle3 = new System.Windows.Forms.DataGridViewCellStyle();
@@ -45,7 +39,7 @@ namespace Fenrotia.评价结果统计
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle6 = new System.Windows.Forms.DataGridViewCellStyle();
             this.panel1 = new System.Windows.Forms.Panel();
             this.panel5 = new System.Windows.Forms.Panel();
-            this.chart_County = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            this.chart_County = new System.Windows.Forms.PictureBox();
             this.label9 = new System.Windows.Forms.Label();
             this.panel6 = new System.Windows.Forms.Panel();
             this.panel3 = new System.Windows.Forms.Panel();
@@ -127,70 +121,12 @@ namespace Fenrotia.评价结果统计
             // 
             // chart_County
             // 
-            chartArea1.AxisX.IntervalAutoMode = System.Windows.Forms.DataVisualization.Charting.IntervalAutoMode.VariableCount;
-            chartArea1.AxisX.IsLabelAutoFit = false;
-            chartArea1.AxisX.LabelStyle.Font = new System.Drawing.Font("黑体", 10.5F);
-            chartArea1.AxisX.LabelStyle.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
-            chartArea1.AxisX.LabelStyle.IsStaggered = true;
-            chartArea1.AxisX.MajorGrid.Enabled = false;
-            chartArea1.AxisX.ScaleBreakStyle.Spacing = 3D;
-            chartArea1.AxisX.ScrollBar.BackColor = System.Drawing.Color.White;
-            chartArea1.AxisX.ScrollBar.ButtonColor = System.Drawing.SystemColors.Control;
-            chartArea1.AxisX.ScrollBar.Size = 10D;
-            chartArea1.AxisX2.MajorGrid.Enabled = false;
-            chartArea1.AxisY.ArrowStyle = System.Windows.Forms.DataVisualization.Charting.AxisArrowStyle.Triangle;
-            chartArea1.AxisY.IntervalOffset = 1D;
-            chartArea1.AxisY.IntervalOffsetType = System.Windows.Forms.DataVisualization.Charting.DateTimeIntervalType.Number;
-            chartArea1.AxisY.IntervalType = System.Windows.Forms.DataVisualization.Charting.DateTimeIntervalType.Number;
-            chartArea1.AxisY.IsLabelAutoFit = false;
-            chartArea1.AxisY.LabelStyle.Font = new System.Drawing.Font("黑体", 10.5F);
-            chartArea1.AxisY.LabelStyle.ForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
-            chartArea1.AxisY.MajorGrid.Enabled = false;
-            chartArea1.AxisY.ScaleBreakStyle.Spacing = 1D;
-            chartArea1.AxisY.TextOrientation = System.Windows.Forms.DataVisualization.Charting.TextOrientation.Stacked;
-            chartArea1.AxisY.Title = "人数";
-            chartArea1.AxisY.TitleAlignment = System.Drawing.StringAlignment.Far;
-            chartArea1.AxisY.TitleFont = new System.Drawing.Font("黑体", 10.5F);
-            chartArea1.AxisY.TitleForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
-            chartArea1.AxisY2.MajorGrid.Enabled = false;
-            chartArea1.Name = "ChartArea1";
-            this.chart_County.ChartAreas.Add(chartArea1);
-            legend1.Alignment = System.Drawing.StringAlignment.Center;
-            legend1.Docking = System.Windows.Forms.DataVisualization.Charting.Docking.Bottom;
-            legend1.Name = "Legend1";
-            this.chart_County.Legends.Add(legend1);
+            this.chart_County.BackColor = System.Drawing.Color.White;
             this.chart_County.Location = new System.Drawing.Point(3, 53);
             this.chart_County.Name = "chart_County";
-            this.chart_County.Palette = System.Windows.Forms.DataVisualization.Charting.ChartColorPalette.Chocolate;
-            series1.ChartArea = "ChartArea1";
-            series1.Font = new System.Drawing.Font("黑体", 10.5F);
-            series1.IsValueShownAsLabel = true;
-            series1.LabelForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
-            series1.Legend = "Legend1";
-            series1.Name = "3星(人数)";
-            series1.YValueType = System.Windows.Forms.DataVisualization.Charting.ChartValueType.Int32;
-            series2.ChartArea = "ChartArea1";
-            series2.Font = new System.Drawing.Font("黑体", 10.5F);
-            series2.IsValueShownAsLabel = true;
-            series2.LabelForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
-            series2.Legend = "Legend1";
-            series2.Name = "2星(人数)";
-            series2.YValueType = System.Windows.Forms.DataVisualization.Charting.ChartValueType.Int32;
-            series3.ChartArea = "ChartArea1";
-            series3.Font = new System.Drawing.Font("黑体", 10.5F);
-            series3.IsValueShownAsLabel = true;
-            series3.LabelForeColor = System.Drawing.Color.FromArgb(51, 51, 51);
-            series3.Legend = "Legend1";
-            series3.Name = "1星(人数)";
-            series3.YValueType = System.Windows.Forms.DataVisualization.Charting.ChartValueType.Int32;
-            this.chart_County.Series.Add(series1);
-            this.chart_County.Series.Add(series2);
-            this.chart_County.Series.Add(series3);
             this.chart_County.Size = new System.Drawing.Size(530, 458);
             this.chart_County.TabIndex = 83;
-            this.chart_County.Text = "chart1";
-            title1.Name = "Title1";
-            this.chart_County.Titles.Add(title1);
+            this.chart_County.TabStop = false;
             // 
             // label9
             // 
@@ -856,7 +792,7 @@ namespace Fenrotia.评价结果统计
 
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel panel5;
-        private System.Windows.Forms.DataVisualization.Charting.Chart chart_County;
+        private System.Windows.Forms.PictureBox chart_County;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.Panel panel6;
         private System.Windows.Forms.Panel panel3;

@@ -19,7 +19,6 @@ using Color = System.Drawing.Color;
 using Font = System.Drawing.Font;
 using DocumentFormat.OpenXml;
 using MediaReduce;
-using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing.Imaging;
 using pic = DocumentFormat.OpenXml.Drawing.Pictures;
 using drawing = DocumentFormat.OpenXml.Drawing;
@@ -429,17 +428,10 @@ namespace Fenrotia.评价结果统计
         /// </summary>
         private void ChartStyle()
         {
-            // Interval 1 gives every school year its own axis label instead of letting the chart
-            // skip some.
-            chart_County.ChartAreas[0].AxisX.Interval = 1;
-            chart_County.Series[0].ToolTip = "#VAL";//不显示X 轴值，只显示 Y 轴值
-            chart_County.Series[1].ToolTip = "#VAL";//不显示X 轴值，只显示 Y 轴值
-            chart_County.Series[2].ToolTip = "#VAL";//不显示X 轴值，只显示 Y 轴值
-            // Series 0, 1 and 2 hold three, two and one stars, in the order the designer adds
-            // them. Refresh_Table binds the counts in the same order.
-            chart_County.Series[0].Color = Color.FromArgb(246, 119, 42);
-            chart_County.Series[1].Color = Color.FromArgb(249, 219, 94);
-            chart_County.Series[2].Color = Color.FromArgb(94, 199, 249);
+            // The chart is a picture drawn by OrganChart.DrawChart (MS Chart does not work under
+            // Mono): one group of 3, 2 and 1 star bars per school year, in that order and colour.
+            chart_County.BackColor = Color.White;
+            chart_County.SizeMode = PictureBoxSizeMode.Normal;
         }
         /// <summary>
         /// 弹出提示消息
@@ -901,54 +893,29 @@ namespace Fenrotia.评价结果统计
                 dgv_Record.Columns[1].Width = 180;
                 dgv_Record.AutoGenerateColumns = false;//列表数据不自动生成
                 dgv_Record.DataSource = list;//绑定数据集到列表
-                List<string> xdata = new List<string>();
-                List<int> threeStarNum = new List<int>();
-                List<int> twoStarNum = new List<int>();
-                List<int> oneStarNum = new List<int>();
-                foreach (var item in list)
-                {
-                    xdata.Add(item.OrganName);
-                    oneStarNum.Add(item.OneStarNum);//1星人数
-                    twoStarNum.Add(item.TwoStarNum);//2星人数
-                    threeStarNum.Add(item.ThreeStarNum);//3星人数 
-                }
-                // Only series 0 binds X values. The other two bind Y only and line up with it by
-                // index. This holds because all three lists are filled in the same loop.
-                chart_County.Series[0].Points.DataBindXY(xdata, threeStarNum);
-                chart_County.Series[1].Points.DataBindY(twoStarNum);
-                chart_County.Series[2].Points.DataBindY(oneStarNum);
                 // Each role titles the chart with its own scope, and ChartTitle keeps the text for
                 // the exported image. A role outside these three keeps the previous title.
                 if (roleid == "r001")
                 {
                     string charTitle = num_Start.Value.ToString() + "-" + num_End.Value.ToString() + "学年"
                                        + cb_County.Text + cb_Way.Text + "的结果统计图";
-                    chart_County.Titles[0].Text = charTitle;
-                    //title 样式
-                    chart_County.Titles[0].Font = new Font("黑体", 14F, FontStyle.Regular);
-                    chart_County.Titles[0].ForeColor = Color.FromArgb(51, 136, 254);
                     ChartTitle = charTitle;
                 }
                 else if (roleid == "r002")
                 {
                     string charTitle = num_Start.Value.ToString() + "-" + num_End.Value.ToString() + "学年"
                                        + cb_County.Text + cb_School.Text + cb_Way.Text + "的结果统计图";
-                    chart_County.Titles[0].Text = charTitle;
-                    //title 样式
-                    chart_County.Titles[0].Font = new Font("黑体", 14F, FontStyle.Regular);
-                    chart_County.Titles[0].ForeColor = Color.FromArgb(51, 136, 254); 
                     ChartTitle = charTitle;
                 }
                 else if (roleid == "r007")
                 {
                     string charTitle = num_Start.Value.ToString()+"-"+num_End.Value.ToString()+"学年"
                                        + cb_School.Text + cb_Grade.Text + cb_Class.Text + cb_Way.Text + "的结果统计图";
-                    chart_County.Titles[0].Text = charTitle;
-                    //title 样式
-                    chart_County.Titles[0].Font = new Font("黑体", 14F, FontStyle.Regular);
-                    chart_County.Titles[0].ForeColor = Color.FromArgb(51, 136, 254); 
                     ChartTitle = charTitle;
                 }
+                // One group of 3, 2 and 1 star bars per row, labelled with OrganName (the school year),
+                // under the title in 黑体 14 blue.
+                chart_County.Image = OrganChart.DrawChart(list, ChartTitle, chart_County.Size, Color.FromArgb(51, 136, 254));
             }
             catch (Exception ex)
             {
@@ -1276,7 +1243,7 @@ namespace Fenrotia.评价结果统计
         /// 导出为图片
         /// </summary>
         /// <param name="chart1">图表</param>
-        public void ExportChart(System.Windows.Forms.DataVisualization.Charting.Chart chart1)
+        public void ExportChart(PictureBox chart1)
         {
             OrganChart chart = new OrganChart();
             chart.dataList = DataList;
