@@ -2735,14 +2735,14 @@ namespace Fenrotia
                     if (e.FileViewModel.ErrorInfo.Contains("ERROR:XinXi"))
                     {
                         //结果如果有长度，显示保存失败的原因
-                        string BackOk = e.FileViewModel.ErrorInfo.Substring("ERROR:XinXin".Length);
+                        string BackOk = e.FileViewModel.ErrorInfo.Substring("ERROR:XinXi".Length);
                         if (BackOk.Trim().IsNullOrEmpty())
                         {
                             //结果为空表示全部保存成功
                         }
                         else
                         {
-                            List<ReturnStuInfoViewModel> returnList = JsonSerializer.DataContractJsonDeserialize<List<ReturnStuInfoViewModel>>(e.FileViewModel.ErrorInfo.Substring("ERROR:XinXin".Length));
+                            List<ReturnStuInfoViewModel> returnList = JsonSerializer.DataContractJsonDeserialize<List<ReturnStuInfoViewModel>>(e.FileViewModel.ErrorInfo.Substring("ERROR:XinXi".Length));
                             this.FinalreturnList.AddRange(returnList);
                         }
                     }

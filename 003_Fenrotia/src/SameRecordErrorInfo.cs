@@ -32,6 +32,11 @@ namespace Fenrotia
             lab_Title.Text = parts[0];
             lab_TiShi.Text = parts.Length > 1 ? parts[1].Split('#')[0] : "";
             List<ReturnStuInfoViewModel> list = backMessage.IsNullOrEmpty() ? new List<ReturnStuInfoViewModel>() : JsonSerializer.DataContractJsonDeserialize<List<ReturnStuInfoViewModel>>(backMessage);
+            // 批量评价的失败列表不带提示，统计放在第一条的 TotalInfo 中
+            if (lab_TiShi.Text.IsNullOrEmpty() && list.Count > 0 && !list[0].TotalInfo.IsNullOrEmpty())
+            {
+                lab_TiShi.Text = list[0].TotalInfo;
+            }
             dgv_Error.DataSource = list;
         }
 

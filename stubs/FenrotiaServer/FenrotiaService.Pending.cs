@@ -109,17 +109,6 @@ namespace FenrotiaServer
         public string ChaXun_Project_Status(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string e_Info) { throw new NotImplementedException(); }
         public string XinJianWeed_ProjectFileNewSame(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattribute_Encode) { throw new NotImplementedException(); }
         // issue 10
-        public string Initial_Project(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strRoleID) { throw new NotImplementedException(); }
-        public string ChaXun_TeaPermissionInfo(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Encode) { throw new NotImplementedException(); }
-        public string ChaXun_AssignProject(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Encode) { throw new NotImplementedException(); }
-        public string ChaXun_StuRecordState(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Encode) { throw new NotImplementedException(); }
-        public string TiJiao_SameRecordValue_New(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattribute_Encode) { throw new NotImplementedException(); }
-        public string ShanChu_ChongFuFile_Same(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string deleteList, string studentList, string ProjectID, string Term) { throw new NotImplementedException(); }
-        public string ChaXun_StuResultState(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Encode) { throw new NotImplementedException(); }
-        public string XinJian_SameResult_BySameRecord(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strList_Encode, string strResult_Encode) { throw new NotImplementedException(); }
-        public string TiJiao_DifferenceRecordValue_New(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattribute_Encode) { throw new NotImplementedException(); }
-        public string ChaXun_StuFileProjectAnnex(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string Attr2_Encode, string TermID_Encode, string ProjectID_Encode) { throw new NotImplementedException(); }
-        public string XinJianWeed_ProjectFileNewDifference(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattribute_Encode) { throw new NotImplementedException(); }
         // issue 11
         public string ChaXun_DaoChuState() { throw new NotImplementedException(); }
         public string PingJiaSituation_ChaXun(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string JudgeUserLogin_Encode, string JuderTerm_Encode, string JudgerPhase_Encode) { throw new NotImplementedException(); }
