@@ -4178,8 +4178,9 @@ namespace Fenrotia
         private void Control_TextChanged(object sender, EventArgs e)
         {
             // Gray text is the prompt. Only non-empty, non-gray text, or a box whose Tag is set
-            // and is not "0", marks the form as edited.
-            RichTextBox textBox = sender as RichTextBox;
+            // and is not "0", marks the form as edited. LabelTxt raises this from a TextBox and
+            // the multi-line rows from a RichTextBox, so both are read through TextBoxBase.
+            TextBoxBase textBox = sender as TextBoxBase;
             //在Tag中设置最大字符，只要不是默认值都要进行监听
 
             if ((textBox.Tag != null && textBox.Tag.ToString() != "0") || (textBox.Text != "" && textBox.ForeColor != Color.Gray))

@@ -187,6 +187,35 @@ namespace Fenrotia
                 {
                 }
             }
+            // While Start is still inside ShowDialog, the completion is raised after ShowDialog
+            // returns (see RaiseCompleted): handlers often open dialogs of their own, and under
+            // Mono a dialog opened from inside the closing progress dialog's loop leaves that loop
+            // running, so the whole window stays disabled.
+            if (_inDialog)
+            {
+                _completedPending = true;
+            }
+            else
+            {
+                RaiseCompleted();
+            }
+        }
+
+        /// <summary>
+        /// Start 正在显示进度窗体（ShowDialog 尚未返回）
+        /// </summary>
+        private bool _inDialog = false;
+        /// <summary>
+        /// 后台操作已完成，等 ShowDialog 返回后再触发完成事件
+        /// </summary>
+        private bool _completedPending = false;
+
+        /// <summary>
+        /// 触发完成事件
+        /// </summary>
+        private void RaiseCompleted()
+        {
+            _completedPending = false;
             // The event is raised with a null sender. Handlers must read FileViewModel and
             // ResultInfo during the call, because the same args object is cleared right after.
             if (BackgroundWorkerCompleted != null)
@@ -196,6 +225,33 @@ namespace Fenrotia
             }
             //恢复变量值
             this.InitialFileViewModel();
+        }
+
+        /// <summary>
+        /// 显示进度窗体直到后台操作完成，然后触发完成事件
+        /// </summary>
+        private void ShowUntilCompleted(Form owner)
+        {
+            _inDialog = true;
+            try
+            {
+                if (owner == null)
+                {
+                    _processForm.ShowDialog();
+                }
+                else
+                {
+                    _processForm.ShowDialog(owner);
+                }
+            }
+            finally
+            {
+                _inDialog = false;
+            }
+            if (_completedPending)
+            {
+                RaiseCompleted();
+            }
         }
         #endregion
 
@@ -265,7 +321,7 @@ namespace Fenrotia
             // The worker is started before the form is shown. Its completion is posted to the UI
             // message loop, which runs only inside ShowDialog, so the form is visible when the
             // completion handler closes it.
-            _processForm.ShowDialog(e);
+            ShowUntilCompleted(e);
         }
         /// <summary>
         /// 开始进度条,默认桌面
@@ -278,7 +334,7 @@ namespace Fenrotia
             //显示进度条
             _processForm.StartPosition = FormStartPosition.CenterScreen;
             // Blocks until the completion handler closes the form.
-            _processForm.ShowDialog();
+            ShowUntilCompleted(null);
         }
         #endregion
 

@@ -1429,6 +1429,10 @@ namespace Fenrotia.个人记录
             // TopLevel must be false before Parent is assigned. WinForms refuses to place a
             // top-level form inside a control.
             add.TopLevel = false;
+            // The entry form is designed as CenterScreen. Mono applies that to an embedded form
+            // too and moves it away from the panel's corner, so it is placed by hand here.
+            add.StartPosition = FormStartPosition.Manual;
+            add.Location = new Point(0, 0);
             add.Size = pnl_LuRu.Size;
             add.Parent = pnl_LuRu;
             add.ClosseEvent += ChangeText;
@@ -1853,7 +1857,7 @@ namespace Fenrotia.个人记录
             this.Select1_Grade.Name = "Select1_Grade";
             this.Select1_Grade.ReadOnly = true;
             this.Select1_Grade.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.Select1_Grade.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.Select1_Grade.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.Select1_Grade.Width = 80;
             // 
             // GradeName
@@ -1974,7 +1978,7 @@ namespace Fenrotia.个人记录
             this.Select1_Class.Name = "Select1_Class";
             this.Select1_Class.ReadOnly = true;
             this.Select1_Class.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.Select1_Class.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.Select1_Class.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.Select1_Class.Width = 80;
             // 
             // GradeName2
@@ -2109,7 +2113,7 @@ namespace Fenrotia.个人记录
             this.Select1_Student.Name = "Select1_Student";
             this.Select1_Student.ReadOnly = true;
             this.Select1_Student.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.Select1_Student.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
+            this.Select1_Student.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.Select1_Student.Width = 80;
             // 
             // StuName
