@@ -229,6 +229,10 @@ namespace Fenrotia
                         }
 
                         fileViewModel.FileName = fileName;
+                        // The template is a single file that stays on the server. FileUpAndDown
+                        // encodes both values into the download request, so they must be set.
+                        fileViewModel.IFDirectory = "否";
+                        fileViewModel.IFDeleteServerFile = "否";
 
                         processor.Start(this.Size, this, fileViewModel);
 
