@@ -2273,7 +2273,9 @@ namespace Fenrotia
 
                     // The local store sits next to the executable. Setting the attributes to
                     // Normal clears a read-only flag that would stop SQLite from writing.
-                    string path = System.Windows.Forms.Application.StartupPath + "\\file.db";
+                    // Path.Combine rather than a "\\" suffix: the name is handed to the native
+                    // SQLite library, which does not see Mono's mapping of Windows separators.
+                    string path = Path.Combine(System.Windows.Forms.Application.StartupPath, "file.db");
                     if (File.Exists(path))
                     {
                         File.SetAttributes(path, FileAttributes.Normal);
@@ -3092,7 +3094,9 @@ namespace Fenrotia
             string errorInfo = "";
             try
             {
-                string path1 = System.Windows.Forms.Application.StartupPath + "\\压缩文件夹\\";
+                // Both paths are built with the system separator: they are handed to ffmpeg as a
+                // program name and arguments, which do not pass through Mono's mapping of "\\".
+                string path1 = Path.Combine(System.Windows.Forms.Application.StartupPath, "压缩文件夹") + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(path1))
                 {
                     Directory.CreateDirectory(path1);
@@ -3101,7 +3105,7 @@ namespace Fenrotia
                 MediaReduce.MediaReduce mr = new MediaReduce.MediaReduce();
                 string info1 = "";
                 string mark1 = "";
-                string pathmine = System.Windows.Forms.Application.StartupPath + "\\ffmpeg.exe";
+                string pathmine = Path.Combine(System.Windows.Forms.Application.StartupPath, "ffmpeg.exe");
                 // The MB limit converted to bytes: a limit of 1 gives 1,048,576, and half of it,
                 // 524,288, is the lower edge used for pictures below.
                 double newFileSize = fileViewModel.FileLength * 1024 * 1024;

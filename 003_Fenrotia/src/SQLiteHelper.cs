@@ -3,12 +3,40 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
+using System.Threading;
 
 
 namespace Fenrotia
 {
     public class SQLiteHelper
     {
+
+        /// <summary>
+        /// 打开连接。Mono 的 WCF 客户端调用之后，调用线程上会留下一个已完成的环境事务（TransactionScope），
+        /// SQLiteConnection.Open 读取 Transaction.Current 时因此抛出异常；本地库不参与任何事务，
+        /// 所以连接在一个没有环境事务的新线程上打开，之后的命令仍在调用线程上执行。
+        /// </summary>
+        private static void OpenConnection(SQLiteConnection conn)
+        {
+            Exception error = null;
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    conn.Open();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+            });
+            thread.Start();
+            thread.Join();
+            if (error != null)
+            {
+                throw error;
+            }
+        }
 
         /// <summary>
         /// 创建数据库文件
@@ -26,7 +54,7 @@ namespace Fenrotia
                 // encrypted.
                 using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + dbFile))
                 {
-                    connection.Open();
+                    OpenConnection(connection);
                     //设置密码  
                     connection.ChangePassword("YOUR_DB_PASSWORD");
                     connection.Close();
@@ -36,7 +64,7 @@ namespace Fenrotia
             {
                 using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + dbFile))
                 {
-                    connection.Open();
+                    OpenConnection(connection);
                     //设置密码  
                     connection.ChangePassword("YOUR_DB_PASSWORD");
                     connection.Close();
@@ -83,7 +111,7 @@ namespace Fenrotia
             string connectionString = CreateConnectionString(dbPath);
             using (SQLiteConnection conn = new SQLiteConnection(connectionString))
             {
-                conn.Open();
+                OpenConnection(conn);
                 using (SQLiteTransaction tran = conn.BeginTransaction())
                 {
                     try
@@ -120,7 +148,7 @@ namespace Fenrotia
             string connectionString = CreateConnectionString(dbPath);
             using (SQLiteConnection conn = new SQLiteConnection(connectionString))
             {
-                conn.Open();
+                OpenConnection(conn);
                 int res = 0;
                 using (SQLiteTransaction tran = conn.BeginTransaction())
                 {
@@ -159,7 +187,7 @@ namespace Fenrotia
             string connectionString = CreateConnectionString(dbPath);
             using (SQLiteConnection conn = new SQLiteConnection(connectionString))
             {
-                conn.Open();
+                OpenConnection(conn);
                 using (var cmd = conn.CreateCommand())
                 {
                     cmd.CommandText = sqlString;
@@ -179,7 +207,7 @@ namespace Fenrotia
             string connectionString = CreateConnectionString(dbPath);
             using (SQLiteConnection conn = new SQLiteConnection(connectionString))
             {
-                conn.Open();
+                OpenConnection(conn);
                 using (var cmd = conn.CreateCommand())
                 {
                     cmd.CommandText = sqlString;
@@ -204,7 +232,7 @@ namespace Fenrotia
             string connectionString = CreateConnectionString(dbPath);
             using (SQLiteConnection conn = new SQLiteConnection(connectionString))
             {
-                conn.Open();
+                OpenConnection(conn);
                 using (var cmd = conn.CreateCommand())
                 {
                     cmd.CommandText = sqlString;
@@ -225,7 +253,7 @@ namespace Fenrotia
             string connectionString = CreateConnectionString(dbPath);
             using (SQLiteConnection cnn = new SQLiteConnection(connectionString))
             {
-                cnn.Open();
+                OpenConnection(cnn);
                 using (var cmd = cnn.CreateCommand())
                 {
                     cmd.CommandText = sqlString;
@@ -244,7 +272,7 @@ namespace Fenrotia
             string connectionString = CreateConnectionString(dbPath);
             using (SQLiteConnection cnn = new SQLiteConnection(connectionString))
             {
-                cnn.Open();
+                OpenConnection(cnn);
                 using (var cmd = cnn.CreateCommand())
                 {
                     cmd.CommandText = sqlString;
