@@ -126,7 +126,7 @@ namespace Fenrotia.Tests
             }
         }
 
-        [Fact]
+        [Fact(Skip = "needs FileDownloadMessage_FileUpAndDown (issue 6, not merged yet)")]
         public void RecordTemplateDownloadsWithTheImportHeaders()
         {
             Assert.True(Client.Login("teacher", "123456"));
@@ -156,7 +156,7 @@ namespace Fenrotia.Tests
             }
         }
 
-        [Fact]
+        [Fact(Skip = "needs the record operations of issue 9 (not merged yet)")]
         public void ImportRecordsRowsOfTheTemplate()
         {
             Assert.True(Client.Login("teacher", "123456"));

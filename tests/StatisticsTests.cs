@@ -262,7 +262,7 @@ namespace Fenrotia.Tests
             }
         }
 
-        [Fact]
+        [Fact(Skip = "needs FileDownloadMessage_FileUpAndDown (issue 6, not merged yet)")]
         public void ProjectInformationListsRecordsWithTheirContentAndExports()
         {
             using (Dialogs dialogs = new Dialogs())

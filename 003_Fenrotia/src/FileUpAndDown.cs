@@ -930,7 +930,7 @@ namespace Fenrotia
                 FileAttr_Down.strMac = AlneDor.Helper.JiaJieMi.EncodeStr(strMac);
                 FileAttr_Down.strSign = AlneDor.Helper.JiaJieMi.EncodeStr(AlneDor.Helper.JiaJieMi.GetSign(strUserLogin, strPassword, strClientVer, strMac));
                 FileAttr_Down.FileName = AlneDor.Helper.JiaJieMi.EncodeStr(fileViewModel.FileName + fileViewModel.FileExtension);
-                FileAttr_Down.IFDirectory = AlneDor.Helper.JiaJieMi.EncodeStr(fileViewModel.IFDirectory);
+                FileAttr_Down.IFDirectory = AlneDor.Helper.JiaJieMi.EncodeStr(fileViewModel.IFDirectory ?? "否");
                 FileAttr_Down.maxUpDownLength = AlneDor.Helper.JiaJieMi.EncodeStr(MAXLENGTH_UPDOWN.ToString());
 
                 string strPartnership = AlneDor.Helper.JiaJieMi.IFHeFa(FileAttr_Down.strSign, FileAttr_Down.strUserLogin, FileAttr_Down.strPassword, FileAttr_Down.strClientVer, FileAttr_Down.strMac);
@@ -943,7 +943,7 @@ namespace Fenrotia
                 {
                     FileAttr_Down.FilePath = AlneDor.Helper.JiaJieMi.EncodeStr(fileViewModel.FileServerPath);
                 }
-                FileAttr_Down.IFDeleteServerFile = AlneDor.Helper.JiaJieMi.EncodeStr(fileViewModel.IFDeleteServerFile);
+                FileAttr_Down.IFDeleteServerFile = AlneDor.Helper.JiaJieMi.EncodeStr(fileViewModel.IFDeleteServerFile ?? "否");
                 FileWrapper_Up FileAttr_Up = new FileWrapper_Up();
 
                 // The temp file is opened in Append mode. This is why any earlier "Temp.zip" is
