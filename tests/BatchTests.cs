@@ -80,147 +80,158 @@ namespace Fenrotia.Tests
         [Fact]
         public void SameRecordGoesToManyStudentsAndReportsThoseWithARecord()
         {
-            Assert.True(Client.Login("teacher", "123456"));
-            using (AddReocrdSameByTeacher page = OpenSamePage())
+            Ui.Run(dialogs =>
             {
-                // 页面按教师权限列出项目，学期由服务器时间得出
-                List<project> projects = (List<project>)Client.Field<ComboBox>(page, "cb_Project").DataSource;
-                string term = Client.Field<Label>(page, "lab_TermID").Text;
-                string projectID = FreeProject(projects.Select(p => p.ProjectID).Where(id => id != "0").Reverse(), term);
-                List<StuStateViewModel> students = States(false, projectID, term, "1");
-                Assert.True(students.Count >= 2);
-
-                // AddRecordSame.btn_ok_Click：每个学生一条 RecordValue，内容相同
-                var shared = new List<recordattributevalue> { new recordattributevalue { AttributeID = RequiredAttribute[projectID], AttributeValue = "集体参加", ProjectID = projectID, TermID = term } };
-                Func<IEnumerable<StuStateViewModel>, List<ReturnStuInfoViewModel>> submit = list =>
+                Assert.True(Client.Login("teacher", "123456"));
+                using (AddReocrdSameByTeacher page = OpenSamePage())
                 {
-                    string e = JsonSerializer.DataContractJsonSerialize(list.Select(s => new RecordValue { Userlogin = s.StuUserLogin, studentname = s.StuName, Grade = s.Grade, Class = s.Class, StuNo = s.StuNo, TeacherName = "teacher", Term = term, ProjectID = projectID, PhaseName = s.PhaseID, valueList = shared }).ToList()).EncodeStr();
-                    return JsonSerializer.DataContractJsonDeserialize<List<ReturnStuInfoViewModel>>(Call((p, s, u, pw, v, m) => p.TiJiao_SameRecordValue_New(s, u, pw, v, m, e)));
-                };
-                Assert.Empty(submit(students.Take(2)));
-                List<StuStateViewModel> after = States(false, projectID, term, "1");
-                Assert.All(after.Take(2), s => { Assert.Equal("已录入", s.ProjectState); Assert.Equal("teacher", s.AddRecordUser); Assert.Equal("", s.JudgeState); });
+                    // 页面按教师权限列出项目，学期由服务器时间得出
+                    List<project> projects = (List<project>)Client.Field<ComboBox>(page, "cb_Project").DataSource;
+                    string term = Client.Field<Label>(page, "lab_TermID").Text;
+                    string projectID = FreeProject(projects.Select(p => p.ProjectID).Where(id => id != "0").Reverse(), term);
+                    List<StuStateViewModel> students = States(false, projectID, term, "1");
+                    Assert.True(students.Count >= 2);
 
-                // 已有记录的学生不再写入，回答里报告他
-                List<ReturnStuInfoViewModel> failed = submit(students.Take(1));
-                Assert.Equal("该学生已录入项目信息", failed.Single(f => f.StuUserLogin == students[0].StuUserLogin).errorinfo);
+                    // AddRecordSame.btn_ok_Click：每个学生一条 RecordValue，内容相同
+                    var shared = new List<recordattributevalue> { new recordattributevalue { AttributeID = RequiredAttribute[projectID], AttributeValue = "集体参加", ProjectID = projectID, TermID = term } };
+                    Func<IEnumerable<StuStateViewModel>, List<ReturnStuInfoViewModel>> submit = list =>
+                    {
+                        string e = JsonSerializer.DataContractJsonSerialize(list.Select(s => new RecordValue { Userlogin = s.StuUserLogin, studentname = s.StuName, Grade = s.Grade, Class = s.Class, StuNo = s.StuNo, TeacherName = "teacher", Term = term, ProjectID = projectID, PhaseName = s.PhaseID, valueList = shared }).ToList()).EncodeStr();
+                        return JsonSerializer.DataContractJsonDeserialize<List<ReturnStuInfoViewModel>>(Call((p, s, u, pw, v, m) => p.TiJiao_SameRecordValue_New(s, u, pw, v, m, e)));
+                    };
+                    Assert.Empty(submit(students.Take(2)));
+                    List<StuStateViewModel> after = States(false, projectID, term, "1");
+                    Assert.All(after.Take(2), s => { Assert.Equal("已录入", s.ProjectState); Assert.Equal("teacher", s.AddRecordUser); Assert.Equal("", s.JudgeState); });
 
-                // 录入后的批量评价（三星）
-                var judged = students.Take(2).Select(s => new StudentAddState_ChaXun { stuUserLogin = s.StuUserLogin, StuName = s.StuName, ProjectID = projectID, TermID = term }).ToList();
-                string eList = JsonSerializer.DataContractJsonSerialize(judged).EncodeStr(), eResult = "Code19".EncodeStr();
-                Assert.Equal("[]", Call((p, s, u, pw, v, m) => p.XinJian_SameResult_BySameRecord(s, u, pw, v, m, eList, eResult)));
-                Assert.All(States(false, projectID, term, "1").Take(2), s => Assert.Equal("已评价", s.JudgeState));
-                Assert.All(States(true, projectID, term, "1").Take(2), s => Assert.Equal("已评价", s.JudgeState));
-            }
+                    // 已有记录的学生不再写入，回答里报告他
+                    List<ReturnStuInfoViewModel> failed = submit(students.Take(1));
+                    Assert.Equal("该学生已录入项目信息", failed.Single(f => f.StuUserLogin == students[0].StuUserLogin).errorinfo);
+
+                    // 录入后的批量评价（三星）
+                    var judged = students.Take(2).Select(s => new StudentAddState_ChaXun { stuUserLogin = s.StuUserLogin, StuName = s.StuName, ProjectID = projectID, TermID = term }).ToList();
+                    string eList = JsonSerializer.DataContractJsonSerialize(judged).EncodeStr(), eResult = "Code19".EncodeStr();
+                    Assert.Equal("[]", Call((p, s, u, pw, v, m) => p.XinJian_SameResult_BySameRecord(s, u, pw, v, m, eList, eResult)));
+                    Assert.All(States(false, projectID, term, "1").Take(2), s => Assert.Equal("已评价", s.JudgeState));
+                    Assert.All(States(true, projectID, term, "1").Take(2), s => Assert.Equal("已评价", s.JudgeState));
+                }
+            });
         }
 
         [Fact]
         public void SameRecordPageAsksForStudents()
         {
-            Assert.True(Client.Login("teacher", "123456"));
-            using (Dialogs dialogs = new Dialogs())
-            using (AddReocrdSameByTeacher page = OpenSamePage())
+            Ui.Run(dialogs =>
             {
-                Client.Invoke(page, "btn_LuRu_Click", null, EventArgs.Empty);
-                Assert.Equal("请选择学生", dialogs.Messages.Single());
-            }
+                Assert.True(Client.Login("teacher", "123456"));
+                using (AddReocrdSameByTeacher page = OpenSamePage())
+                {
+                    Client.Invoke(page, "btn_LuRu_Click", null, EventArgs.Empty);
+                    Assert.Equal("请选择学生", dialogs.Messages.Single());
+                }
+            });
         }
 
-        [Fact(Skip = "needs FileDownloadMessage_FileUpAndDown (issue 6, not merged yet)")]
+        [Fact]
         public void RecordTemplateDownloadsWithTheImportHeaders()
         {
-            Assert.True(Client.Login("teacher", "123456"));
-            string folder = Path.Combine(server.DataFolder, "download-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(folder);
-            using (Dialogs dialogs = new Dialogs())
-            using (Main main = new Main())
-            using (DownloadRecordTemplate dialog = new DownloadRecordTemplate { Title = "下载" })
+            Ui.Run(dialogs =>
             {
-                // 文件传输把结果交给打开着的主窗口（Main.FileViewModel），进度窗口再从那里取
-                main.Show();
-                // 下载的进度窗口以本窗口为所有者，所以本窗口要先显示（显示时执行 Load）
-                dialog.Show();
-                ComboBox projects = Client.Field<ComboBox>(dialog, "cbb_Project_ChaXun");
-                projects.SelectedValue = "Pro005";
-                Client.Field<TextBox>(dialog, "txt_Path_XiaZai").Text = folder;
-                Client.Invoke(dialog, "btn_add_Click", null, EventArgs.Empty);
-                Assert.Equal("文件下载成功", dialogs.Messages.Last());
-            }
-            // 窗口在所选目录后接 "\\"：没有 MONO_IOMAP 时文件落在名为 "download-…\\" 的目录里，所以按目录名查找
-            string file = Directory.GetFiles(server.DataFolder, Global.RECORD_DAORU_MUBAN[Global.RECORD_TYPE_LABOUR], SearchOption.AllDirectories)
-                .Single(f => f.Contains(Path.GetFileName(folder)));
-            using (FileStream fs = File.OpenRead(file))
-            {
-                IRow head = new XSSFWorkbook(fs).GetSheetAt(0).GetRow(0);
-                Assert.Equal(new[] { "学生姓名*", "我参加的班级劳动*", "我参加的家庭劳动*", "我在劳动中的收获*" }, head.Cells.Select(c => c.StringCellValue).ToArray());
-            }
+                Assert.True(Client.Login("teacher", "123456"));
+                string folder = Path.Combine(server.DataFolder, "download-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(folder);
+                using (Main main = new Main())
+                using (DownloadRecordTemplate dialog = new DownloadRecordTemplate { Title = "下载" })
+                {
+                    // 文件传输把结果交给打开着的主窗口（Main.FileViewModel），进度窗口再从那里取
+                    main.Show();
+                    // 下载的进度窗口以本窗口为所有者，所以本窗口要先显示（显示时执行 Load）
+                    dialog.Show();
+                    ComboBox projects = Client.Field<ComboBox>(dialog, "cbb_Project_ChaXun");
+                    projects.SelectedValue = "Pro005";
+                    Client.Field<TextBox>(dialog, "txt_Path_XiaZai").Text = folder;
+                    Client.Invoke(dialog, "btn_add_Click", null, EventArgs.Empty);
+                    Assert.Equal("文件下载成功", dialogs.Messages.Last());
+                }
+                // 窗口在所选目录后接 "\\"：没有 MONO_IOMAP 时文件落在名为 "download-…\\" 的目录里，所以按目录名查找
+                string file = Directory.GetFiles(server.DataFolder, Global.RECORD_DAORU_MUBAN[Global.RECORD_TYPE_LABOUR], SearchOption.AllDirectories)
+                    .Single(f => f.Contains(Path.GetFileName(folder)));
+                using (FileStream fs = File.OpenRead(file))
+                {
+                    IRow head = new XSSFWorkbook(fs).GetSheetAt(0).GetRow(0);
+                    Assert.Equal(new[] { "学生姓名*", "我参加的班级劳动*", "我参加的家庭劳动*", "我在劳动中的收获*" }, head.Cells.Select(c => c.StringCellValue).ToArray());
+                }
+            });
         }
 
-        [Fact(Skip = "needs the record operations of issue 9 (not merged yet)")]
+        [Fact]
         public void ImportRecordsRowsOfTheTemplate()
         {
-            Assert.True(Client.Login("teacher", "123456"));
-            // TeacherAddRecord 交给导入窗口的教师权限（InitialPermission 的回答）
-            string eTeacher = "teacher".EncodeStr();
-            string permission = Call((p, s, u, pw, v, m) => p.ChaXun_TeaEvaluationInfo(s, u, pw, v, m, eTeacher));
-            var tips = new List<string>();
-            using (Dialogs dialogs = new Dialogs())
-            using (BatchRecord dialog = new BatchRecord { Title = "批量导入", backMessage = permission, formsize = new Size(1100, 740) })
+            Ui.Run(dialogs =>
             {
-                dialogs.On<SameRecordErrorInfo>(f => { tips.Add(Client.Field<Label>(f, "lab_TiShi").Text); f.Close(); });
-                Client.Invoke(dialog, "AddReource_Load", null, EventArgs.Empty);
-                string term = Client.Field<Label>(dialog, "lab_TermID").Text;
-                ComboBox projects = Client.Field<ComboBox>(dialog, "cbb_Project_ChaXun"), classes = Client.Field<ComboBox>(dialog, "cbb_Class_ChaXun");
-                List<project> list = (List<project>)projects.DataSource;
-                string projectID = FreeProject(list.Select(p => p.ProjectID).Where(id => id != "0"), term);
-                projects.SelectedValue = projectID;
-                classes.SelectedIndex = ((IEnumerable<object>)classes.DataSource).ToList().FindIndex(c => Convert.ToString(c.GetType().GetProperty("Class").GetValue(c)) == "2024级1班");
+                Assert.True(Client.Login("teacher", "123456"));
+                // TeacherAddRecord 交给导入窗口的教师权限（InitialPermission 的回答）
+                string eTeacher = "teacher".EncodeStr();
+                string permission = Call((p, s, u, pw, v, m) => p.ChaXun_TeaEvaluationInfo(s, u, pw, v, m, eTeacher));
+                var tips = new List<string>();
+                using (BatchRecord dialog = new BatchRecord { Title = "批量导入", backMessage = permission, formsize = new Size(1100, 740) })
+                {
+                    dialogs.On<SameRecordErrorInfo>(f => { tips.Add(Client.Field<Label>(f, "lab_TiShi").Text); f.Close(); });
+                    Client.Invoke(dialog, "AddReource_Load", null, EventArgs.Empty);
+                    string term = Client.Field<Label>(dialog, "lab_TermID").Text;
+                    ComboBox projects = Client.Field<ComboBox>(dialog, "cbb_Project_ChaXun"), classes = Client.Field<ComboBox>(dialog, "cbb_Class_ChaXun");
+                    List<project> list = (List<project>)projects.DataSource;
+                    string projectID = FreeProject(list.Select(p => p.ProjectID).Where(id => id != "0"), term);
+                    projects.SelectedValue = projectID;
+                    classes.SelectedIndex = ((IEnumerable<object>)classes.DataSource).ToList().FindIndex(c => Convert.ToString(c.GetType().GetProperty("Class").GetValue(c)) == "2024级1班");
 
-                // 服务器生成的模板（即下载所得的文件），填两名 1 班学生、每列都填
-                string template = Path.Combine(server.DataFolder, "files", "exchange", "templates", list.Single(p => p.ProjectID == projectID).ProjectName + "导入模板.xlsx");
-                string file = Path.Combine(server.DataFolder, "import-" + Guid.NewGuid().ToString("N") + ".xlsx");
-                IWorkbook book;
-                using (FileStream fs = File.OpenRead(template))
-                {
-                    book = new XSSFWorkbook(fs);
-                }
-                ISheet sheet = book.GetSheetAt(0);
-                string[] names = States(false, projectID, term, "1").Take(2).Select(s => s.StuName).ToArray();
-                for (int r = 0; r < names.Length; r++)
-                {
-                    IRow row = sheet.CreateRow(r + 1);
-                    row.CreateCell(0).SetCellValue(names[r]);
-                    for (int c = 1; c < sheet.GetRow(0).LastCellNum; c++)
+                    // 服务器生成的模板（即下载所得的文件），填两名 1 班学生、每列都填
+                    string template = Path.Combine(server.DataFolder, "files", "exchange", "templates", list.Single(p => p.ProjectID == projectID).ProjectName + "导入模板.xlsx");
+                    string file = Path.Combine(server.DataFolder, "import-" + Guid.NewGuid().ToString("N") + ".xlsx");
+                    IWorkbook book;
+                    using (FileStream fs = File.OpenRead(template))
                     {
-                        row.CreateCell(c).SetCellValue("导入内容" + c);
+                        book = new XSSFWorkbook(fs);
                     }
-                }
-                using (FileStream fs = File.Create(file))
-                {
-                    book.Write(fs);
-                }
-                Client.Field<TextBox>(dialog, "txt_path").Text = file;
+                    ISheet sheet = book.GetSheetAt(0);
+                    string[] names = States(false, projectID, term, "1").Take(2).Select(s => s.StuName).ToArray();
+                    for (int r = 0; r < names.Length; r++)
+                    {
+                        IRow row = sheet.CreateRow(r + 1);
+                        row.CreateCell(0).SetCellValue(names[r]);
+                        for (int c = 1; c < sheet.GetRow(0).LastCellNum; c++)
+                        {
+                            row.CreateCell(c).SetCellValue("导入内容" + c);
+                        }
+                    }
+                    using (FileStream fs = File.Create(file))
+                    {
+                        book.Write(fs);
+                    }
+                    Client.Field<TextBox>(dialog, "txt_path").Text = file;
 
-                Client.Invoke(dialog, "btn_add_Click", null, EventArgs.Empty);
-                Assert.Empty(dialogs.Messages);
-                Assert.Equal("成功读取2个学生，其中成功录入2个，失败0个", tips.Single());
-                Assert.All(States(true, projectID, term, "1").Where(s => names.Contains(s.StuName)), s => { Assert.Equal("未评价", s.JudgeState); Assert.Equal("teacher", s.AddRecordUser); });
-            }
+                    Client.Invoke(dialog, "btn_add_Click", null, EventArgs.Empty);
+                    Assert.Empty(dialogs.Messages);
+                    Assert.Equal("成功读取2个学生，其中成功录入2个，失败0个", tips.Single());
+                    Assert.All(States(true, projectID, term, "1").Where(s => names.Contains(s.StuName)), s => { Assert.Equal("未评价", s.JudgeState); Assert.Equal("teacher", s.AddRecordUser); });
+                }
+            });
         }
 
         [Fact]
         public void ImportAsksForTheProject()
         {
-            Assert.True(Client.Login("teacher", "123456"));
-            using (Dialogs dialogs = new Dialogs())
-            using (BatchRecord dialog = new BatchRecord { Title = "批量导入" })
+            Ui.Run(dialogs =>
             {
-                // 没有任何项目权限的教师：列表里只有“请选择”
-                dialog.backMessage = JsonSerializer.DataContractJsonSerialize(new AlneDor.TeaEvaluationInfoViewModel_ChaXun { ProjectList = new List<project>(), TeacherList = new List<teacherPermission>() });
-                Client.Invoke(dialog, "AddReource_Load", null, EventArgs.Empty);
-                Client.Invoke(dialog, "btn_add_Click", null, EventArgs.Empty);
-                Assert.Equal("请选择要导入的项目类型", dialogs.Messages.Single());
-            }
+                Assert.True(Client.Login("teacher", "123456"));
+                using (BatchRecord dialog = new BatchRecord { Title = "批量导入" })
+                {
+                    // 没有任何项目权限的教师：列表里只有“请选择”
+                    dialog.backMessage = JsonSerializer.DataContractJsonSerialize(new AlneDor.TeaEvaluationInfoViewModel_ChaXun { ProjectList = new List<project>(), TeacherList = new List<teacherPermission>() });
+                    Client.Invoke(dialog, "AddReource_Load", null, EventArgs.Empty);
+                    Client.Invoke(dialog, "btn_add_Click", null, EventArgs.Empty);
+                    Assert.Equal("请选择要导入的项目类型", dialogs.Messages.Single());
+                }
+            });
         }
     }
 }

@@ -19,13 +19,13 @@ namespace Fenrotia.Tests
         [Fact]
         public void SeededAdministratorLogsIn()
         {
-            using (Dialogs dialogs = new Dialogs())
+            Ui.Run(dialogs =>
             {
                 Assert.True(Client.Login("admin", "123456"));
                 Assert.Empty(dialogs.Messages);
                 Assert.Equal("admin", Global.Items["UserLogin"]);
                 Assert.Equal("r006", Global.Items["RoleID"]);
-            }
+            });
         }
 
         [Fact]
@@ -44,21 +44,21 @@ namespace Fenrotia.Tests
         [InlineData("nobody", "123456")]
         public void WrongPasswordOrUnknownUserIsRefused(string name, string password)
         {
-            using (Dialogs dialogs = new Dialogs())
+            Ui.Run(dialogs =>
             {
                 Assert.False(Client.Login(name, password));
                 Assert.Single(dialogs.Messages);
-            }
+            });
         }
 
         [Fact]
         public void EmptyUserNameShowsItsMessage()
         {
-            using (Dialogs dialogs = new Dialogs())
+            Ui.Run(dialogs =>
             {
                 Assert.False(Client.Login("", "123456"));
                 Assert.Equal("请输入用户名", dialogs.Messages.Single());
-            }
+            });
         }
 
         [Fact]

@@ -29,7 +29,7 @@ namespace Fenrotia.Tests
         [InlineData("teacher", "xueshengpingjia", "xinxiguanli")]
         public void MenuShowsTheFunctionsOfTheRole(string account, string shown, string hidden)
         {
-            using (Dialogs dialogs = new Dialogs())
+            Ui.Run(dialogs =>
             {
                 Assert.True(Client.Login(account, "123456"));
                 using (Main main = new Main())
@@ -39,7 +39,7 @@ namespace Fenrotia.Tests
                     Assert.True(SetVisible(main, shown));
                     Assert.False(SetVisible(main, hidden));
                 }
-            }
+            });
         }
     }
 }

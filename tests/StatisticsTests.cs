@@ -130,7 +130,7 @@ namespace Fenrotia.Tests
         [Fact]
         public void SchoolCountsRecordsPerClassAndExportsThem()
         {
-            using (Dialogs dialogs = new Dialogs())
+            Ui.Run(dialogs =>
             {
                 Main main = ShowMain("school");
                 信息统计.RecordNumbyProject page = Open<信息统计.RecordNumbyProject>(main, "RecordNumbyProject");
@@ -151,13 +151,13 @@ namespace Fenrotia.Tests
                 Assert.Contains("年级|班级|项目类型|已录入人数|未录入人数|录入/注册百分比", ExportedRows(reply[0], reply[1] + reply[2]));
                 Assert.Contains("2024级|3班|精读一本书|9|3|75.00%", ExportedRows(reply[0], reply[1] + reply[2]));
                 main.Close();
-            }
+            });
         }
 
         [Fact]
         public void RecordDetailPagesPastTheFirstPage()
         {
-            using (Dialogs dialogs = new Dialogs())
+            Ui.Run(dialogs =>
             {
                 Main main = ShowMain("school");
                 信息统计.RecordNumbyProjectDetail page = Open<信息统计.RecordNumbyProjectDetail>(main, "RecordNumbyProjectDetail");
@@ -177,13 +177,13 @@ namespace Fenrotia.Tests
                 Assert.All(second, r => Assert.Equal("未录入", r.State));
                 Assert.Equal(2, page.FrmFenYe.NowPage());
                 main.Close();
-            }
+            });
         }
 
         [Fact]
         public void SchoolCountsSelfEvaluations()
         {
-            using (Dialogs dialogs = new Dialogs())
+            Ui.Run(dialogs =>
             {
                 Main main = ShowMain("school");
                 信息统计.ResultNumbyProject page = Open<信息统计.ResultNumbyProject>(main, "ResultNumbyProject");
@@ -196,13 +196,13 @@ namespace Fenrotia.Tests
                 Assert.Equal("2", third.NoResultedNum);
                 Assert.Equal("77.78%", third.Percent);
                 main.Close();
-            }
+            });
         }
 
         [Fact]
         public void CountyCountsRegisteredStudentsPerSchoolAndNeedsARole()
         {
-            using (Dialogs dialogs = new Dialogs())
+            Ui.Run(dialogs =>
             {
                 Main main = ShowMain("county");
                 评价结果统计.RegistNum page = Open<评价结果统计.RegistNum>(main, "RegistNum");
@@ -221,13 +221,13 @@ namespace Fenrotia.Tests
                 string[] reply = main.ResultInfo.Split('-');
                 Assert.Contains("市南区|市南区第二实验中学|3", ExportedRows(reply[0], reply[1] + reply[2]));
                 main.Close();
-            }
+            });
         }
 
         [Fact]
         public void CityCountsStudentsWithRecordsPerCounty()
         {
-            using (Dialogs dialogs = new Dialogs())
+            Ui.Run(dialogs =>
             {
                 Main main = ShowMain("city");
                 评价结果统计.RecordNum page = Open<评价结果统计.RecordNum>(main, "RecordNum");
@@ -236,13 +236,13 @@ namespace Fenrotia.Tests
                 Assert.True(int.Parse(rows.Single(r => r.CountyName == "市南区").PeopleCount) >= 12);
                 Assert.Contains(rows, r => r.CountyName == "-（局属学校）");
                 main.Close();
-            }
+            });
         }
 
         [Fact]
         public void CountySeesSchoolActivationAndCannotExportBeforeAQuery()
         {
-            using (Dialogs dialogs = new Dialogs())
+            Ui.Run(dialogs =>
             {
                 Main main = ShowMain("county");
                 SchoolActivatedState page = Open<SchoolActivatedState>(main, "SchoolActivatedState");
@@ -259,13 +259,13 @@ namespace Fenrotia.Tests
                 string[] reply = main.ResultInfo.Split('-');
                 Assert.Contains("青岛市|市南区|市南区第二实验中学|已激活", ExportedRows(reply[0], reply[1] + reply[2]));
                 main.Close();
-            }
+            });
         }
 
-        [Fact(Skip = "needs FileDownloadMessage_FileUpAndDown (issue 6, not merged yet)")]
+        [Fact]
         public void ProjectInformationListsRecordsWithTheirContentAndExports()
         {
-            using (Dialogs dialogs = new Dialogs())
+            Ui.Run(dialogs =>
             {
                 Main main = ShowMain("school");
                 信息统计.ProjectChaXunAndOutput page = Open<信息统计.ProjectChaXunAndOutput>(main, "Query");
@@ -276,21 +276,21 @@ namespace Fenrotia.Tests
                 List<RecordNumByProjectDetailViewModel> rows = Rows<RecordNumByProjectDetailViewModel>(page, "dgv_Record");
                 Assert.Equal(6, rows.Count);
                 Assert.Equal("录入中", rows.Single(r => r.StuNo == "S2024306").State);
-                Assert.Equal("体育技能：游泳", rows.Single(r => r.StuNo == "S2024301").RecordContent);
+                Assert.Equal("50M跑：8.5秒", rows.Single(r => r.StuNo == "S2024301").RecordContent);
 
                 Client.Invoke(page, "DaoChu_DoWork", new FileViewModel());
                 string reply = main.ResultInfo;
                 int at = reply.LastIndexOf('\\');
-                Assert.Contains("市南区|市南区实验中学|2024级|3班|S2024301|陈一鸣|学会一项体育技能|" + StudyYear + "学年 " + Term + "|已录入|体育技能：游泳",
+                Assert.Contains("市南区|市南区实验中学|2024级|3班|S2024301|陈一鸣|学会一项体育技能|" + StudyYear + "学年 " + Term + "|已录入|50M跑：8.5秒",
                     ExportedRows(reply.Substring(0, at), reply.Substring(at + 1)));
                 main.Close();
-            }
+            });
         }
 
         [Fact]
         public void StudentQueryListsTheClassAndShowsOneStudentsStars()
         {
-            using (Dialogs dialogs = new Dialogs())
+            Ui.Run(dialogs =>
             {
                 Assert.True(Client.Login("school", "123456"));
                 using (学生评价.StudentChaXunAndOutput page = new 学生评价.StudentChaXunAndOutput())
@@ -322,13 +322,13 @@ namespace Fenrotia.Tests
                         JsonSerializer.DataContractJsonSerialize(new result { Judger = "school", ProjectID = "Pro002", RecordID = recordID, JudgerRoleID = "r007" }).EncodeStr()));
                     Assert.Equal("一星", star);
                 }
-            }
+            });
         }
 
         [Fact]
         public void ClassResultsGiveAChartAndAWordReport()
         {
-            using (Dialogs dialogs = new Dialogs())
+            Ui.Run(dialogs =>
             {
                 Assert.True(Client.Login("school", "123456"));
                 using (评价结果统计.ResultByOrgan page = new 评价结果统计.ResultByOrgan())
@@ -360,13 +360,13 @@ namespace Fenrotia.Tests
                         }
                     }
                 }
-            }
+            });
         }
 
         [Fact]
         public void ClassResultsByYearGiveOneRowPerTerm()
         {
-            using (Dialogs dialogs = new Dialogs())
+            Ui.Run(dialogs =>
             {
                 Assert.True(Client.Login("school", "123456"));
                 using (评价结果统计.ResultByYear page = new 评价结果统计.ResultByYear())
@@ -383,7 +383,7 @@ namespace Fenrotia.Tests
                     Assert.Equal(new[] { StudyYear + "学年 上学期", StudyYear + "学年 下学期" }, rows.Select(r => r.OrganName).ToArray());
                     Assert.Equal(7, rows.Single(r => r.OrganName.EndsWith(Term)).TotalNum);
                 }
-            }
+            });
         }
     }
 }

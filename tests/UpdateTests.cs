@@ -29,69 +29,73 @@ namespace Fenrotia.Tests
         [Fact]
         public void NewVersionDownloadsOnlyChangedFilesAndWritesTheVersion()
         {
-            string version = "2.0." + Environment.TickCount;
-            Publish(version, "a.txt", "新内容", "b.txt", "不变", "sub/c.txt", "新文件");
-            string install = Install("1.0.0.0", "a.txt", "旧内容", "b.txt", "不变", "mine.txt", "本机");
-            try
+            Ui.Run(dialogs =>
             {
-                using (Dialogs dialogs = new Dialogs())
-                using (CheckUpdate check = Check(install))
+                string version = "2.0." + Environment.TickCount;
+                Publish(version, "a.txt", "新内容", "b.txt", "不变", "sub/c.txt", "新文件");
+                string install = Install("1.0.0.0", "a.txt", "旧内容", "b.txt", "不变", "mine.txt", "本机");
+                try
                 {
-                    Assert.True(Client.Field<bool>(check, "bIFUpdate"));
-                    string downLoadInfo = Client.Field<string>(check, "strDownLoadInfo");
-                    // 改变的与新增的文件要下载；未变的文件、本机自己的 Tenoneconfig.xml 与只在本机的文件不在其中
-                    Assert.Equal(new[] { "a.txt", "sub/c.txt" },
-                        downLoadInfo.DataContractJsonDeserialize<DownLoadInfoAttributes>().CRCList.Select(c => c.FileName).OrderBy(n => n));
-
-                    using (UpdateVersion update = new UpdateVersion())
+                    using (CheckUpdate check = Check(install))
                     {
-                        update.clientpath = install + "/Fenrotia";
-                        update.downloadpath = install + "/downloadtemp";
-                        update.zipfullpath = install + "/downloadtemp/downloadtemp.zip";
-                        update.strCurrentVersion = "1.0.0.0";
-                        update.strDownLoadInfo = downLoadInfo;
-                        update.softversion = Client.Field<softversion>(check, "softversion");
-                        Client.Invoke(update, "UpdateFiles");
-                        Client.Field<Timer>(update, "newtimer").Enabled = false;
-                        // 下载中最多显示 99%，更新成功才显示 100%
-                        Assert.Equal("100%", Client.Field<Label>(update, "label_TotalPercentage").Text);
+                        Assert.True(Client.Field<bool>(check, "bIFUpdate"));
+                        string downLoadInfo = Client.Field<string>(check, "strDownLoadInfo");
+                        // 改变的与新增的文件要下载；未变的文件、本机自己的 Tenoneconfig.xml 与只在本机的文件不在其中
+                        Assert.Equal(new[] { "a.txt", "sub/c.txt" },
+                            downLoadInfo.DataContractJsonDeserialize<DownLoadInfoAttributes>().CRCList.Select(c => c.FileName).OrderBy(n => n));
+
+                        using (UpdateVersion update = new UpdateVersion())
+                        {
+                            update.clientpath = install + "/Fenrotia";
+                            update.downloadpath = install + "/downloadtemp";
+                            update.zipfullpath = install + "/downloadtemp/downloadtemp.zip";
+                            update.strCurrentVersion = "1.0.0.0";
+                            update.strDownLoadInfo = downLoadInfo;
+                            update.softversion = Client.Field<softversion>(check, "softversion");
+                            Client.Invoke(update, "UpdateFiles");
+                            Client.Field<Timer>(update, "newtimer").Enabled = false;
+                            // 下载中最多显示 99%，更新成功才显示 100%
+                            Assert.Equal("100%", Client.Field<Label>(update, "label_TotalPercentage").Text);
+                        }
+                        Assert.Empty(dialogs.Messages);
                     }
-                    Assert.Empty(dialogs.Messages);
+                    Assert.Equal("新内容", File.ReadAllText(install + "/Fenrotia/a.txt"));
+                    Assert.Equal("新文件", File.ReadAllText(install + "/Fenrotia/sub/c.txt"));
+                    Assert.Equal("本机", File.ReadAllText(install + "/Fenrotia/mine.txt"));
+                    Assert.Equal(version, VersionOf(install + "/Fenrotia/Tenoneconfig.xml"));
+                    Assert.False(Directory.Exists(install + "/downloadtemp"));
                 }
-                Assert.Equal("新内容", File.ReadAllText(install + "/Fenrotia/a.txt"));
-                Assert.Equal("新文件", File.ReadAllText(install + "/Fenrotia/sub/c.txt"));
-                Assert.Equal("本机", File.ReadAllText(install + "/Fenrotia/mine.txt"));
-                Assert.Equal(version, VersionOf(install + "/Fenrotia/Tenoneconfig.xml"));
-                Assert.False(Directory.Exists(install + "/downloadtemp"));
-            }
-            finally
-            {
-                Directory.Delete(install, true);
-            }
+                finally
+                {
+                    Directory.Delete(install, true);
+                }
+            });
         }
 
         [Fact]
         public void SameVersionGoesStraightToTheClient()
         {
-            string version = "3.0." + Environment.TickCount;
-            Publish(version, "a.txt", "新内容");
-            string install = Install(version, "a.txt", "旧内容");
-            try
+            Ui.Run(dialogs =>
             {
-                using (Dialogs dialogs = new Dialogs())
-                using (CheckUpdate check = Check(install))
+                string version = "3.0." + Environment.TickCount;
+                Publish(version, "a.txt", "新内容");
+                string install = Install(version, "a.txt", "旧内容");
+                try
                 {
-                    Assert.False(Client.Field<bool>(check, "bIFUpdate"));
-                    Assert.Null(Client.Field<string>(check, "strDownLoadInfo"));
-                    Assert.Equal("当前版本是最新版本，即将跳转到登录页面", Client.Field<Label>(check, "lab_TiShi").Text);
-                    Assert.Empty(dialogs.Messages);
+                    using (CheckUpdate check = Check(install))
+                    {
+                        Assert.False(Client.Field<bool>(check, "bIFUpdate"));
+                        Assert.Null(Client.Field<string>(check, "strDownLoadInfo"));
+                        Assert.Equal("当前版本是最新版本，即将跳转到登录页面", Client.Field<Label>(check, "lab_TiShi").Text);
+                        Assert.Empty(dialogs.Messages);
+                    }
+                    Assert.Equal("旧内容", File.ReadAllText(install + "/Fenrotia/a.txt"));
                 }
-                Assert.Equal("旧内容", File.ReadAllText(install + "/Fenrotia/a.txt"));
-            }
-            finally
-            {
-                Directory.Delete(install, true);
-            }
+                finally
+                {
+                    Directory.Delete(install, true);
+                }
+            });
         }
 
         /// <summary>

@@ -2492,7 +2492,8 @@ namespace Fenrotia
 
             try
             {
-                string dirpath = Application.StartupPath + "\\压缩文件夹\\";
+                // 压缩结果的路径要交给 ffmpeg 与 GDI+（本机程序），按本系统的路径分隔符拼接
+                string dirpath = Path.Combine(Application.StartupPath, "压缩文件夹") + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(dirpath))
                 {
                     Directory.CreateDirectory(dirpath);
@@ -2616,7 +2617,8 @@ namespace Fenrotia
 
             try
             {
-                string dirpath = Application.StartupPath + "\\压缩文件夹\\";
+                // 压缩结果的路径要交给 ffmpeg 与 GDI+（本机程序），按本系统的路径分隔符拼接
+                string dirpath = Path.Combine(Application.StartupPath, "压缩文件夹") + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(dirpath))
                 {
                     Directory.CreateDirectory(dirpath);

@@ -802,10 +802,11 @@ namespace Fenrotia
                     fileViewModel.FileLength = fileTemp.Length;
 
                     // "D:\work\a.dwg" gives FileName "a", FileExtension ".dwg" and FileLocalPath
-                    // "D:\work\". The path must contain a backslash.
+                    // "D:\work\". A path chosen under Mono ("/home/a/a.dwg") has only '/' separators;
+                    // its folder gets the same trailing backslash, which Mono maps back.
                     fileViewModel.FileExtension = Path.GetExtension(strDir);//后缀
                     fileViewModel.FileName = strFileName.Substring(0, strFileName.Length - fileViewModel.FileExtension.Length);//文件名
-                    fileViewModel.FileLocalPath = strDir.Substring(0, strDir.LastIndexOf("\\")) + "\\";
+                    fileViewModel.FileLocalPath = strDir.Substring(0, strDir.LastIndexOfAny(new char[] { '\\', '/' })) + "\\";
                 }
                 fileViewModel.FileServerPath = fileViewModelTemp.FileServerPath;
                 fileViewModel.FileOtherServerPath = fileViewModelTemp.FileOtherServerPath;
@@ -930,6 +931,8 @@ namespace Fenrotia
                 FileAttr_Down.strMac = AlneDor.Helper.JiaJieMi.EncodeStr(strMac);
                 FileAttr_Down.strSign = AlneDor.Helper.JiaJieMi.EncodeStr(AlneDor.Helper.JiaJieMi.GetSign(strUserLogin, strPassword, strClientVer, strMac));
                 FileAttr_Down.FileName = AlneDor.Helper.JiaJieMi.EncodeStr(fileViewModel.FileName + fileViewModel.FileExtension);
+                // Callers that leave IFDirectory or IFDeleteServerFile unset send "否", the defaults of
+                // FileWrapper_Down_String; EncodeStr cannot encode null.
                 FileAttr_Down.IFDirectory = AlneDor.Helper.JiaJieMi.EncodeStr(fileViewModel.IFDirectory ?? "否");
                 FileAttr_Down.maxUpDownLength = AlneDor.Helper.JiaJieMi.EncodeStr(MAXLENGTH_UPDOWN.ToString());
 

@@ -19,7 +19,7 @@ namespace Fenrotia
             this.pnlLabTxt = new System.Windows.Forms.Panel();
             this.lab_TiShi = new System.Windows.Forms.Label();
             this.lab_IFNull = new System.Windows.Forms.Label();
-            this.txt = new System.Windows.Forms.TextBox();
+            this.txt = new System.Windows.Forms.RichTextBox();
             this.pnlLabTxt.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -81,7 +81,6 @@ namespace Fenrotia
             this.txt.ForeColor = System.Drawing.Color.FromArgb(64, 64, 64);
             this.txt.Location = new System.Drawing.Point(145, 4);
             this.txt.Name = "txt";
-            this.txt.Multiline = true;
             this.txt.Size = new System.Drawing.Size(718, 34);
             this.txt.TabIndex = 1;
             this.txt.Enter += new System.EventHandler(this.txt_Enter);
@@ -106,6 +105,6 @@ namespace Fenrotia
         private System.Windows.Forms.Panel pnlLabTxt;
         private System.Windows.Forms.Label lab_IFNull;
         private System.Windows.Forms.Label lab_TiShi;
-        public System.Windows.Forms.TextBox txt;
+        public System.Windows.Forms.RichTextBox txt;
     }
 }

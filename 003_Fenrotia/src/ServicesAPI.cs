@@ -20,12 +20,13 @@ namespace Fenrotia
         {
             // Any exception, including one thrown by the delegate or a missing "Service" key,
             // becomes an "ERROR:" string rather than reaching the caller.
+            DuplexChannelFactory<AlviLio.JalmeVioService> factory = null;
             try
             {
                 FenrotiaServiceCallback callback = new FenrotiaServiceCallback();
                 InstanceContext instanceContext = new InstanceContext(callback);
 
-                var factory = new DuplexChannelFactory<AlviLio.JalmeVioService>(instanceContext, Fenrotia.Global.Items["Service"].ToString());
+                factory = new DuplexChannelFactory<AlviLio.JalmeVioService>(instanceContext, Fenrotia.Global.Items["Service"].ToString());
                 AlviLio.JalmeVioService proxy = factory.CreateChannel();
 
                 string result = deleconnect(proxy);
@@ -39,6 +40,10 @@ namespace Fenrotia
             }
             catch (Exception)
             {
+                if (factory != null)
+                {
+                    factory.Abort();
+                }
                 return "ERROR:当前网络异常，请稍后重试";
             }
         }
@@ -49,11 +54,12 @@ namespace Fenrotia
         public static T Connect<T>(Func<AlviLio.JalmeVioService, T> deleconnect)
         {
             // 与字符串版本一样，异常时字符串结果为 "ERROR:" 开头的提示
+            DuplexChannelFactory<AlviLio.JalmeVioService> factory = null;
             try
             {
                 FenrotiaServiceCallback callback = new FenrotiaServiceCallback();
                 InstanceContext instanceContext = new InstanceContext(callback);
-                var factory = new DuplexChannelFactory<AlviLio.JalmeVioService>(instanceContext, Fenrotia.Global.Items["Service"].ToString());
+                factory = new DuplexChannelFactory<AlviLio.JalmeVioService>(instanceContext, Fenrotia.Global.Items["Service"].ToString());
                 AlviLio.JalmeVioService proxy = factory.CreateChannel();
                 T result = deleconnect(proxy);
                 instanceContext.Close();
@@ -62,6 +68,10 @@ namespace Fenrotia
             }
             catch (Exception)
             {
+                if (factory != null)
+                {
+                    factory.Abort();
+                }
                 return typeof(T) == typeof(string) ? (T)(object)"ERROR:当前网络异常，请稍后重试" : default(T);
             }
         }
@@ -71,12 +81,13 @@ namespace Fenrotia
         /// </summary>
         public static AlviLio.FileWrapper_Up ConnectFile_Up(Func<AlviLio.JalmeVioService, AlviLio.FileWrapper_Up> deleconnect)
         {
+            DuplexChannelFactory<AlviLio.JalmeVioService> factory = null;
             try
             {
 
                 FenrotiaServiceCallback callback = new FenrotiaServiceCallback();
                 InstanceContext instanceContext = new InstanceContext(callback);
-                var factory = new DuplexChannelFactory<AlviLio.JalmeVioService>(instanceContext, Fenrotia.Global.Items["Service"].ToString());
+                factory = new DuplexChannelFactory<AlviLio.JalmeVioService>(instanceContext, Fenrotia.Global.Items["Service"].ToString());
                 AlviLio.JalmeVioService proxy = factory.CreateChannel();
 
                 AlviLio.FileWrapper_Up result = deleconnect(proxy);
@@ -89,6 +100,10 @@ namespace Fenrotia
             }
             catch (Exception)
             {
+                if (factory != null)
+                {
+                    factory.Abort();
+                }
 
                 // On failure the error text goes in FileName, so callers must check FileName for
                 // the "ERROR:" prefix.

@@ -1561,7 +1561,10 @@ namespace Fenrotia
         {
             // The row number is rewritten on each paint from the row's position, so it restarts at
             // 1 on every page; the third row always shows 3.
-            dgv_Record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            if (!object.Equals(dgv_Record.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1))
+            {
+                dgv_Record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            }
             dgv_Record.Rows[e.RowIndex].Cells["Select"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
         #endregion

@@ -1249,7 +1249,10 @@ namespace Fenrotia
         {
             // Numbering is per page and 1-based, for example row index 0 shows 1. It is rewritten
             // on every paint, so it follows sorting and reloads.
-            dgv_Record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            if (!object.Equals(dgv_Record.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1))
+            {
+                dgv_Record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            }
             dgv_Record.Rows[e.RowIndex].Cells["Select"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
 

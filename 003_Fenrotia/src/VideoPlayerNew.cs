@@ -132,7 +132,8 @@ namespace Fenrotia
         private string DownloadFromFileServer(string fileId, out string errorInfo)
         {
             errorInfo = string.Empty;
-            string folder = Application.StartupPath + "\\" + (userlogin.IsNullOrEmpty() ? "附件" : userlogin);
+            // 本地路径还要交给播放器（本机程序），按本系统的路径分隔符拼接
+            string folder = Path.Combine(Application.StartupPath, userlogin.IsNullOrEmpty() ? "附件" : userlogin);
             if (!Directory.Exists(folder))
             {
                 Directory.CreateDirectory(folder);
@@ -143,7 +144,7 @@ namespace Fenrotia
                 safeName = safeName.Replace(c, '_');
             }
             safeName = safeName.Replace(',', '_');
-            string localPath = folder + "\\" + safeName + GetExtension();
+            string localPath = Path.Combine(folder, safeName + GetExtension());
             if (File.Exists(localPath))
             {
                 return localPath;

@@ -59,7 +59,7 @@ namespace FenrotiaServer
         /// <summary>
         /// 平台操作时段查询：List&lt;OperateTimeViewModel&gt;（每行带 PageCount、DateCount）。
         /// 条件中 "-1"（项目为 "全部"）表示不限。
-        /// type "0"（平台操作时段设置页）：按条件精确筛选，IFOpen 为设置的值。
+        /// type "0"（平台操作时段设置页）：按条件精确筛选，IFOpen 为设置的值；管理员以自己的角色查询（页面初次加载）时为全部角色。
         /// type "1"（主界面与录入、评价页，默认）：取对该用户适用的时段——机构为本机构或其上级或全部、学段为本学段或全部；
         /// IFOpen 为现在是否开放（设置为关闭或不在时间内时为 "否"）。
         /// </summary>
@@ -74,7 +74,7 @@ namespace FenrotiaServer
 
                 int pageCount, dataCount;
                 List<OperateTimeViewModel> list = QueryOperateTime(
-                    AllIfEmpty(attr.OTSettingID), AllIfEmpty(attr.RoleID), AllIfEmpty(attr.FunctionID), AllIfEmpty(attr.PhaseID),
+                    AllIfEmpty(attr.OTSettingID), forUser ? AllIfEmpty(attr.RoleID) : ManagedRoleID(req, attr.RoleID), AllIfEmpty(attr.FunctionID), AllIfEmpty(attr.PhaseID),
                     AllIfEmpty(attr.OragnID), string.IsNullOrEmpty(attr.ProjectID) || attr.ProjectID == "全部" ? "-1" : attr.ProjectID,
                     forUser, maxQueryNum, pageIndex, out pageCount, out dataCount);
                 return Json(list);

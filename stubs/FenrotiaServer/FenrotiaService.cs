@@ -12,8 +12,6 @@ namespace FenrotiaServer
     public partial class FenrotiaService : JalmeVioService
     {
         public string GetData(int value) { throw new NotImplementedException(); }
-        public string XiuGai_Project(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string ID_Encode, string Name_Encode) { throw new NotImplementedException(); }
-        public string XinZeng_Project(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string Name_Encode) { throw new NotImplementedException(); }
         public string ChaXun_RecordAttributes(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string ProjectID_Encode) { throw new NotImplementedException(); }
         public string XiuGai_ProjectAndEnum(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strList_Encode) { throw new NotImplementedException(); }
         public string Check_ProjectFile(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattribute_Encode) { throw new NotImplementedException(); }
@@ -21,53 +19,31 @@ namespace FenrotiaServer
         public string ShanChu_ProjectFile(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattribute_Encode) { throw new NotImplementedException(); }
         public string TiJiao_RecordValue(string strUserLogin, string strattribute_Encode) { throw new NotImplementedException(); }
         public string ShanChu_ChongFuFile_NormalTable(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string deleteList, string Userlogin, string ProjectID, string Term) { throw new NotImplementedException(); }
-        public string ChaXun_EvaluationList(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattribute_Encode) { throw new NotImplementedException(); }
         public string ChaXun_Result(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattribute_Encode) { throw new NotImplementedException(); }
         public string ChaXun_TeacherInfo(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string userlogin_Encode) { throw new NotImplementedException(); }
         public string ChaXun_CodeInfo(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string type_Encode) { throw new NotImplementedException(); }
         public string CheXiaoRecord(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string CheXiaoAttribute_Encode, string ChaXunattribute_Encode) { throw new NotImplementedException(); }
         public string RoleOrg_ChaXun(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string Aattributes) { throw new NotImplementedException(); }
-        public string ChaXun_ResourceNode(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strAttributes_Encode) { throw new NotImplementedException(); }
-        public string ChaXun_Resource(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode, string maxQueryNum_Encode, string pageIndex_Encode) { throw new NotImplementedException(); }
-        public string ShanChu_Resource(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode, string strattributes_ChaXun_Encode, string maxQueryNum_Encode, string pageIndex_Encode) { throw new NotImplementedException(); }
         public string ChaXun_ResourceQuXian(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode) { throw new NotImplementedException(); }
         public string ChaXun_InitFunctionType(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode, string maxQueryNum_Encode, string pageIndex_Encode) { throw new NotImplementedException(); }
         public string ChaXun_ResourceFunction(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode, string maxQueryNum_Encode, string pageIndex_Encode) { throw new NotImplementedException(); }
         public string XinZeng_ResourceFunction(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode, string strattributes_ChaXun_Encode, string maxQueryNum_Encode, string pageIndex_Encode) { throw new NotImplementedException(); }
         public string ShanChu_ResourceFunction(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode, string strattributes_ChaXun_Encode, string maxQueryNum_Encode, string pageIndex_Encode) { throw new NotImplementedException(); }
         public string Role_Init(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode) { throw new NotImplementedException(); }
-        public string OptionLog_Init(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode) { throw new NotImplementedException(); }
-        public string ChaXun_OptionLog(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode, string maxQueryNum_Encode, string pageIndex_Encode) { throw new NotImplementedException(); }
         public string ChaXun_InitProject(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode) { throw new NotImplementedException(); }
         public string ChaXun_InitGrade(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode) { throw new NotImplementedException(); }
         public string ChaXun_InitCounty(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode) { throw new NotImplementedException(); }
-        public string ChaXun_Phase() { throw new NotImplementedException(); }
         public string ChaXun_Function() { throw new NotImplementedException(); }
-        public string OperateTime_Add(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attributes_Encode) { throw new NotImplementedException(); }
-        public string OperateTime_Modify(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attributes_Encode) { throw new NotImplementedException(); }
-        public string FileInfoSetting_Add(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attributes_Encode) { throw new NotImplementedException(); }
-        public string FileInfoSetting_Modify(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attributes_Encode) { throw new NotImplementedException(); }
         public string GetUpdateFiles(string strCheckVersionAttr) { throw new NotImplementedException(); }
         public string ChaXun_StudentInfo(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string OrganID_Encode) { throw new NotImplementedException(); }
         public string DaoRu_Record(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode) { throw new NotImplementedException(); }
         public string Initial_Class(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strRoleID, string strOrg = "") { throw new NotImplementedException(); }
-        public string XiuGai_Class(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string str_xiugai_Encode, string str_chaxun_Encode, string str_OldClassName) { throw new NotImplementedException(); }
-        public string XinJian_Class(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string str_xinzeng_Encode, string str_chaxun_Encode, string num, string ProfessionName) { throw new NotImplementedException(); }
         public string ThirdParty_ChaXun(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac) { throw new NotImplementedException(); }
-        public string ThirdPartyPermission_Save(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode) { throw new NotImplementedException(); }
         public string Teacher_ChaXun(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac) { throw new NotImplementedException(); }
-        public string TeaPermission_Save(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Encode) { throw new NotImplementedException(); }
         public string TeaPermission_Clear(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strOrganID_Encode) { throw new NotImplementedException(); }
-        public string TeaPermission_XiuGai_ChaXun(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string OrganID_Encode, string TeaUserLogin_Encode) { throw new NotImplementedException(); }
-        public string TeaPermission_XiuGai(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Encode) { throw new NotImplementedException(); }
         public string ChaXun_School(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac) { throw new NotImplementedException(); }
         public string InitCountyAndSchool(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac) { throw new NotImplementedException(); }
-        public string AddUser(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attribute_Encode) { throw new NotImplementedException(); }
         public string ShanChuFile_Parent(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string Userlogin, string ProjectID, string Term, string FileName) { throw new NotImplementedException(); }
-        public string XinZeng_SchoolProject(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string Name_Encode) { throw new NotImplementedException(); }
-        public string XiuGai_SchoolProject(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string ID_Encode, string Name_Encode) { throw new NotImplementedException(); }
-        public string XinZeng_SchoolProjectAttribute(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attr_Encode) { throw new NotImplementedException(); }
-        public string XiuGai_SchoolProjectAttribute(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string attr_Encode) { throw new NotImplementedException(); }
         public string ShanChu_RecordValue(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strEncode) { throw new NotImplementedException(); }
         public string AddLogClient(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strEncode) { throw new NotImplementedException(); }
     }

@@ -281,9 +281,87 @@ CREATE TABLE softversion (
 
 -- issue 6 用户与基础信息
 
+-- 专业（每个学校自己的专业；班级名称可带专业，如 "5-会计班"）
+CREATE TABLE professional (
+    ProfessionID   TEXT PRIMARY KEY,
+    ProfessionName TEXT NOT NULL,
+    OrganID        TEXT NOT NULL,
+    UNIQUE (OrganID, ProfessionName)
+);
+
 -- issue 7 项目与系统设置
 
+-- 操作日志（安全审计）：改动数据的操作写一条。FunctionName 为功能名称（菜单项，如 '项目管理'），
+-- InterfaceName 为服务操作名，OperateRemark 为所做的事，OperateTime 为 'yyyy-MM-dd HH:mm:ss'
+CREATE TABLE operatelog (
+    LogID         INTEGER PRIMARY KEY AUTOINCREMENT,
+    UserLogin     TEXT NOT NULL,
+    UserName      TEXT,
+    FunctionName  TEXT,
+    InterfaceName TEXT,
+    OperateRemark TEXT,
+    OperateTime   TEXT NOT NULL
+);
+CREATE INDEX ix_operatelog_OperateTime ON operatelog (OperateTime);
+
+-- 新建项目、项目内容、操作时段时用过的最大序号（删除后编号不再使用）：Name 为 'project'、'projectattribute'、'operatetime'
+CREATE TABLE idsequence (
+    Name  TEXT PRIMARY KEY,
+    Value INTEGER NOT NULL
+);
+
 -- issue 8 权限与资源库
+
+-- 资源类型：ResourceTypeID 决定 AddResource 的录入面板（Type1 专家、Type2 诗词、Type3 书目、Type4 歌曲、Type5 基地、Type6 展示）
+CREATE TABLE resourcetype (
+    ResourceTypeID   TEXT PRIMARY KEY,
+    ResourceTypeName TEXT NOT NULL,
+    OrderNum         INTEGER NOT NULL DEFAULT 0
+);
+
+-- 资源库：LevelCount 为目录的最大级别（1..5）
+CREATE TABLE resourcebase (
+    ResourceBaseID   INTEGER PRIMARY KEY AUTOINCREMENT,
+    ResourceBaseName TEXT NOT NULL UNIQUE,
+    ResourceTypeID   TEXT NOT NULL,
+    LevelCount       INTEGER NOT NULL,
+    CreateUser       TEXT,
+    CreateTime       TEXT
+);
+
+-- 资源库的目录节点：ParentNodeID 0 为资源库下的一级节点，NodeLevel 从 1 开始
+CREATE TABLE resourcenode (
+    NodeID         INTEGER PRIMARY KEY AUTOINCREMENT,
+    ResourceBaseID INTEGER NOT NULL,
+    ParentNodeID   INTEGER NOT NULL DEFAULT 0,
+    NodeLevel      INTEGER NOT NULL,
+    NodeName       TEXT NOT NULL,
+    NodeRemark     TEXT,
+    OrganID        TEXT
+);
+CREATE INDEX ix_resourcenode_base ON resourcenode (ResourceBaseID);
+
+-- 资源：属于一个目录节点；ResourceName 为第一项属性的值（如诗词名称、图书名称）
+CREATE TABLE resource (
+    ResourceID     INTEGER PRIMARY KEY AUTOINCREMENT,
+    ResourceBaseID INTEGER NOT NULL,
+    NodeID         INTEGER NOT NULL,
+    ResourceName   TEXT NOT NULL,
+    OrganID        TEXT,
+    CreateUser     TEXT,
+    CreateTime     TEXT
+);
+CREATE INDEX ix_resource_base ON resource (ResourceBaseID, NodeID);
+
+-- 资源的属性（按类型不同：诗词名称、朝代、作者 ……），OrderNum 为录入时的顺序
+CREATE TABLE resourceattribute (
+    AttributeID    INTEGER PRIMARY KEY AUTOINCREMENT,
+    ResourceID     INTEGER NOT NULL,
+    AttributeName  TEXT NOT NULL,
+    AttributeValue TEXT,
+    OrderNum       INTEGER NOT NULL DEFAULT 0
+);
+CREATE INDEX ix_resourceattribute_resource ON resourceattribute (ResourceID);
 
 -- issue 9 记录录入
 

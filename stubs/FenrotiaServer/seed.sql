@@ -281,9 +281,53 @@ INSERT INTO softversion (SoftNum, LastVersion, IFEnterSoft, PublishTime) VALUES 
 
 -- issue 6 用户与基础信息
 
+-- 实验中学的专业
+INSERT INTO professional (ProfessionID, ProfessionName, OrganID) VALUES
+ ('Prof0001', '会计', 'Org300001'),
+ ('Prof0002', '计算机', 'Org300001');
+
 -- issue 7 项目与系统设置
 
 -- issue 8 权限与资源库
+
+-- 权限分配用的第二名教师（没有权限）与第二个第三方机构（密码 123456）
+INSERT INTO users (UserLogin, Password, Name, Sex, Email, Tel, RoleID, OrganID, SectionID, Grade, Class, Term, IDnumber, IDnumber1, IDnumber2, RegisterTime, UserState, ConfigNum, SocialCode) VALUES
+ ('teacher2', '123456', '李老师',       '男', 'teacher2@example.com', '', 'r003', 'Org300001', 'phase2', '', '', '', '', '', '', '2024-09-01 08:00:00', '有效', 'Num001', ''),
+ ('party2',   '123456', '青岛研学基地', '女', 'party2@example.com',   '053200000001', 'r008', 'Org200001', '', '', '', '', '', '', '', '2024-09-01 08:00:00', '有效', 'Num001', '91370200MA00000001');
+
+INSERT INTO teacher (UserLogin, Grade, Class, Course, IFHeadmaster) VALUES
+ ('teacher2', '2023', '1', '英语', '否');
+
+INSERT INTO resourcetype (ResourceTypeID, ResourceTypeName, OrderNum) VALUES
+ ('Type1', '专家', 1),
+ ('Type2', '诗词', 2),
+ ('Type3', '书目', 3),
+ ('Type4', '歌曲', 4),
+ ('Type5', '基地', 5),
+ ('Type6', '展示', 6);
+
+-- 资源库：诗词库（两级目录）、推荐书目（一级目录）
+INSERT INTO resourcebase (ResourceBaseID, ResourceBaseName, ResourceTypeID, LevelCount, CreateUser, CreateTime) VALUES
+ (1, '诗词库', 'Type2', 2, 'admin', '2024-09-01 08:00:00'),
+ (2, '推荐书目', 'Type3', 1, 'admin', '2024-09-01 08:00:00');
+
+INSERT INTO resourcenode (NodeID, ResourceBaseID, ParentNodeID, NodeLevel, NodeName, NodeRemark, OrganID) VALUES
+ (1, 1, 0, 1, '唐诗', '', 'Org100001'),
+ (2, 1, 0, 1, '宋词', '', 'Org100001'),
+ (3, 1, 1, 2, '五言绝句', '', 'Org100001'),
+ (4, 2, 0, 1, '初中必读', '', 'Org100001');
+
+INSERT INTO resource (ResourceID, ResourceBaseID, NodeID, ResourceName, OrganID, CreateUser, CreateTime) VALUES
+ (1, 1, 3, '静夜思', 'Org100001', 'admin', '2024-09-01 08:00:00'),
+ (2, 1, 3, '春晓', 'Org100001', 'admin', '2024-09-01 08:00:00'),
+ (3, 1, 2, '水调歌头', 'Org100001', 'admin', '2024-09-01 08:00:00'),
+ (4, 2, 4, '朝花夕拾', 'Org100001', 'admin', '2024-09-01 08:00:00');
+
+INSERT INTO resourceattribute (ResourceID, AttributeName, AttributeValue, OrderNum) VALUES
+ (1, '诗词名称', '静夜思', 1), (1, '朝代', '唐', 2), (1, '作者', '李白', 3),
+ (2, '诗词名称', '春晓', 1), (2, '朝代', '唐', 2), (2, '作者', '孟浩然', 3),
+ (3, '诗词名称', '水调歌头', 1), (3, '朝代', '宋', 2), (3, '作者', '苏轼', 3),
+ (4, '图书名称', '朝花夕拾', 1), (4, '作者', '鲁迅', 2), (4, '版本', '2019年版', 3), (4, '出版社', '人民文学出版社', 4);
 
 -- issue 9 记录录入
 
@@ -338,6 +382,51 @@ INSERT INTO projectattribute (AttributeID, ProjectID, AttributeName, AttributeTy
 UPDATE projectattribute SET OrderNum = 7 WHERE AttributeID = 'Attr0013';
 
 -- issue 11 评价
+-- 本学期已提交的记录（学期按建库时服务器的日期算，与客户端由 GetServiceTime 算出的学年学期相同：
+-- 9-12 月为 Y-(Y+1)学年 上学期，1-2 月为 (Y-1)-Y学年 上学期，3-8 月为 (Y-1)-Y学年 下学期）：
+-- student 的 Pro001、Pro005，student2 的 Pro001、Pro005，student3 的 Pro001；student 的 Pro002 还在录入中（草稿）。
+-- 教师 teacher 已给 student2 的 Pro001 评了三星，所以同学可以互评、第三方机构 party 可以做社会评价。
+CREATE TEMP TABLE issue11_term AS
+SELECT CASE
+         WHEN CAST(strftime('%m', 'now', 'localtime') AS INTEGER) >= 9
+           THEN strftime('%Y', 'now', 'localtime') || '-' || (CAST(strftime('%Y', 'now', 'localtime') AS INTEGER) + 1) || '学年 上学期'
+         WHEN CAST(strftime('%m', 'now', 'localtime') AS INTEGER) <= 2
+           THEN (CAST(strftime('%Y', 'now', 'localtime') AS INTEGER) - 1) || '-' || strftime('%Y', 'now', 'localtime') || '学年 上学期'
+         ELSE (CAST(strftime('%Y', 'now', 'localtime') AS INTEGER) - 1) || '-' || strftime('%Y', 'now', 'localtime') || '学年 下学期'
+       END AS Term,
+       strftime('%Y-%m-%d %H:%M:%S', 'now', 'localtime') AS Time;
+
+INSERT INTO record (RecordID, ProjectID, UserLogin, Term, State, InputUser, InputTime, SubmitTime)
+SELECT 'Rec1100001', 'Pro001', 'student',  Term, '已提交', 'student',  Time, Time FROM issue11_term UNION ALL
+SELECT 'Rec1100002', 'Pro005', 'student',  Term, '已提交', 'student',  Time, Time FROM issue11_term UNION ALL
+SELECT 'Rec1100003', 'Pro001', 'student2', Term, '已提交', 'student2', Time, Time FROM issue11_term UNION ALL
+SELECT 'Rec1100004', 'Pro005', 'student2', Term, '已提交', 'student2', Time, Time FROM issue11_term UNION ALL
+SELECT 'Rec1100005', 'Pro001', 'student3', Term, '已提交', 'student3', Time, Time FROM issue11_term UNION ALL
+SELECT 'Rec1100006', 'Pro002', 'student',  Term, '录入中', 'student',  Time, NULL FROM issue11_term;
+
+-- 各项内容按项目当时的内容（projectattribute）填写：第一项为题目，其余各项为一段文字，下拉项取第一个选项
+CREATE TEMP TABLE issue11_text (RecordID TEXT, ProjectID TEXT, Title TEXT, Body TEXT);
+INSERT INTO issue11_text VALUES
+ ('Rec1100001', 'Pro001', '西游记', '读了唐僧师徒西天取经的故事，懂得了坚持的意义。'),
+ ('Rec1100002', 'Pro005', '整理房间', '房间干净了，心情也好了。'),
+ ('Rec1100003', 'Pro001', '海底两万里', '跟着尼摩船长周游海底，认识了许多海洋生物。'),
+ ('Rec1100004', 'Pro005', '帮家里做饭', '学会了炒鸡蛋，体会到父母的辛苦。'),
+ ('Rec1100005', 'Pro001', '骆驼祥子', '了解了旧社会人力车夫的生活。'),
+ ('Rec1100006', 'Pro002', '游泳', '每周练习两次，学会了蛙泳。');
+INSERT INTO recordattributevalue (RecordID, AttributeID, AttributeValue, ProjectID, TermID)
+SELECT x.RecordID, a.AttributeID,
+       CASE WHEN COALESCE(a.AttributeType, '') = '学生记录选择' AND COALESCE(a.AttributeValueRange, '') <> ''
+              THEN CASE WHEN instr(a.AttributeValueRange, '|') > 0 THEN substr(a.AttributeValueRange, 1, instr(a.AttributeValueRange, '|') - 1) ELSE a.AttributeValueRange END
+            WHEN a.OrderNum = (SELECT min(b.OrderNum) FROM projectattribute b WHERE b.ProjectID = a.ProjectID) THEN x.Title
+            ELSE x.Body END,
+       x.ProjectID, t.Term
+FROM issue11_text x JOIN projectattribute a ON a.ProjectID = x.ProjectID, issue11_term t;
+DROP TABLE issue11_text;
+
+INSERT INTO result (RecordID, ProjectID, Judger, JudgerRoleID, JudgeResult, JudgeTime)
+SELECT 'Rec1100003', 'Pro001', 'teacher', 'r003', 'Code19', Time FROM issue11_term;
+
+DROP TABLE issue11_term;
 
 -- issue 12 查询与统计
 -- 统计与查询用的数据（只用本节新加的学校、班级和学生，不动共享的 student/student2/student3）：
@@ -408,33 +497,33 @@ WITH cur(Term) AS (SELECT CASE
 INSERT INTO recordattributevalue (RecordID, AttributeID, AttributeValue, ProjectID, TermID)
 SELECT v.column1, v.column2, v.column3, v.column4, cur.Term
 FROM cur, (VALUES
- ('R12P001S0301', 'Attr0011', '西游记', 'Pro001'),
- ('R12P001S0301', 'Attr0012', '读完《西游记》，收获很多。', 'Pro001'),
- ('R12P001S0302', 'Attr0011', '红楼梦', 'Pro001'),
- ('R12P001S0302', 'Attr0012', '读完《红楼梦》，收获很多。', 'Pro001'),
- ('R12P001S0303', 'Attr0011', '三国演义', 'Pro001'),
- ('R12P001S0303', 'Attr0012', '读完《三国演义》，收获很多。', 'Pro001'),
- ('R12P001S0304', 'Attr0011', '水浒传', 'Pro001'),
- ('R12P001S0304', 'Attr0012', '读完《水浒传》，收获很多。', 'Pro001'),
- ('R12P001S0305', 'Attr0011', '骆驼祥子', 'Pro001'),
- ('R12P001S0305', 'Attr0012', '读完《骆驼祥子》，收获很多。', 'Pro001'),
- ('R12P001S0306', 'Attr0011', '城南旧事', 'Pro001'),
- ('R12P001S0306', 'Attr0012', '读完《城南旧事》，收获很多。', 'Pro001'),
- ('R12P001S0307', 'Attr0011', '草房子', 'Pro001'),
- ('R12P001S0307', 'Attr0012', '读完《草房子》，收获很多。', 'Pro001'),
- ('R12P001S0308', 'Attr0011', '海底两万里', 'Pro001'),
- ('R12P001S0308', 'Attr0012', '读完《海底两万里》，收获很多。', 'Pro001'),
- ('R12P001S0309', 'Attr0011', '昆虫记', 'Pro001'),
- ('R12P001S0309', 'Attr0012', '读完《昆虫记》，收获很多。', 'Pro001'),
- ('R12P002S0301', 'Attr0021', '游泳', 'Pro002'),
- ('R12P002S0302', 'Attr0021', '跳绳', 'Pro002'),
- ('R12P002S0303', 'Attr0021', '篮球', 'Pro002'),
- ('R12P002S0304', 'Attr0021', '乒乓球', 'Pro002'),
- ('R12P002S0305', 'Attr0021', '羽毛球', 'Pro002'),
- ('R12P002S0306', 'Attr0021', '足球', 'Pro002'),
- ('R12P001S1201', 'Attr0011', '水浒传', 'Pro001'),
- ('R12P001S1202', 'Attr0011', '骆驼祥子', 'Pro001'),
- ('R12P001S1203', 'Attr0011', '城南旧事', 'Pro001')) v;
+ ('R12P001S0301', 'Attr1', '西游记', 'Pro001'),
+ ('R12P001S0301', 'Attr4', '读完《西游记》，收获很多。', 'Pro001'),
+ ('R12P001S0302', 'Attr1', '红楼梦', 'Pro001'),
+ ('R12P001S0302', 'Attr4', '读完《红楼梦》，收获很多。', 'Pro001'),
+ ('R12P001S0303', 'Attr1', '三国演义', 'Pro001'),
+ ('R12P001S0303', 'Attr4', '读完《三国演义》，收获很多。', 'Pro001'),
+ ('R12P001S0304', 'Attr1', '水浒传', 'Pro001'),
+ ('R12P001S0304', 'Attr4', '读完《水浒传》，收获很多。', 'Pro001'),
+ ('R12P001S0305', 'Attr1', '骆驼祥子', 'Pro001'),
+ ('R12P001S0305', 'Attr4', '读完《骆驼祥子》，收获很多。', 'Pro001'),
+ ('R12P001S0306', 'Attr1', '城南旧事', 'Pro001'),
+ ('R12P001S0306', 'Attr4', '读完《城南旧事》，收获很多。', 'Pro001'),
+ ('R12P001S0307', 'Attr1', '草房子', 'Pro001'),
+ ('R12P001S0307', 'Attr4', '读完《草房子》，收获很多。', 'Pro001'),
+ ('R12P001S0308', 'Attr1', '海底两万里', 'Pro001'),
+ ('R12P001S0308', 'Attr4', '读完《海底两万里》，收获很多。', 'Pro001'),
+ ('R12P001S0309', 'Attr1', '昆虫记', 'Pro001'),
+ ('R12P001S0309', 'Attr4', '读完《昆虫记》，收获很多。', 'Pro001'),
+ ('R12P002S0301', 'Attr10', '8.5秒', 'Pro002'),
+ ('R12P002S0302', 'Attr10', '8.9秒', 'Pro002'),
+ ('R12P002S0303', 'Attr10', '9.2秒', 'Pro002'),
+ ('R12P002S0304', 'Attr10', '8.7秒', 'Pro002'),
+ ('R12P002S0305', 'Attr10', '9.0秒', 'Pro002'),
+ ('R12P002S0306', 'Attr10', '8.4秒', 'Pro002'),
+ ('R12P001S1201', 'Attr1', '水浒传', 'Pro001'),
+ ('R12P001S1202', 'Attr1', '骆驼祥子', 'Pro001'),
+ ('R12P001S1203', 'Attr1', '城南旧事', 'Pro001')) v;
 -- 评价：Pro001 3班自评 三星 3、二星 2、一星 2，另有两条同学互评；Pro002 自评 3 条；二实验自评 2 条、教师评价 3 条
 INSERT INTO result (RecordID, ProjectID, Judger, JudgerRoleID, JudgeResult, JudgeTime)
 SELECT column1, column2, column3, column4, column5, datetime('now', 'localtime') FROM (VALUES

@@ -2599,7 +2599,10 @@ namespace Fenrotia.学生评价
         {
             // Row numbers are recomputed on paint from the grid index, so they restart at 1 on
             // every page.
-            dgv_Record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            if (!object.Equals(dgv_Record.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1))
+            {
+                dgv_Record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            }
             dgv_Record.Rows[e.RowIndex].Cells["Select1"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
 

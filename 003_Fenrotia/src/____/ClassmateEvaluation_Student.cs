@@ -2473,7 +2473,10 @@ namespace Fenrotia.学生评价
         {
             // Row numbers are written while painting, so they follow the current row order; row
             // index 0 shows 1.
-            dgv_Record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            if (!object.Equals(dgv_Record.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1))
+            {
+                dgv_Record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            }
             dgv_Record.Rows[e.RowIndex].Cells["Select1"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
 

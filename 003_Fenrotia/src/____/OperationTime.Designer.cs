@@ -380,7 +380,8 @@ namespace Fenrotia.系统管理
             this.dgv_OperateTime.SingleRowColor = new System.Nullable<System.Drawing.Color>(System.Drawing.Color.White);
             this.dgv_OperateTime.Size = new System.Drawing.Size(1049, 455);
             this.dgv_OperateTime.TabIndex = 83;
-            this.dgv_OperateTime.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_OperateTime_CellClick);
+            // 处理方法按单元格点击写成（含标题行的全选）；Mono 下“修改”链接列不显示文字，内容点击不会发生，所以接在 CellClick 上
+            this.dgv_OperateTime.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_OperateTime_CellClick);
             this.dgv_OperateTime.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dgv_OperateTime_RowPostPaint);
             // 
             // Select1

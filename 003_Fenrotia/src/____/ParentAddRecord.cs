@@ -2946,7 +2946,8 @@ namespace Fenrotia.个人记录
             string strResult = "";
             try
             {
-                string path = Application.StartupPath + "\\压缩文件夹\\";
+                // 压缩结果的路径要交给 ffmpeg 与 GDI+（本机程序），按本系统的路径分隔符拼接
+                string path = Path.Combine(Application.StartupPath, "压缩文件夹") + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(path))
                 {
                     Directory.CreateDirectory(path);

@@ -519,7 +519,8 @@ namespace Fenrotia.项目管理
             this.Controls.Add(this.pnl_xiangmu);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.Name = "SchoolProjectManager";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            // 页面嵌入主界面（TopLevel=false）显示；Mono 下 CenterScreen 会按屏幕居中定位而移出主界面，与同类页面一样用 CenterParent
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "SchoolProjectManager";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.SchoolProjectManager_FormClosed);
             this.Load += new System.EventHandler(this.SchoolProjectManager_Load);

@@ -256,8 +256,8 @@ namespace Fenrotia.学生评价
 
                     ProjectList = tei.ProjectList;
 
-                    //班级绑定
-                    cb_Class.DataSource = tei.ClassList;
+                    //班级绑定：按“2024级1班”的文字绑定（classes 没有 SectionName，cb_Class_SelectedIndexChanged 从文字拆出年级与班级）
+                    cb_Class.DataSource = tei.ClassList.Select(s => s.GradeName + s.ClassName).ToList();
                     cb_Class.SelectedIndex = 0;
 
                     cb_EvaluationState.SelectedIndex = 0;
@@ -1305,6 +1305,9 @@ namespace Fenrotia.学生评价
                     // A path with no backslash keeps its full text, because LastIndexOf returns
                     // -1.
                     fileViewModel.FileName = strFileName.Substring(strFileName.LastIndexOf(@"\") + 1);
+                    // 导出的是一个文件，下载后服务器上的文件保留；两项不设时下载请求编码空值会失败
+                    fileViewModel.IFDirectory = "否";
+                    fileViewModel.IFDeleteServerFile = "否";
                     operator1.Start(this.GetSizeEvent(), (Main)this.Parent.Parent, fileViewModel);
                 }
             }
@@ -1758,7 +1761,10 @@ namespace Fenrotia.学生评价
         {
             // Row numbers are rewritten on each paint, so 序号 follows the displayed order after
             // sorting.
-            dgv_record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            if (!object.Equals(dgv_record.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1))
+            {
+                dgv_record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            }
             dgv_record.Rows[e.RowIndex].Cells["Select1"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
 
@@ -1832,7 +1838,7 @@ namespace Fenrotia.学生评价
 
                     // Duplicates are removed because one class can appear in several permission
                     // rows for the same project.
-                    List<string> ProjectIDStrings = this.partyPermissionList.Where(s => s.OrganID == SchoolID && s.Grade == Grade && s.Class.Contains(Class)).Select(s => s.ProjectName).ToList();
+                    List<string> ProjectIDStrings = this.partyPermissionList.Where(s => s.OrganID == SchoolID && s.Grade == Grade && s.Class.Contains(Class)).Select(s => s.ProjectID).ToList();
 
                     ProjectIDStrings = ProjectIDStrings.Distinct().ToList();
 

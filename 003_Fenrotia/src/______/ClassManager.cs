@@ -1159,7 +1159,10 @@ namespace Fenrotia.基础信息管理
         private void dgv_Record_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             // Row numbers are written on every paint and restart at 1 on each page.
-            dgv_Record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1; //序号
+            if (!object.Equals(dgv_Record.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1)) //序号
+            {
+                dgv_Record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            }
             this.dgv_Record.Rows[e.RowIndex].Cells["Select2"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
         }

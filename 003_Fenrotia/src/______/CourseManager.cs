@@ -874,7 +874,10 @@ namespace Fenrotia.基础信息管理
         {
             // Row numbers are written at paint time as RowIndex + 1, so the first displayed row
             // shows 1 even after sorting.
-            dgv_Record.Rows[e.RowIndex].Cells["number"].Value = (e.RowIndex + 1);
+            if (!object.Equals(dgv_Record.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1))
+            {
+                dgv_Record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            }
             dgv_Record.Rows[e.RowIndex].Cells["Select1"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
         #endregion

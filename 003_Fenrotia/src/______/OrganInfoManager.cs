@@ -1433,7 +1433,10 @@ namespace Fenrotia.基础信息管理
         {
             // Serial numbers are written at paint time, starting at 1 for the first shown row, so
             // they restart on each page.
-            dataGridView_Organ.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            if (!object.Equals(dataGridView_Organ.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1))
+            {
+                dataGridView_Organ.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            }
             dataGridView_Organ.Rows[e.RowIndex].Cells["choose"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
 

@@ -612,7 +612,10 @@ namespace Fenrotia.基础信息管理
         private void dgv_Record_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             //设置序号列
-            dgv_Record.Rows[e.RowIndex].Cells["number"].Value = (e.RowIndex + 1);
+            if (!object.Equals(dgv_Record.Rows[e.RowIndex].Cells["number"].Value, e.RowIndex + 1))
+            {
+                dgv_Record.Rows[e.RowIndex].Cells["number"].Value = e.RowIndex + 1;
+            }
             dgv_Record.Rows[e.RowIndex].Cells["Select1"].Style.Alignment = DataGridViewContentAlignment.MiddleCenter;
         }
 
