@@ -32,6 +32,7 @@ namespace FenrotiaServer
                 // 终结点、绑定与行为取自配置文件（服务名 FenrotiaServer.FenrotiaService），基地址按端口设置
                 host = new ServiceHost(typeof(FenrotiaService), new Uri(ServerSettings.ServiceUrl));
                 host.Open();
+                AcceptWatch.Start(host);
 
                 Console.Error.WriteLine("附件文件服务：" + ServerSettings.FileStoreUrl + "，数据目录：" + ServerSettings.DataFolder);
                 Console.WriteLine("FenrotiaServer listening on " + ServerSettings.ServiceUrl);
