@@ -1440,6 +1440,10 @@ namespace Fenrotia.个人记录
             add.GetSizeEvent += GetSize;
             add.OnInput += AddReocrdSameByTeacher_OnInput;
             add.Show();
+            // Mono leaves an embedded form unmapped when its window is first created by Show; a
+            // second Show maps it (Load and Shown do not run again).
+            add.Hide();
+            add.Show();
         }
         public event EventHandler<MyEventArgs> OnInput;
         private void AddReocrdSameByTeacher_OnInput(object sender, MyEventArgs e)
