@@ -195,6 +195,7 @@ namespace Fenrotia
             this.ErrorInfo.ReadOnly = true;
             this.ErrorInfo.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             this.ErrorInfo.Width = 150;
+            this.ErrorInfo.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             // 
             // btn_ok
             // 
