@@ -327,16 +327,16 @@ namespace Fenrotia
 
         /// <summary>
         /// Runs after the backdrop is first displayed, so the dim layer is already on screen
-        /// beneath the dialog. ShowDialog blocks here until the dialog closes. Without an explicit
-        /// owner, ShowDialog uses the active window, normally this backdrop, and that window is
-        /// what CenterParent centres on.
+        /// beneath the dialog. ShowDialog blocks here until the dialog closes. The backdrop is the
+        /// dialog's owner, and that window is what CenterParent centres on (under Mono the active
+        /// window is not taken as the owner, so it is passed).
         /// </summary>
         private void TransparentForm_Shown(object sender, EventArgs e)
         {
             // The inner dialog's result becomes this form's result. When the backdrop was itself
             // opened with ShowDialog, this assignment closes it, and the caller then reads
             // DialogResult and FilePath.
-            DialogResult = form.ShowDialog();
+            DialogResult = form.ShowDialog(this);
             // Each dialog type below maps OK to its own result member and anything else, including
             // Cancel and the close box, to a cancel marker.
             if (form is Fenrotia.基础信息管理.IOInfo)
