@@ -1085,7 +1085,7 @@ namespace FenrotiaServer
                         }
                         else
                         {
-                            string judgeFilter = mode == "同学互评" ? "rs.JudgerRoleID='r004'" : "rs.Judger=@Caller";
+                            string judgeFilter = mode == "同学互评" ? "rs.JudgerRoleID='r004' AND rs.Judger<>rc.UserLogin" : "rs.Judger=@Caller";
                             System.Data.DataTable judged = Db.Table(
                                 "SELECT rs.Judger, u.Name, rs.RecordID FROM result rs JOIN record rc ON rc.RecordID = rs.RecordID LEFT JOIN users u ON u.UserLogin = rs.Judger"
                                 + " WHERE rc.UserLogin=@UserLogin AND rc.Term=@Term AND " + judgeFilter + " ORDER BY rs.JudgeTime",

@@ -1114,8 +1114,7 @@ namespace Fenrotia.个人记录
                 }
 
             }
-            catch (Exception dbgEx) { Console.Error.WriteLine("DBG RefreshPanel " + dbgEx); }
-            finally
+            catch (Exception)
             {
             }
         }
@@ -2082,7 +2081,7 @@ namespace Fenrotia.个人记录
                     FileViewModel file = new FileViewModel();
                     file.FileName = addAttrUrlListString;//文件名放上传参数
                     file.FileLocalPath = e_strSign + "#" + e_strUserLogin + "#" + e_strPassword + "#" + e_strClientVer + "#" + e_strMac + "#" + fileSezeStr;//文件本地路径放参数就行
-                    Console.Error.WriteLine("DBGS beforeupload " + (this.Parent.Parent as Form).Enabled); p.Start(GetSizeEvent(), this.Parent.Parent as Form, file);
+                    p.Start(GetSizeEvent(), this.Parent.Parent as Form, file);
 
                 }
                 // errorStr is set by FUJianUp_WorkerCompleted.
@@ -2103,7 +2102,6 @@ namespace Fenrotia.个人记录
                     string e_ProjectID = JiaJieMi.EncodeStr(nProjectID.ToString());
                     string e_Term = JiaJieMi.EncodeStr(lab_StartYear.Text + "-" + lab_EndYear.Text + "学年 " + lab_StuTerm.Text);
 
-Console.Error.WriteLine("DBGS afterupload " + (this.Parent.Parent as Form).Enabled);
                     string backmessage2 = ServicesAPI.Connect(proxy => proxy.ShanChu_ChongFuFile_NormalTableNew(e_strSign, e_strUserLogin, e_strPassword, e_strClientVer, e_strMac, e_deleteList, e_Userlogin, e_ProjectID, e_Term));
 
                     if (backmessage2.Contains("ERROR:"))
@@ -2127,7 +2125,7 @@ Console.Error.WriteLine("DBGS afterupload " + (this.Parent.Parent as Form).Enabl
                         if_edited = false;
                         OnInput(this, new MyEventArgs(false));
 
-                        Console.Error.WriteLine("DBGS beforebox " + (this.Parent.Parent as Form).Enabled); ShowTiShi("保存成功", "1"); Console.Error.WriteLine("DBGS afterbox " + (this.Parent.Parent as Form).Enabled);
+                        ShowTiShi("保存成功", "1");
                         // The grid row is marked complete locally before the re-query below.
                         dgv_project.CurrentRow.Cells["picture"].Value = ImageHelper.GetImage("s已完成");
                         dgv_project.CurrentRow.Cells["FinishState"].Value = "完成";
@@ -2176,7 +2174,7 @@ Console.Error.WriteLine("DBGS afterupload " + (this.Parent.Parent as Form).Enabl
                                 labZhanShi1.Visible = false;
                                 return;
                             }
-                            RefreshPanel(backmessageqishi); foreach (Form dbgF in Application.OpenForms) Console.Error.WriteLine("DBGF " + dbgF.GetType().Name + " en=" + dbgF.Enabled + " vis=" + dbgF.Visible + " h=" + dbgF.IsHandleCreated + " modal=" + dbgF.Modal); System.Windows.Forms.Timer dbgT = new System.Windows.Forms.Timer { Interval = 3000 }; dbgT.Tick += (s9a, s9b) => { foreach (Form dbgF in Application.OpenForms) Console.Error.WriteLine("DBGT " + dbgF.GetType().Name + " en=" + dbgF.Enabled + " vis=" + dbgF.Visible); dbgT.Stop(); }; dbgT.Start();
+                            RefreshPanel(backmessageqishi);
                         }
 
                     }
@@ -2489,8 +2487,7 @@ Console.Error.WriteLine("DBGS afterupload " + (this.Parent.Parent as Form).Enabl
                 fileViewModel.FileName = fileInfo.FullName;
                 fileViewModel.FileLength = fileInfo.Length;
             }
-            catch (Exception dbgEx2) { Console.Error.WriteLine("DBG YaSuo " + dbgEx2); }
-            finally
+            catch (Exception)
             {
             }
 
@@ -2577,8 +2574,8 @@ Console.Error.WriteLine("DBGS afterupload " + (this.Parent.Parent as Form).Enabl
                 DownloadDelegateEvent = null;
                 FUJianUploadDelegateEvent += new FUJianUploadDelegate(frmFileUpAndDown.FuJianUploadEvent);
                 FUJianUploadDelegateEvent(fileViewModel);
-                //DBGX frmFileUpAndDown.Show();
-                //DBGX frmFileUpAndDown.Close();
+                frmFileUpAndDown.Show();
+                frmFileUpAndDown.Close();
                 frmFileUpAndDown = null;
             }
 

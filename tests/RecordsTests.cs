@@ -1,0 +1,157 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Fenrotia.个人记录;
+using Xunit;
+
+namespace Fenrotia.Tests
+{
+    /// <summary>
+    /// 记录录入（issue 9）：学生、家长、教师经主界面打开录入页面，填写项目内容、加图片附件、保存、提交。
+    /// </summary>
+    [Collection("server")]
+    public class RecordsTests
+    {
+        public RecordsTests(ServerFixture server)
+        {
+        }
+
+        [Fact]
+        public void StudentFillsProjectAddsPictureSavesAndSubmits()
+        {
+            Ui.Run(dialogs =>
+            {
+                Main main = OpenMain("student");
+                AddRecordNew page = (AddRecordNew)main.FrmChuangTi;
+                Client.Invoke(page, "dgv_project_CellClick", null, new DataGridViewCellEventArgs(0, RowOf(page, "Pro003")));
+                Panel fields = Client.Field<Panel>(page, "pnlKong");
+                FillTexts(fields, "钢琴");
+                addFileNew tile = fields.Controls.OfType<addFileNew>().Single();
+                PickFile(tile, "btn_Add_Click", Picture());
+                Client.Invoke(page, "btn_BaoCun_Click", null, EventArgs.Empty);
+                Assert.Equal("保存成功", dialogs.Messages.Last());
+                Client.Invoke(page, "btn_ok_Click", null, EventArgs.Empty);
+                Assert.Equal("保存成功", dialogs.Messages.Last());
+                main.Close();
+
+                main = OpenMain("student");
+                page = (AddRecordNew)main.FrmChuangTi;
+                Client.Invoke(page, "dgv_project_CellClick", null, new DataGridViewCellEventArgs(0, RowOf(page, "Pro003")));
+                Assert.Equal("完成", Convert.ToString(Client.Field<DataGridView>(page, "dgv_project").Rows[RowOf(page, "Pro003")].Cells["FinishState"].Value));
+                Assert.Contains(Texts(Client.Field<Panel>(page, "pnlKong")), t => t == "钢琴");
+
+                // 已上传的图片块：点开后 VideoPlayerNew 从附件服务下载并显示这张图片
+                PicControlNew tilePic = Descendants(Client.Field<Panel>(page, "pnlKong")).OfType<PicControlNew>().Single();
+                Size shown = Size.Empty;
+                dialogs.On<VideoPlayerNew>(v => Later(() => { shown = Client.Field<PictureBox>(v, "pic_Show").Image?.Size ?? Size.Empty; v.Close(); }));
+                Client.Invoke(tilePic, "pic_Click", null, EventArgs.Empty);
+                Assert.True(new Size(64, 48) == shown, string.Join("|", dialogs.Messages));
+            });
+        }
+
+        [Fact]
+        public void StudentIsToldToFillTheRequiredField()
+        {
+            Ui.Run(dialogs =>
+            {
+                Main main = OpenMain("student3");
+                AddRecordNew page = (AddRecordNew)main.FrmChuangTi;
+                Client.Invoke(page, "dgv_project_CellClick", null, new DataGridViewCellEventArgs(0, RowOf(page, "Pro005")));
+                Client.Invoke(page, "btn_BaoCun_Click", null, EventArgs.Empty);
+                Assert.StartsWith("请填写'", dialogs.Messages.Last());
+            });
+        }
+
+        #region 辅助
+
+        private static Main OpenMain(string user)
+        {
+            Assert.True(Client.Login(user, "123456"));
+            Main main = new Main();
+            main.Show();
+            Application.DoEvents();
+            return main;
+        }
+
+        /// <summary>
+        /// 稍后（窗口显示完、图片载入后）在界面线程上执行
+        /// </summary>
+        private static void Later(Action action)
+        {
+            Timer timer = new Timer { Interval = 500 };
+            timer.Tick += (s, e) => { timer.Dispose(); action(); };
+            timer.Start();
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        private static int RowOf(Form page, string projectID)
+        {
+            return Client.Field<DataGridView>(page, "dgv_project").Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["ProjectID"].Value) == projectID).Index;
+        }
+
+        /// <summary>
+        /// 各内容块（LabelTxt、LabelMultiTxt 等）的输入框
+        /// </summary>
+        private static Control[] Boxes(Panel fields)
+        {
+            return fields.Controls.Cast<Control>().Where(c => c.Controls.Count > 0 && c.Controls[0].Controls["txt"] != null).Select(c => c.Controls[0].Controls["txt"]).ToArray();
+        }
+
+        private static void FillTexts(Panel fields, string first)
+        {
+            Control[] boxes = Boxes(fields);
+            for (int i = 0; i < boxes.Length; i++)
+                boxes[i].Text = i == 0 ? first : "内容" + i;
+        }
+
+        private static string[] Texts(Panel fields)
+        {
+            return Boxes(fields).Select(b => b.Text).ToArray();
+        }
+
+        /// <summary>
+        /// 一张小的 JPG 图片
+        /// </summary>
+        private static string Picture()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "record-" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".jpg");
+            using (Bitmap bmp = new Bitmap(64, 48))
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                    g.Clear(Color.SteelBlue);
+                bmp.Save(path, ImageFormat.Jpeg);
+            }
+            return path;
+        }
+
+        /// <summary>
+        /// 点附件块的“添加”按钮，在它打开的选择文件对话框中填入文件名并点打开
+        /// </summary>
+        private static void PickFile(Control tile, string handler, string path)
+        {
+            OpenFileDialog dialog = Client.Field<OpenFileDialog>(tile, "openFileDialog1");
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                if (!((Form)typeof(CommonDialog).GetField("form", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Visible)
+                    return;
+                timer.Stop();
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = path;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+            };
+            timer.Start();
+            Client.Invoke(tile, handler, null, EventArgs.Empty);
+            timer.Dispose();
+        }
+
+        #endregion
+    }
+}
