@@ -27,7 +27,7 @@ namespace Fenrotia.Tests
             {
                 Main main = OpenMain("student");
                 AddRecordNew page = (AddRecordNew)main.FrmChuangTi;
-                Client.Invoke(page, "dgv_project_CellClick", null, new DataGridViewCellEventArgs(0, RowOf(page, "Pro003")));
+                ClickProject(page, "Pro003");
                 Panel fields = Client.Field<Panel>(page, "pnlKong");
                 FillTexts(fields, "钢琴");
                 addFileNew tile = fields.Controls.OfType<addFileNew>().Single();
@@ -40,7 +40,7 @@ namespace Fenrotia.Tests
 
                 main = OpenMain("student");
                 page = (AddRecordNew)main.FrmChuangTi;
-                Client.Invoke(page, "dgv_project_CellClick", null, new DataGridViewCellEventArgs(0, RowOf(page, "Pro003")));
+                ClickProject(page, "Pro003");
                 Assert.Equal("完成", Convert.ToString(Client.Field<DataGridView>(page, "dgv_project").Rows[RowOf(page, "Pro003")].Cells["FinishState"].Value));
                 Assert.Contains(Texts(Client.Field<Panel>(page, "pnlKong")), t => t == "钢琴");
 
@@ -60,9 +60,50 @@ namespace Fenrotia.Tests
             {
                 Main main = OpenMain("student3");
                 AddRecordNew page = (AddRecordNew)main.FrmChuangTi;
-                Client.Invoke(page, "dgv_project_CellClick", null, new DataGridViewCellEventArgs(0, RowOf(page, "Pro005")));
+                ClickProject(page, "Pro005");
                 Client.Invoke(page, "btn_BaoCun_Click", null, EventArgs.Empty);
                 Assert.StartsWith("请填写'", dialogs.Messages.Last());
+            });
+        }
+
+        [Fact]
+        public void ParentEntersAndSubmitsARecordForTheChild()
+        {
+            Ui.Run(dialogs =>
+            {
+                Main main = OpenMain("parent");
+                ParentAddRecord page = Open<ParentAddRecord>(main, "xiangmulruparent");
+                Assert.Equal("student", Client.Field<Label>(page, "lab_StuUserLogin").Text);
+                ClickProject(page, "Pro006");
+                FillTexts(Client.Field<Panel>(page, "pnlKong"), "家长填写");
+                Client.Invoke(page, "pic_baocun_Click", null, EventArgs.Empty);
+                Assert.Equal("保存成功", dialogs.Messages.Last());
+                main.Close();
+
+                page = Open<ParentAddRecord>(OpenMain("parent"), "xiangmulruparent");
+                ClickProject(page, "Pro006");
+                Assert.Contains("家长填写", Texts(Client.Field<Panel>(page, "pnlKong")));
+            });
+        }
+
+        [Fact]
+        public void TeacherListsClassStudentsOpensOneEntersAndSubmits()
+        {
+            Ui.Run(dialogs =>
+            {
+                TeacherAddRecord list = Open<TeacherAddRecord>(OpenMain("teacher"), "xiangmulru");
+                DataGridView grid = Client.Field<DataGridView>(list, "dgv_Record");
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["user"].Value) == "student");
+                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["user"].Value) == "student3");
+                grid.ClearSelection();
+                row.Selected = true;
+                Client.Invoke(list, "dgv_Record_CellClick", null, new DataGridViewCellEventArgs(grid.Columns["operate"].Index, row.Index));
+                AddRecordTea page = Client.Field<Panel>(list, "panel_luru").Controls.OfType<AddRecordTea>().Single();
+                ClickProject(page, "Pro003");
+                FillTexts(Client.Field<Panel>(page, "pnlKong"), "教师录入");
+                Client.Invoke(page, "btn_ok_Click", null, EventArgs.Empty);
+                Assert.Equal("保存成功", dialogs.Messages.Last());
+                Assert.Equal("完成", Convert.ToString(Client.Field<DataGridView>(page, "dgv_project").Rows[RowOf(page, "Pro003")].Cells["FinishState"].Value));
             });
         }
 
@@ -87,9 +128,29 @@ namespace Fenrotia.Tests
             timer.Start();
         }
 
+        /// <summary>
+        /// 点左侧菜单项，返回打开的页面
+        /// </summary>
+        private static T Open<T>(Main main, string menuItem) where T : Form
+        {
+            Client.Invoke(main, "btn_Function_Click", Client.Field<Control>(main, menuItem), EventArgs.Empty);
+            Application.DoEvents();
+            return (T)main.FrmChuangTi;
+        }
+
         private static System.Collections.Generic.IEnumerable<Control> Descendants(Control parent)
         {
             return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
+        }
+
+        /// <summary>
+        /// 像用户点项目列表的一行：先成为当前行，再调用页面的 CellClick 处理
+        /// </summary>
+        private static void ClickProject(Form page, string projectID)
+        {
+            DataGridView grid = Client.Field<DataGridView>(page, "dgv_project");
+            grid.CurrentCell = grid.Rows[RowOf(page, projectID)].Cells["ProjectID"];
+            Client.Invoke(page, "dgv_project_CellClick", null, new DataGridViewCellEventArgs(0, grid.CurrentCell.RowIndex));
         }
 
         private static int RowOf(Form page, string projectID)
