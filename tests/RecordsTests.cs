@@ -149,8 +149,9 @@ namespace Fenrotia.Tests
         private static void ClickProject(Form page, string projectID)
         {
             DataGridView grid = Client.Field<DataGridView>(page, "dgv_project");
-            grid.CurrentCell = grid.Rows[RowOf(page, projectID)].Cells["ProjectID"];
-            Client.Invoke(page, "dgv_project_CellClick", null, new DataGridViewCellEventArgs(0, grid.CurrentCell.RowIndex));
+            int row = RowOf(page, projectID);
+            grid.CurrentCell = grid.Rows[row].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            Client.Invoke(page, "dgv_project_CellClick", null, new DataGridViewCellEventArgs(0, row));
         }
 
         private static int RowOf(Form page, string projectID)
