@@ -240,7 +240,6 @@ namespace Fenrotia.学生评价
                 fileCount = annexList.Count();
             }
 
-            pnlKong.SuspendLayout();
             pnlKong.Controls.Clear();
             pnlKong.AutoScrollPosition = new Point(0, 0);
             int Loction_Y = 1;
