@@ -66,7 +66,8 @@ namespace Update
         {
             InitializeComponent();
             strInfo = "";
-            clientpath = Application.StartupPath + @"\Fenrotia";
+            // 按本系统的路径分隔符拼接：Mono 按这个路径找客户端的 .config（其中的 dllmap），路径里有反斜杠时找不到
+            clientpath = Path.Combine(Application.StartupPath, "Fenrotia");
             P_CheckCRCAttr = new CheckCRCAttributes();
             P_CheckVersionAttr = new CheckVersionAttributes();
             newtimer = new Timer();

@@ -24,7 +24,7 @@ namespace Update
     public partial class UpdateVersion : System.Windows.Forms.Form
     {
         private FileStream writestream;
-        public string clientpath = Application.StartupPath + "\\Fenrotia";
+        public string clientpath = Path.Combine(Application.StartupPath, "Fenrotia");
         public string downloadpath = Application.StartupPath + "\\downloadtemp";
         public string zipfullpath = Application.StartupPath + "\\downloadtemp\\downloadtemp.zip";
         TimeSpan timeSpan = new TimeSpan(0, 0, 0);
