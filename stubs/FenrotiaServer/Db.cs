@@ -7,6 +7,7 @@ using System.Data;
 using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 
 namespace FenrotiaServer
@@ -182,6 +183,48 @@ namespace FenrotiaServer
         public static List<T> Page<T>(string sql, object args, int maxQueryNum, int pageIndex, out int pageCount, out int dataCount) where T : new()
         {
             using (DbSession s = new DbSession(false)) { return s.Page<T>(sql, args, maxQueryNum, pageIndex, out pageCount, out dataCount); }
+        }
+
+        /// <summary>
+        /// 内存中的分页，规则与 Page 相同：返回 all 的一页，写入每行的 PageCount、DateCount（如有）
+        /// </summary>
+        public static List<T> PageOf<T>(List<T> all, int maxQueryNum, int pageIndex)
+        {
+            int pageCount = PageCount(all.Count, maxQueryNum, ref pageIndex);
+            List<T> list = maxQueryNum <= 0 ? all : all.Skip((pageIndex - 1) * maxQueryNum).Take(maxQueryNum).ToList();
+            SetPageInfo(list, pageCount, all.Count);
+            return list;
+        }
+
+        /// <summary>
+        /// 总页数（maxQueryNum &lt;= 0 为一页，没有数据时为 0）；pageIndex 为 -1 或超出时改为最后一页，小于 1 时为 1
+        /// </summary>
+        internal static int PageCount(int dataCount, int maxQueryNum, ref int pageIndex)
+        {
+            if (maxQueryNum <= 0)
+                return dataCount == 0 ? 0 : 1;
+            int pageCount = (dataCount + maxQueryNum - 1) / maxQueryNum;
+            if (pageIndex == -1 || pageIndex > pageCount)
+                pageIndex = pageCount;
+            if (pageIndex < 1)
+                pageIndex = 1;
+            return pageCount;
+        }
+
+        /// <summary>
+        /// 写入每行的 PageCount、DateCount 属性（如有）
+        /// </summary>
+        internal static void SetPageInfo<T>(List<T> list, int pageCount, int dataCount)
+        {
+            PropertyInfo pc = typeof(T).GetProperty("PageCount");
+            PropertyInfo dc = typeof(T).GetProperty("DateCount");
+            foreach (T item in list)
+            {
+                if (pc != null && pc.CanWrite)
+                    pc.SetValue(item, Db.Convert(pageCount, pc.PropertyType), null);
+                if (dc != null && dc.CanWrite)
+                    dc.SetValue(item, Db.Convert(dataCount, dc.PropertyType), null);
+            }
         }
 
         public static bool TableExists(string tableName)
@@ -386,33 +429,20 @@ namespace FenrotiaServer
         public List<T> Page<T>(string sql, object args, int maxQueryNum, int pageIndex, out int pageCount, out int dataCount) where T : new()
         {
             dataCount = (int)ScalarLong("SELECT count(*) FROM (" + sql + ")", args);
+            pageCount = Db.PageCount(dataCount, maxQueryNum, ref pageIndex);
             List<T> list;
             if (maxQueryNum <= 0)
             {
-                pageCount = dataCount == 0 ? 0 : 1;
                 list = List<T>(sql, args);
             }
             else
             {
-                pageCount = (dataCount + maxQueryNum - 1) / maxQueryNum;
-                if (pageIndex == -1 || pageIndex > pageCount)
-                    pageIndex = pageCount;
-                if (pageIndex < 1)
-                    pageIndex = 1;
                 Dictionary<string, object> all = ToDictionary(args);
                 all["__limit"] = maxQueryNum;
                 all["__offset"] = (pageIndex - 1) * maxQueryNum;
                 list = List<T>("SELECT * FROM (" + sql + ") LIMIT @__limit OFFSET @__offset", all);
             }
-            PropertyInfo pc = typeof(T).GetProperty("PageCount");
-            PropertyInfo dc = typeof(T).GetProperty("DateCount");
-            foreach (T item in list)
-            {
-                if (pc != null && pc.CanWrite)
-                    pc.SetValue(item, Db.Convert(pageCount, pc.PropertyType), null);
-                if (dc != null && dc.CanWrite)
-                    dc.SetValue(item, Db.Convert(dataCount, dc.PropertyType), null);
-            }
+            Db.SetPageInfo(list, pageCount, dataCount);
             return list;
         }
 

@@ -43,40 +43,6 @@ namespace FenrotiaServer
         #region 公共
 
         /// <summary>
-        /// 内存中的分页：maxQueryNum &lt;= 0 为全部，pageIndex 从 1 开始（-1 或超出为最后一页）；每行写入 PageCount、DateCount
-        /// </summary>
-        private static List<T> PageOf<T>(List<T> all, int maxQueryNum, int pageIndex)
-        {
-            int dataCount = all.Count;
-            int pageCount;
-            List<T> page;
-            if (maxQueryNum <= 0)
-            {
-                pageCount = dataCount == 0 ? 0 : 1;
-                page = all;
-            }
-            else
-            {
-                pageCount = (dataCount + maxQueryNum - 1) / maxQueryNum;
-                if (pageIndex == -1 || pageIndex > pageCount)
-                    pageIndex = pageCount;
-                if (pageIndex < 1)
-                    pageIndex = 1;
-                page = all.Skip((pageIndex - 1) * maxQueryNum).Take(maxQueryNum).ToList();
-            }
-            PropertyInfo pc = typeof(T).GetProperty("PageCount");
-            PropertyInfo dc = typeof(T).GetProperty("DateCount");
-            foreach (T item in page)
-            {
-                if (pc != null)
-                    pc.SetValue(item, (int?)pageCount, null);
-                if (dc != null)
-                    dc.SetValue(item, (int?)dataCount, null);
-            }
-            return page;
-        }
-
-        /// <summary>
         /// 列表回答：没有数据时为空字符串（调用方据此显示“没有符合条件的数据”）
         /// </summary>
         private static string ListOrEmpty<T>(List<T> list)
@@ -246,7 +212,7 @@ namespace FenrotiaServer
                     }
                 }
             }
-            return PageOf(all, maxQueryNum, pageIndex);
+            return Db.PageOf(all, maxQueryNum, pageIndex);
         }
 
         /// <summary>
@@ -509,7 +475,7 @@ namespace FenrotiaServer
             }
             if (!IsAll(attr.IFAssign))
                 all = all.Where(r => r.IFAssign == attr.IFAssign.Trim()).ToList();
-            return PageOf(all, maxQueryNum, pageIndex);
+            return Db.PageOf(all, maxQueryNum, pageIndex);
         }
 
         /// <summary>

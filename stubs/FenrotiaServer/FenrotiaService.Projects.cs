@@ -679,7 +679,7 @@ namespace FenrotiaServer
                 rows = AllProjects().Where(p => chain.Contains(p.OrganID));
             }
             List<ProjectViewModel> list = rows.Select(p => ToViewModel(p, organs)).ToList();
-            return Json(PageList(list, req.Int(e_maxQueryNum, -1), req.Int(e_pageIndex, -1)));
+            return Json(Db.PageOf(list, req.Int(e_maxQueryNum, -1), req.Int(e_pageIndex, -1)));
         }
 
         /// <summary>
@@ -709,7 +709,7 @@ namespace FenrotiaServer
                 m.Operate = "修改";
                 return m;
             }).ToList();
-            list = PageList(list, maxQueryNum, pageIndex);
+            list = Db.PageOf(list, maxQueryNum, pageIndex);
             return list.Count == 0 ? "" : Json(list);
         }
 
@@ -744,36 +744,6 @@ namespace FenrotiaServer
                 m.Operate = "修改";
             }
             return list.Count == 0 ? "" : Json(list);
-        }
-
-        /// <summary>
-        /// 内存中的分页：maxQueryNum &lt;= 0 为全部；pageIndex -1 或超出时为最后一页。填写每项的 PageCount、DateCount。
-        /// </summary>
-        private static List<ProjectViewModel> PageList(List<ProjectViewModel> all, int maxQueryNum, int pageIndex)
-        {
-            int dataCount = all.Count;
-            int pageCount;
-            List<ProjectViewModel> page;
-            if (maxQueryNum <= 0)
-            {
-                pageCount = dataCount == 0 ? 0 : 1;
-                page = all;
-            }
-            else
-            {
-                pageCount = (dataCount + maxQueryNum - 1) / maxQueryNum;
-                if (pageIndex == -1 || pageIndex > pageCount)
-                    pageIndex = pageCount;
-                if (pageIndex < 1)
-                    pageIndex = 1;
-                page = all.Skip((pageIndex - 1) * maxQueryNum).Take(maxQueryNum).ToList();
-            }
-            foreach (ProjectViewModel m in page)
-            {
-                m.PageCount = pageCount;
-                m.DateCount = dataCount;
-            }
-            return page;
         }
 
         #endregion

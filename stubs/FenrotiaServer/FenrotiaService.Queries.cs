@@ -161,7 +161,7 @@ namespace FenrotiaServer
                 }
                 if (rows.Count == 0)
                     return "";
-                return Json(TongJiShuJu.Page(rows, req.Int(strMaxQueryNum_Encode, -1), req.Int(strPageIndex_Encode, 1)));
+                return Json(Db.PageOf(rows, req.Int(strMaxQueryNum_Encode, -1), req.Int(strPageIndex_Encode, 1)));
             });
         }
 
@@ -283,7 +283,7 @@ namespace FenrotiaServer
             {
                 RecordNumAttribute attr = req.Json<RecordNumAttribute>(strattribute) ?? new RecordNumAttribute();
                 List<RecordNumByProjectDetailViewModel> rows = ProjectRecordRows(req.RequireCaller(), attr);
-                return rows.Count == 0 ? "" : Json(TongJiShuJu.Page(rows, req.Int(maxQueryNum_Encode, -1), req.Int(pageIndex_Encode, 1)));
+                return rows.Count == 0 ? "" : Json(Db.PageOf(rows, req.Int(maxQueryNum_Encode, -1), req.Int(pageIndex_Encode, 1)));
             });
         }
 

@@ -1122,22 +1122,7 @@ namespace FenrotiaServer
                         break;
                 }
 
-                int dataCount = rows.Count;
-                int pageCount = maxQueryNum <= 0 ? (dataCount == 0 ? 0 : 1) : (dataCount + maxQueryNum - 1) / maxQueryNum;
-                if (maxQueryNum > 0)
-                {
-                    if (pageIndex == -1 || pageIndex > pageCount)
-                        pageIndex = pageCount;
-                    if (pageIndex < 1)
-                        pageIndex = 1;
-                    rows = rows.Skip((pageIndex - 1) * maxQueryNum).Take(maxQueryNum).ToList();
-                }
-                foreach (RecordViewMode_ChaXun r in rows)
-                {
-                    r.PageCount = pageCount;
-                    r.DateCount = dataCount;
-                }
-                return rows;
+                return Db.PageOf(rows, maxQueryNum, pageIndex);
             }
 
             /// <summary>

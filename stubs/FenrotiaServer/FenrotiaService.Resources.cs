@@ -456,7 +456,7 @@ namespace FenrotiaServer
             if (nodes != null)
                 rows = rows.Where(r => nodes.Contains(r.NodeID)).ToList();
 
-            List<ResourceAttributes_BianJi> list = PageOf(rows.Select(r => new ResourceAttributes_BianJi
+            List<ResourceAttributes_BianJi> list = Db.PageOf(rows.Select(r => new ResourceAttributes_BianJi
             {
                 nResourceBaseID = r.ResourceBaseID.ToString(),
                 nNodeID = r.NodeID.ToString(),

@@ -60,7 +60,7 @@ namespace FenrotiaServer
             {
                 RegistNumAttribute attr = req.Json<RegistNumAttribute>(attribute_Enocde) ?? new RegistNumAttribute();
                 List<RegistNumViewModel> rows = RegistNumRows(req.RequireCaller(), attr);
-                return rows.Count == 0 ? "" : Json(TongJiShuJu.Page(rows, req.Int(strMaxQueryNum_Encode, -1), req.Int(strPageIndex_Encode, 1)));
+                return rows.Count == 0 ? "" : Json(Db.PageOf(rows, req.Int(strMaxQueryNum_Encode, -1), req.Int(strPageIndex_Encode, 1)));
             });
         }
 
@@ -137,7 +137,7 @@ namespace FenrotiaServer
                         PeopleCount = students.Count(unit.Contains).ToString()
                     });
                 }
-                return rows.Count == 0 ? "" : Json(TongJiShuJu.Page(rows, req.Int(strMaxQueryNum_Encode, -1), req.Int(strPageIndex_Encode, 1)));
+                return rows.Count == 0 ? "" : Json(Db.PageOf(rows, req.Int(strMaxQueryNum_Encode, -1), req.Int(strPageIndex_Encode, 1)));
             });
         }
 
@@ -155,7 +155,7 @@ namespace FenrotiaServer
             {
                 RecordNumAttribute attr = req.Json<RecordNumAttribute>(attribute_Enocde) ?? new RecordNumAttribute();
                 List<RecordNumByProjectViewModel> rows = RecordNumByProjectRows(req.RequireCaller(), attr);
-                return rows.Count == 0 ? "" : Json(TongJiShuJu.Page(rows, req.Int(strMaxQueryNum_Encode, -1), req.Int(strPageIndex_Encode, 1)));
+                return rows.Count == 0 ? "" : Json(Db.PageOf(rows, req.Int(strMaxQueryNum_Encode, -1), req.Int(strPageIndex_Encode, 1)));
             }));
         }
 
@@ -221,7 +221,7 @@ namespace FenrotiaServer
             {
                 RecordNumAttribute attr = req.Json<RecordNumAttribute>(attribute_Enocde) ?? new RecordNumAttribute();
                 List<RecordNumByProjectDetailViewModel> rows = RecordDetailRows(req.RequireCaller(), attr);
-                return rows.Count == 0 ? "" : Json(TongJiShuJu.Page(rows, req.Int(strMaxQueryNum_Encode, -1), req.Int(strPageIndex_Encode, 1)));
+                return rows.Count == 0 ? "" : Json(Db.PageOf(rows, req.Int(strMaxQueryNum_Encode, -1), req.Int(strPageIndex_Encode, 1)));
             }));
         }
 
@@ -285,7 +285,7 @@ namespace FenrotiaServer
             {
                 ResultNumAttribute attr = req.Json<ResultNumAttribute>(attribute_Enocde) ?? new ResultNumAttribute();
                 List<ResultNumViewModel> rows = ResultNumRows(req.RequireCaller(), attr);
-                return rows.Count == 0 ? "" : Json(TongJiShuJu.Page(rows, req.Int(strMaxQueryNum_Encode, -1), req.Int(strPageIndex_Encode, 1)));
+                return rows.Count == 0 ? "" : Json(Db.PageOf(rows, req.Int(strMaxQueryNum_Encode, -1), req.Int(strPageIndex_Encode, 1)));
             }));
         }
 
@@ -356,7 +356,7 @@ namespace FenrotiaServer
             {
                 SchoolActiveStateAttribute_ChaXun attr = req.Json<SchoolActiveStateAttribute_ChaXun>(attribute_Enocde) ?? new SchoolActiveStateAttribute_ChaXun();
                 List<SchoolActiveStateViewModel> rows = SchoolActiveRows(req.RequireCaller(), attr);
-                return rows.Count == 0 ? "" : Json(TongJiShuJu.Page(rows, req.Int(strMaxQueryNum_Encode, -1), req.Int(strPageIndex_Encode, 1)));
+                return rows.Count == 0 ? "" : Json(Db.PageOf(rows, req.Int(strMaxQueryNum_Encode, -1), req.Int(strPageIndex_Encode, 1)));
             });
         }
 
@@ -827,40 +827,6 @@ namespace FenrotiaServer
                     stars[result.RecordID] = star;
             }
             return stars;
-        }
-
-        /// <summary>
-        /// 一页：maxQueryNum 每页条数（&lt;=0 为全部），pageIndex 从 1 开始（-1 为最后一页）；每行填 PageCount、DateCount（与 Db.Page 相同）
-        /// </summary>
-        public static List<T> Page<T>(List<T> all, int maxQueryNum, int pageIndex)
-        {
-            int dataCount = all.Count;
-            int pageCount;
-            List<T> list;
-            if (maxQueryNum <= 0)
-            {
-                pageCount = dataCount == 0 ? 0 : 1;
-                list = all;
-            }
-            else
-            {
-                pageCount = (dataCount + maxQueryNum - 1) / maxQueryNum;
-                if (pageIndex == -1 || pageIndex > pageCount)
-                    pageIndex = pageCount;
-                if (pageIndex < 1)
-                    pageIndex = 1;
-                list = all.Skip((pageIndex - 1) * maxQueryNum).Take(maxQueryNum).ToList();
-            }
-            PropertyInfo pc = typeof(T).GetProperty("PageCount");
-            PropertyInfo dc = typeof(T).GetProperty("DateCount");
-            foreach (T item in list)
-            {
-                if (pc != null && pc.CanWrite)
-                    pc.SetValue(item, Db.Convert(pageCount, pc.PropertyType), null);
-                if (dc != null && dc.CanWrite)
-                    dc.SetValue(item, Db.Convert(dataCount, dc.PropertyType), null);
-            }
-            return list;
         }
     }
 
