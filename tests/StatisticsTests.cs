@@ -326,6 +326,33 @@ namespace Fenrotia.Tests
         }
 
         [Fact]
+        public void StudentQueryExportsEveryRecordOfTheTickedStudents()
+        {
+            Ui.Run(dialogs =>
+            {
+                Main main = ShowMain("school");
+                学生评价.StudentChaXunAndOutput page = Open<学生评价.StudentChaXunAndOutput>(main, "StudentChaXunAndOutput");
+                Pick(page, "cb_Class", "2024级3班");
+                Click(page, "btn_ChaXun_Click");
+                DataGridView grid = Client.Field<DataGridView>(page, "dgv_record");
+                foreach (DataGridViewRow row in grid.Rows)
+                    row.Cells["Select"].Value = row.Cells["StudentName"].Value.ToString() == "陈一鸣" || row.Cells["StudentName"].Value.ToString() == "王雨桐";
+                typeof(学生评价.StudentChaXunAndOutput).GetField("Path", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(page, server.DataFolder);
+                Assert.Null(Client.Invoke(page, "GetClentInfo", 5));
+                Client.Invoke(page, "DaoChu_DoWork", new FileViewModel());
+                string docx = Path.Combine(server.DataFolder, "files", "exchange", main.ResultInfo.Replace('\\', '/'));
+                using (DocumentFormat.OpenXml.Packaging.WordprocessingDocument word = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(docx, false))
+                {
+                    // 每个学生本学期的两条记录（精读一本书、学会一项体育技能）都在
+                    string text = word.MainDocumentPart.Document.Body.InnerText;
+                    foreach (string value in new[] { "西游记", "8.5秒", "三国演义", "9.2秒" })
+                        Assert.Contains(value, text);
+                }
+                main.Close();
+            });
+        }
+
+        [Fact]
         public void ClassResultsGiveAChartAndAWordReport()
         {
             Ui.Run(dialogs =>

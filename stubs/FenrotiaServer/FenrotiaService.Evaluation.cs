@@ -452,7 +452,7 @@ namespace FenrotiaServer
         /// operate 为调用的功能（教师评价、按学生查询与导出）。生成 Word 文件（每条记录的内容与各评价人的评价）放到
         /// &lt;数据目录&gt;/files/exchange/evaluation/日期/编号/项目评价结果.docx，回答其服务器路径（相对交换目录，"\" 分隔）；
         /// 要附件且有附件时后接 "#" 与附件列表 List&lt;projectannexModel&gt; 的 JSON（客户端从附件服务逐个下载）。
-        /// 行的记录编号为空或找不到时，导出该学生该学年学期的全部已提交记录。
+        /// 按学生查询与导出（一行为一个学生）及行的记录编号为空或找不到时，导出该学生该学年学期的全部已提交记录。
         /// </summary>
         public string DaoChu_StuResult(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattributes_Encode, string operate_Encode)
         {
@@ -471,7 +471,7 @@ namespace FenrotiaServer
                 }
                 try
                 {
-                    List<ExportItem> items = CollectExport(list.Where(x => x != null).ToList());
+                    List<ExportItem> items = CollectExport(list.Where(x => x != null).ToList(), operate == "按学生查询与导出");
                     if (items.Count == 0)
                         throw new ServiceError("选中的学生没有已提交的项目信息");
 
@@ -496,16 +496,16 @@ namespace FenrotiaServer
         }
 
         /// <summary>
-        /// 导出的内容：每条记录的学生、项目、各项内容、评价与附件
+        /// 导出的内容：每条记录的学生、项目、各项内容、评价与附件（byStudent 时取每个学生该学年学期的全部记录）
         /// </summary>
-        private static List<ExportItem> CollectExport(List<StuDaoChuAttribute> rows)
+        private static List<ExportItem> CollectExport(List<StuDaoChuAttribute> rows, bool byStudent)
         {
             List<ExportItem> items = new List<ExportItem>();
             HashSet<string> seen = new HashSet<string>();
             foreach (StuDaoChuAttribute row in rows)
             {
                 List<EvalRecord> records = new List<EvalRecord>();
-                EvalRecord one = string.IsNullOrEmpty(row.stuRecordID) ? null
+                EvalRecord one = byStudent || string.IsNullOrEmpty(row.stuRecordID) ? null
                     : Db.First<EvalRecord>("SELECT * FROM record WHERE RecordID=@RecordID AND State=@State", new { RecordID = row.stuRecordID, State = StateSubmitted });
                 if (one != null)
                 {
