@@ -6,6 +6,9 @@ using System.Security.Cryptography;
 using System.Text;
 using AlneDor.Helper;
 using AlviLio;
+using DocumentFormat.OpenXml;
+using DocumentFormat.OpenXml.Packaging;
+using DocumentFormat.OpenXml.Wordprocessing;
 using FenrotiaSystemModel.Model;
 using ICSharpCode.SharpZipLib.Zip;
 
@@ -18,7 +21,7 @@ namespace FenrotiaServer
     /// 最后一块到达后放到 FileServerPath 所指的目录（没有时新建 upload/日期/编号/），回答是存好的文件（或解压出的文件、文件夹）的路径。
     /// IFCompressed 为 "否" 时内容是客户端压好的 zip（文件夹压缩后，或单个文件压缩后），这里解压；否则内容就是文件本身，
     /// 以客户端发来的名字（原名加 ".zip"）保存。
-    /// 下载：FilePath 为服务器路径（文件夹或文件），FileName 为其中的文件名；FilePath 为空时是模板（templates/ 下，没有时生成）。
+    /// 下载：FilePath 为服务器路径（文件夹或文件），FileName 为其中的文件名；FilePath 为空时是模板（templates/ 下，没有时生成；学生使用教程.docx 为空白的占位文档）。
     /// 第 0 块请求时把文件（或文件夹）压成 zip 放到 .download/ 下，之后按 indexDown、maxUpDownLength 逐块回答，
     /// 回答的 FileLength 为 zip 的总长，客户端收齐后解压。最后一块发出后删除这个 zip；IFDeleteServerFile 为 "是" 时同时删除源文件。
     /// 出错时上传回答 "ERROR:..."，下载回答的 FileName 为 "ERROR:..."。
@@ -252,6 +255,13 @@ namespace FenrotiaServer
                 if (fileName.Length == 0)
                     throw new ServiceError("没有指定要下载的文件");
                 string template = ExchangePath("templates/" + SafeFileName(fileName));
+                if (!File.Exists(template) && fileName == "学生使用教程.docx")
+                {
+                    // 教程的内容不在（同缺少的图片）：给一个空白的 Word 文档占位
+                    Directory.CreateDirectory(Path.GetDirectoryName(template));
+                    using (WordprocessingDocument doc = WordprocessingDocument.Create(template, WordprocessingDocumentType.Document))
+                        doc.AddMainDocumentPart().Document = new Document(new Body());
+                }
                 if (!File.Exists(template))
                     ExcelFiles.WriteTemplate(fileName, template);
                 return template;
