@@ -1873,6 +1873,8 @@ namespace Fenrotia
                 // border is removed first so the page looks like part of the main window rather
                 // than a window of its own.
                 FrmChuangTi.TopLevel = false;
+                // 设计为 CenterScreen 的页面（同学互评、学生自评等）在 Mono 下嵌入后仍按屏幕居中，须放在面板的左上角
+                FrmChuangTi.StartPosition = FormStartPosition.Manual;
                 this.panel_ChuangTi.Controls.Add(FrmChuangTi);
                 // The page is sized to the host panel once, at embed time. Afterwards the anchor
                 // below keeps the width following the panel, but the height does not follow,

@@ -198,7 +198,8 @@ namespace FenrotiaServer
         }
 
         /// <summary>
-        /// 清空同学互评：List&lt;result&gt;{RecordID, Judger}。删除调用者对该记录的学生在该学期的全部评价。
+        /// 清空同学互评：List&lt;result&gt;{RecordID, Judger}。删除评价人对该记录的学生在该学期的全部评价。
+        /// 学校管理员（r007）清空本校学生得到的同学评价（评价人为 Judger），其他角色只能清空本人的评价。
         /// </summary>
         public string Result_QingKong(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattribute_Encode)
         {
@@ -208,7 +209,8 @@ namespace FenrotiaServer
                 List<result> list = req.Json<List<result>>(strattribute_Encode);
                 if (list == null || list.Count == 0)
                     throw new ServiceError("未选中记录,请选中后重试");
-                if (list.Any(x => x != null && !string.IsNullOrEmpty(x.Judger) && x.Judger != caller.UserLogin))
+                bool school = caller.RoleID == "r007";
+                if (!school && list.Any(x => x != null && !string.IsNullOrEmpty(x.Judger) && x.Judger != caller.UserLogin))
                     throw new ServiceError("当前记录的评价非本人录入,无法清空");
                 Db.InTransaction(s =>
                 {
@@ -217,9 +219,11 @@ namespace FenrotiaServer
                         EvalRecord rec = s.First<EvalRecord>("SELECT * FROM record WHERE RecordID=@RecordID", new { item.RecordID });
                         if (rec == null)
                             continue;
+                        if (school && s.ScalarLong("SELECT count(*) FROM users WHERE UserLogin=@UserLogin AND OrganID=@OrganID", new { rec.UserLogin, caller.OrganID }) == 0)
+                            throw new ServiceError("只能清空本校学生的评价");
                         s.Execute(@"DELETE FROM result WHERE Judger=@Judger
                                     AND RecordID IN (SELECT RecordID FROM record WHERE UserLogin=@UserLogin AND Term=@Term)",
-                            new { Judger = caller.UserLogin, rec.UserLogin, rec.Term });
+                            new { Judger = school ? item.Judger : caller.UserLogin, rec.UserLogin, rec.Term });
                     }
                 });
                 return "清空成功";

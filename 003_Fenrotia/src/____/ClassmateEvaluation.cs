@@ -496,18 +496,18 @@ namespace Fenrotia.学生评价
         {
             switch (Function)
             {
-                // Both panels take the same slot below the 29-pixel header, and 29 + 721 fills the
-                // 750-pixel client height. Only one is visible at a time.
+                // 两个面板占页头（29 像素）以下的同一位置，铺满客户区，同时只显示一个
+                // （Mono 按字体放大了设计尺寸，固定的 1100×721 会截去表格右侧的“评价”“查看评价”列）
                 case "评价":
                     this.panel_evaluation.Location = new Point(0, 29);
-                    this.panel_evaluation.Size = new Size(1100, 721);
+                    this.panel_evaluation.Size = new Size(this.ClientSize.Width, this.ClientSize.Height - 29);
                     this.panel_evaluation.Visible = true;
 
                     this.panel_list.Visible = false;
                     break;
                 case "学生列表":
                     this.panel_list.Location = new Point(0, 29);
-                    this.panel_list.Size = new Size(1100, 721);
+                    this.panel_list.Size = new Size(this.ClientSize.Width, this.ClientSize.Height - 29);
                     this.panel_list.Visible = true;
 
                     this.panel_evaluation.Visible = false;
@@ -597,18 +597,14 @@ namespace Fenrotia.学生评价
                         }
                         else if ((bool)dgv_Record.Rows[i].Cells["Select"].Value == true)
                         {
-                            // Only rows rated ("已评价") by the logged-in user can be cleared.
+                            // 只能清空已评价的行；评价人取自该行（学校管理员清空的是同学作出的评价，能否清空由服务器判断）
                             if (dgv_Record.Rows[i].Cells["evaluationstate"].Value.ToString() != "已评价")
                             {
                                 return "第" + (i + 1) + "行记录学生未被评价,无法清空";
                             }
-                            else if (dgv_Record.Rows[i].Cells["JudgerLogin"].Value.ToString() != strUserLogin)
-                            {
-                                return "当前记录的评价非本人录入,无法清空";
-                            }
                             result p = new result();
                             p.RecordID = dgv_Record.Rows[i].Cells["Record"].Value.ToString();
-                            p.Judger = strUserLogin;
+                            p.Judger = dgv_Record.Rows[i].Cells["JudgerLogin"].Value.ToString();
                             ClearList.Add(p);
                         }
                     }
