@@ -91,6 +91,36 @@ namespace Fenrotia.Tests
         }
 
         [Fact]
+        public void SchoolListsTheClassSeesTheClassmateResultAndClearsIt()
+        {
+            string judge = NewStudent("钱互评");
+            string mate = NewStudent("孙被评");
+            Execute("INSERT INTO result (RecordID, ProjectID, Judger, JudgerRoleID, JudgeResult, JudgeTime) VALUES (@a, 'Pro001', @b, 'r004', 'Code19', '2024-10-03 08:00:00')",
+                "a", Record(mate, "Pro001"), "b", judge);
+            string school = NewUser("r007", "互评学校", null);
+            Execute("UPDATE users SET SectionID='phase2', Grade='2024', Class=@c WHERE UserLogin=@a", "a", school, "c", cls);
+            Ui.Run(dialogs =>
+            {
+                Assert.True(Client.Login(school, "123456"));
+                using (Host<ClassmateEvaluation> host = new Host<ClassmateEvaluation>(new ClassmateEvaluation(), p => { p.GetLocationEvent += () => Point.Empty; p.GetSizeEvent += () => new Size(1200, 800); }))
+                {
+                    int row = RowOf(host.Page, "dgv_Record", mate, "user");
+                    Assert.Equal(2, Client.Field<DataGridView>(host.Page, "dgv_Record").Rows.Count);
+                    Assert.Equal(judge, Cell(host.Page, "dgv_Record", row, "JudgerLogin"));
+                    int shown = -1;
+                    dialogs.On<EvaluationDetail>(d => { shown = Client.Field<DataGridView>(d, "dgv_Judge").Rows.Count; d.Close(); });
+                    host.Invoke("dgv_Record_CellClick", null, new DataGridViewCellEventArgs(16, row));
+                    Assert.Equal(1, shown);
+
+                    host.Invoke("dgv_Record_CellClick", null, new DataGridViewCellEventArgs(0, row));
+                    host.Invoke("btn_OK_luRu_Click", null, EventArgs.Empty);
+                    Assert.Contains("清空成功", dialogs.Messages);
+                    Assert.Equal("未评价", Cell(host.Page, "dgv_Record", RowOf(host.Page, "dgv_Record", mate, "user"), "evaluationstate"));
+                }
+            });
+        }
+
+        [Fact]
         public void TeacherRatesOneGoesToTheNextStudentThenClearsAndSendsBack()
         {
             string teacher = NewUser("r003", "周老师", null);

@@ -27,6 +27,7 @@ namespace Fenrotia.Tests
         [InlineData("county", "xinxiguanli", "xiangmuguanli")]
         [InlineData("admin", "xitongguanli", "xueshengjilu")]
         [InlineData("teacher", "xueshengpingjia", "xinxiguanli")]
+        [InlineData("teacher", "teacherPingJia", "panel_ClassmateEva")]
         public void MenuShowsTheFunctionsOfTheRole(string account, string shown, string hidden)
         {
             Ui.Run(dialogs =>
