@@ -135,6 +135,31 @@ namespace Fenrotia.Tests
         }
 
         [Fact]
+        public void TeacherTicksAndUnticksAllRowsFromTheHeader()
+        {
+            string teacher = NewUser("r003", "吴老师", null);
+            Permission("teacherpermission", teacher);
+            Record(NewStudent("钱一"), "Pro001");
+            Record(NewStudent("钱二"), "Pro001");
+            Ui.Run(dialogs =>
+            {
+                Assert.True(Client.Login(teacher, "123456"));
+                using (Host<TeacherEvaluation> host = new Host<TeacherEvaluation>(new TeacherEvaluation(), p => { p.GetLocationEvent += () => Point.Empty; p.GetSizeEvent += () => new Size(1200, 800); }))
+                {
+                    DataGridView grid = Client.Field<DataGridView>(host.Page, "dgv_record");
+                    // 单击“全部选择”表头：Mono 的表格在表头单击时调用 OnColumnHeaderMouseClick
+                    DataGridViewCellMouseEventArgs header = new DataGridViewCellMouseEventArgs(0, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                    Client.Invoke(grid, "OnColumnHeaderMouseClick", header);
+                    Assert.Equal(new[] { true, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToBoolean(r.Cells["Select"].Value)));
+                    Assert.Equal("取消全选", grid.Columns["Select1"].HeaderText);
+                    Client.Invoke(grid, "OnColumnHeaderMouseClick", header);
+                    Assert.Equal(new[] { false, false }, grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToBoolean(r.Cells["Select"].Value)));
+                    Assert.Equal("全部选择", grid.Columns["Select1"].HeaderText);
+                }
+            });
+        }
+
+        [Fact]
         public void PartyCanRateOnlyAfterTheTeacher()
         {
             string party = NewUser("r008", "社区服务中心", null);

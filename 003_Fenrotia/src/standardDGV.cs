@@ -220,9 +220,27 @@ namespace Fenrotia
             catch { }
         }
 
+        /// <summary>
+        /// 单元格单击；单击列标题时也引发（RowIndex 为 -1），页面的全选写在这里
+        /// </summary>
+        public new event DataGridViewCellEventHandler CellClick;
+
         protected override void OnCellClick(DataGridViewCellEventArgs e)
         {
             base.OnCellClick(e);
+            CellClick?.Invoke(this, e);
+        }
+
+        protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
+        {
+            //页面当复选框用的图片列不排序（Mono 排序时比较空的图片单元格抛出异常）
+            if (this.Columns[e.ColumnIndex] is DataGridViewImageColumn)
+            {
+                this.Columns[e.ColumnIndex].SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
+            //Mono 单击列标题不引发 CellClick，这里引发，页面的全选才会执行
+            CellClick?.Invoke(this, new DataGridViewCellEventArgs(e.ColumnIndex, -1));
+            base.OnColumnHeaderMouseClick(e);
         }
 
         #region 绘制单元格

@@ -1861,7 +1861,7 @@ namespace Fenrotia.个人记录
             this.Select1_Grade.Name = "Select1_Grade";
             this.Select1_Grade.ReadOnly = true;
             this.Select1_Grade.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.Select1_Grade.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.Select1_Grade.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
             this.Select1_Grade.Width = 80;
             // 
             // GradeName
@@ -1982,7 +1982,7 @@ namespace Fenrotia.个人记录
             this.Select1_Class.Name = "Select1_Class";
             this.Select1_Class.ReadOnly = true;
             this.Select1_Class.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.Select1_Class.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.Select1_Class.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
             this.Select1_Class.Width = 80;
             // 
             // GradeName2
@@ -2117,7 +2117,7 @@ namespace Fenrotia.个人记录
             this.Select1_Student.Name = "Select1_Student";
             this.Select1_Student.ReadOnly = true;
             this.Select1_Student.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.Select1_Student.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.Select1_Student.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
             this.Select1_Student.Width = 80;
             // 
             // StuName

@@ -39,7 +39,7 @@ namespace Fenrotia.学生评价
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle7 = new System.Windows.Forms.DataGridViewCellStyle();
             this.panel1 = new System.Windows.Forms.Panel();
             this.panel3 = new System.Windows.Forms.Panel();
-            this.dgv_record = new System.Windows.Forms.DataGridView();
+            this.dgv_record = new standardDGV();
             this.Select1 = new System.Windows.Forms.DataGridViewImageColumn();
             this.number = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.StudentName = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -721,7 +721,7 @@ namespace Fenrotia.学生评价
 
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Panel panel3;
-        private System.Windows.Forms.DataGridView dgv_record;
+        private standardDGV dgv_record;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Panel panel_Download;
         private System.Windows.Forms.Panel panel_FenYe;

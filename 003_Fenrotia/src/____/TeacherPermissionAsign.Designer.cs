@@ -192,7 +192,7 @@ namespace Fenrotia.权限分配
             this.Select1.Name = "Select1";
             this.Select1.ReadOnly = true;
             this.Select1.Resizable = System.Windows.Forms.DataGridViewTriState.True;
-            this.Select1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
+            this.Select1.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.Automatic;
             this.Select1.Width = 80;
             // 
             // number

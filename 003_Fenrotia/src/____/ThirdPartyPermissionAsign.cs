@@ -795,7 +795,7 @@ namespace Fenrotia.系统管理
             this.Select1.Name = "Select1";
             this.Select1.ReadOnly = true;
             this.Select1.Resizable = DataGridViewTriState.True;
-            this.Select1.SortMode = DataGridViewColumnSortMode.NotSortable;
+            this.Select1.SortMode = DataGridViewColumnSortMode.Automatic;
             this.Select1.Width = 80;
             this.number.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
             this.number.DataPropertyName = "number";
