@@ -440,17 +440,6 @@ namespace Fenrotia
             {
                 return;
             }
-            //操作列显示列的文字（UseColumnTextForLinkValue 在 Mono 下不生效）
-            DataGridViewLinkColumn linkColumn = dgv_Resource.Columns[e.ColumnIndex] as DataGridViewLinkColumn;
-            if (linkColumn != null)
-            {
-                if (e.Value == null)
-                {
-                    e.Value = linkColumn.Text;
-                    e.FormattingApplied = true;
-                }
-                return;
-            }
             string strColName = dgv_Resource.Columns[e.ColumnIndex].Name;
             if (strColName != "strResourceName" && strColName != "ResourceInfo")
             {

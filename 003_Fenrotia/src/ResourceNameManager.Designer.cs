@@ -258,7 +258,6 @@ namespace Fenrotia
             this.dgv_ResourceName.Size = new System.Drawing.Size(1050, 458);
             this.dgv_ResourceName.TabIndex = 3;
             this.dgv_ResourceName.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_ResourceName_CellClick);
-            this.dgv_ResourceName.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgv_ResourceName_CellFormatting);
             this.dgv_ResourceName.RowPostPaint += new System.Windows.Forms.DataGridViewRowPostPaintEventHandler(this.dgv_ResourceName_RowPostPaint);
             // 
             // Select_Check

@@ -445,25 +445,6 @@ namespace Fenrotia
             }
         }
 
-        private void dgv_ResourceName_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
-        {
-            if (e.RowIndex < 0 || e.ColumnIndex < 0)
-            {
-                return;
-            }
-            //操作列显示列的文字（UseColumnTextForLinkValue 在 Mono 下不生效）
-            DataGridViewLinkColumn linkColumn = dgv_ResourceName.Columns[e.ColumnIndex] as DataGridViewLinkColumn;
-            if (linkColumn != null)
-            {
-                if (e.Value == null)
-                {
-                    e.Value = linkColumn.Text;
-                    e.FormattingApplied = true;
-                }
-                return;
-            }
-        }
-
         private void dgv_ResourceName_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
         {
             //只在序号变化时赋值，避免赋值引起的重绘再次触发本事件

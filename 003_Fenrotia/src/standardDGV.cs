@@ -243,6 +243,17 @@ namespace Fenrotia
             base.OnColumnHeaderMouseClick(e);
         }
 
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            //链接列显示列的文字（UseColumnTextForLinkValue 在 Mono 下不生效）
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && e.Value == null && this.Columns[e.ColumnIndex] is DataGridViewLinkColumn)
+            {
+                e.Value = ((DataGridViewLinkColumn)this.Columns[e.ColumnIndex]).Text;
+                e.FormattingApplied = true;
+            }
+            base.OnCellFormatting(e);
+        }
+
         #region 绘制单元格
         private void DrawCell(DataGridViewCellPaintingEventArgs e)
         {
