@@ -1873,6 +1873,8 @@ namespace Fenrotia
                 // border is removed first so the page looks like part of the main window rather
                 // than a window of its own.
                 FrmChuangTi.TopLevel = false;
+                // 页面多按 CenterScreen 设计；Mono 对嵌入的窗体也照此居中到屏幕，页面会离开面板原点
+                FrmChuangTi.StartPosition = FormStartPosition.Manual;
                 this.panel_ChuangTi.Controls.Add(FrmChuangTi);
                 // The page is sized to the host panel once, at embed time. Afterwards the anchor
                 // below keeps the width following the panel, but the height does not follow,

@@ -1442,6 +1442,8 @@ namespace Fenrotia
                         // TopLevel must be false before Parent is set, because WinForms refuses to
                         // place a top-level form inside another control.
                         frmAdd.TopLevel = false;
+                        // 录入窗体按 CenterScreen 设计；Mono 对嵌入的窗体也照此居中，它会离开面板原点
+                        frmAdd.StartPosition = FormStartPosition.Manual;
                         frmAdd.Size = panel_luru.Size;
                         frmAdd.Parent = panel_luru;
                         // ClosseEvent leads to ChangeText, which returns to the import view and

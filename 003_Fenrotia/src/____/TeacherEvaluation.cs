@@ -616,6 +616,8 @@ namespace Fenrotia.学生评价
                         // The assessment form is embedded in pnl_PingJia, which takes panel1's
                         // place and size, instead of opening as a separate window.
                         pingJia.TopLevel = false;
+                        // 评价窗体按 CenterScreen 设计；Mono 对嵌入的窗体也照此居中，它会离开面板原点
+                        pingJia.StartPosition = FormStartPosition.Manual;
                         pingJia.Size = pnl_PingJia.Size;
                         pingJia.Parent = pnl_PingJia;
                         pingJia.IFChecked = IFCheck;
