@@ -496,18 +496,18 @@ namespace Fenrotia.学生评价
         {
             switch (Function)
             {
-                // Both panels take the same slot below the 29-pixel header, and 29 + 721 fills the
-                // 750-pixel client height. Only one is visible at a time.
+                // Both panels take the same slot below the 29-pixel header and fill the rest of the
+                // page. Only one is visible at a time.
                 case "评价":
                     this.panel_evaluation.Location = new Point(0, 29);
-                    this.panel_evaluation.Size = new Size(1100, 721);
+                    this.panel_evaluation.Size = new Size(ClientSize.Width, ClientSize.Height - 29);
                     this.panel_evaluation.Visible = true;
 
                     this.panel_list.Visible = false;
                     break;
                 case "学生列表":
                     this.panel_list.Location = new Point(0, 29);
-                    this.panel_list.Size = new Size(1100, 721);
+                    this.panel_list.Size = new Size(ClientSize.Width, ClientSize.Height - 29);
                     this.panel_list.Visible = true;
 
                     this.panel_evaluation.Visible = false;

@@ -522,8 +522,9 @@ namespace Fenrotia.学生评价
         }
 
         /// <summary>
-        /// Both panels take the same place and size, 1100 by 721 at (0,4), and only one is visible
-        /// at a time. Unknown names change nothing.
+        /// Both panels take the same place and size, at (0,4) and as wide as the page, 20 pixels
+        /// shorter than it (1100 by 721 in the 1100x741 host panel), and only one is visible at a
+        /// time. Unknown names change nothing.
         /// </summary>
         private void AjustUI(string Function)
         {
@@ -531,13 +532,13 @@ namespace Fenrotia.学生评价
             {
                 case "评价":
                     this.panel_evaluation.Location = new Point(0, 4);
-                    this.panel_evaluation.Size = new Size(1100, 721);
+                    this.panel_evaluation.Size = new Size(ClientSize.Width, ClientSize.Height - 20);
                     this.panel_evaluation.Visible = true;
                     this.panel_list.Visible = false;
                     break;
                 case "学生列表":
                     this.panel_list.Location = new Point(0, 4);
-                    this.panel_list.Size = new Size(1100, 721);
+                    this.panel_list.Size = new Size(ClientSize.Width, ClientSize.Height - 20);
                     this.panel_list.Visible = true;
                     this.panel_evaluation.Visible = false;
                     break;
