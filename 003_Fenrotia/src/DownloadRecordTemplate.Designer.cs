@@ -92,6 +92,7 @@ namespace Fenrotia
             this.cbb_Project_ChaXun.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cbb_Project_ChaXun.Font = new System.Drawing.Font("黑体", 12F);
             this.cbb_Project_ChaXun.FormattingEnabled = true;
+            this.cbb_Project_ChaXun.ItemHeight = 24;
             this.cbb_Project_ChaXun.Items.AddRange(new object[] {
             "小学",
             "初中",

@@ -72,6 +72,7 @@ namespace Fenrotia
             this.cmb.DropDownWidth = 412;
             this.cmb.Font = new System.Drawing.Font("黑体", 12F);
             this.cmb.FormattingEnabled = true;
+            this.cmb.ItemHeight = 24;
             this.cmb.Location = new System.Drawing.Point(148, 8);
             this.cmb.Name = "cmb";
             this.cmb.Size = new System.Drawing.Size(410, 24);

@@ -253,6 +253,7 @@ namespace Fenrotia
             this.cb_Organ_Teacher.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Organ_Teacher.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
             this.cb_Organ_Teacher.FormattingEnabled = true;
+            this.cb_Organ_Teacher.ItemHeight = 24;
             this.cb_Organ_Teacher.Location = new System.Drawing.Point(90, 150);
             this.cb_Organ_Teacher.Name = "cb_Organ_Teacher";
             this.cb_Organ_Teacher.Size = new System.Drawing.Size(250, 24);
@@ -490,6 +491,7 @@ namespace Fenrotia
             this.cb_Organ_Parent.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Organ_Parent.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
             this.cb_Organ_Parent.FormattingEnabled = true;
+            this.cb_Organ_Parent.ItemHeight = 24;
             this.cb_Organ_Parent.Location = new System.Drawing.Point(433, 8);
             this.cb_Organ_Parent.Name = "cb_Organ_Parent";
             this.cb_Organ_Parent.Size = new System.Drawing.Size(250, 24);
@@ -793,6 +795,7 @@ namespace Fenrotia
             this.cb_Class_Student.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Class_Student.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
             this.cb_Class_Student.FormattingEnabled = true;
+            this.cb_Class_Student.ItemHeight = 24;
             this.cb_Class_Student.Location = new System.Drawing.Point(630, 204);
             this.cb_Class_Student.Name = "cb_Class_Student";
             this.cb_Class_Student.Size = new System.Drawing.Size(110, 24);
@@ -806,6 +809,7 @@ namespace Fenrotia
             this.cb_Grade_Student.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Grade_Student.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
             this.cb_Grade_Student.FormattingEnabled = true;
+            this.cb_Grade_Student.ItemHeight = 24;
             this.cb_Grade_Student.Location = new System.Drawing.Point(513, 204);
             this.cb_Grade_Student.Name = "cb_Grade_Student";
             this.cb_Grade_Student.Size = new System.Drawing.Size(90, 24);
@@ -884,6 +888,7 @@ namespace Fenrotia
             this.cb_Organ_Student.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Organ_Student.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
             this.cb_Organ_Student.FormattingEnabled = true;
+            this.cb_Organ_Student.ItemHeight = 24;
             this.cb_Organ_Student.Location = new System.Drawing.Point(90, 150);
             this.cb_Organ_Student.Name = "cb_Organ_Student";
             this.cb_Organ_Student.Size = new System.Drawing.Size(250, 24);
@@ -1184,6 +1189,7 @@ namespace Fenrotia
             this.cb_County_ThirdParty.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_County_ThirdParty.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
             this.cb_County_ThirdParty.FormattingEnabled = true;
+            this.cb_County_ThirdParty.ItemHeight = 24;
             this.cb_County_ThirdParty.Location = new System.Drawing.Point(514, 151);
             this.cb_County_ThirdParty.Name = "cb_County_ThirdParty";
             this.cb_County_ThirdParty.Size = new System.Drawing.Size(250, 24);
@@ -1403,6 +1409,7 @@ namespace Fenrotia
             this.cb_Phase_Admin.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Phase_Admin.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
             this.cb_Phase_Admin.FormattingEnabled = true;
+            this.cb_Phase_Admin.ItemHeight = 24;
             this.cb_Phase_Admin.Location = new System.Drawing.Point(90, 196);
             this.cb_Phase_Admin.Name = "cb_Phase_Admin";
             this.cb_Phase_Admin.Size = new System.Drawing.Size(250, 24);
@@ -1440,6 +1447,7 @@ namespace Fenrotia
             this.cb_School_Admin.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_School_Admin.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
             this.cb_School_Admin.FormattingEnabled = true;
+            this.cb_School_Admin.ItemHeight = 24;
             this.cb_School_Admin.Location = new System.Drawing.Point(514, 183);
             this.cb_School_Admin.Name = "cb_School_Admin";
             this.cb_School_Admin.Size = new System.Drawing.Size(250, 24);
@@ -1454,6 +1462,7 @@ namespace Fenrotia
             this.cb_County_Admin.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_County_Admin.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
             this.cb_County_Admin.FormattingEnabled = true;
+            this.cb_County_Admin.ItemHeight = 24;
             this.cb_County_Admin.Location = new System.Drawing.Point(514, 153);
             this.cb_County_Admin.Name = "cb_County_Admin";
             this.cb_County_Admin.Size = new System.Drawing.Size(250, 24);

@@ -260,6 +260,7 @@ namespace Fenrotia.基础信息管理
             this.cb_County.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_County.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(26)))), ((int)(((byte)(26)))), ((int)(((byte)(26)))));
             this.cb_County.FormattingEnabled = true;
+            this.cb_County.ItemHeight = 24;
             this.cb_County.Location = new System.Drawing.Point(514, 232);
             this.cb_County.Name = "cb_County";
             this.cb_County.Size = new System.Drawing.Size(250, 24);

@@ -898,6 +898,7 @@ namespace Fenrotia.基础信息管理
             this.combo_jieduan_student.Font = new System.Drawing.Font("黑体", 12F);
             this.combo_jieduan_student.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.combo_jieduan_student.FormattingEnabled = true;
+            this.combo_jieduan_student.ItemHeight = 24;
             this.combo_jieduan_student.Location = new System.Drawing.Point(135, 154);
             this.combo_jieduan_student.Name = "combo_jieduan_student";
             this.combo_jieduan_student.Size = new System.Drawing.Size(230, 24);
@@ -933,6 +934,7 @@ namespace Fenrotia.基础信息管理
             this.combo_school_student.Font = new System.Drawing.Font("黑体", 12F);
             this.combo_school_student.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.combo_school_student.FormattingEnabled = true;
+            this.combo_school_student.ItemHeight = 24;
             this.combo_school_student.Location = new System.Drawing.Point(135, 190);
             this.combo_school_student.Name = "combo_school_student";
             this.combo_school_student.Size = new System.Drawing.Size(230, 24);
@@ -969,6 +971,7 @@ namespace Fenrotia.基础信息管理
             this.cb_Grade_Student.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Grade_Student.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_Grade_Student.FormattingEnabled = true;
+            this.cb_Grade_Student.ItemHeight = 24;
             this.cb_Grade_Student.Location = new System.Drawing.Point(135, 226);
             this.cb_Grade_Student.Name = "cb_Grade_Student";
             this.cb_Grade_Student.Size = new System.Drawing.Size(230, 24);
@@ -1005,6 +1008,7 @@ namespace Fenrotia.基础信息管理
             this.cb_Class_Student.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Class_Student.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_Class_Student.FormattingEnabled = true;
+            this.cb_Class_Student.ItemHeight = 24;
             this.cb_Class_Student.Location = new System.Drawing.Point(135, 262);
             this.cb_Class_Student.Name = "cb_Class_Student";
             this.cb_Class_Student.Size = new System.Drawing.Size(230, 24);
@@ -1413,6 +1417,7 @@ namespace Fenrotia.基础信息管理
             this.combo_organ_parent.Font = new System.Drawing.Font("黑体", 12F);
             this.combo_organ_parent.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.combo_organ_parent.FormattingEnabled = true;
+            this.combo_organ_parent.ItemHeight = 24;
             this.combo_organ_parent.Location = new System.Drawing.Point(135, 262);
             this.combo_organ_parent.Name = "combo_organ_parent";
             this.combo_organ_parent.Size = new System.Drawing.Size(230, 24);
@@ -1659,6 +1664,7 @@ namespace Fenrotia.基础信息管理
             this.combo_jieduan_teacher.Font = new System.Drawing.Font("黑体", 12F);
             this.combo_jieduan_teacher.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.combo_jieduan_teacher.FormattingEnabled = true;
+            this.combo_jieduan_teacher.ItemHeight = 24;
             this.combo_jieduan_teacher.Location = new System.Drawing.Point(135, 226);
             this.combo_jieduan_teacher.Name = "combo_jieduan_teacher";
             this.combo_jieduan_teacher.Size = new System.Drawing.Size(230, 24);
@@ -1694,6 +1700,7 @@ namespace Fenrotia.基础信息管理
             this.combo_school_teacher.Font = new System.Drawing.Font("黑体", 12F);
             this.combo_school_teacher.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.combo_school_teacher.FormattingEnabled = true;
+            this.combo_school_teacher.ItemHeight = 24;
             this.combo_school_teacher.Location = new System.Drawing.Point(135, 262);
             this.combo_school_teacher.Name = "combo_school_teacher";
             this.combo_school_teacher.Size = new System.Drawing.Size(230, 24);
@@ -1855,6 +1862,7 @@ namespace Fenrotia.基础信息管理
             this.cb_Grade_Teacher.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Grade_Teacher.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_Grade_Teacher.FormattingEnabled = true;
+            this.cb_Grade_Teacher.ItemHeight = 24;
             this.cb_Grade_Teacher.Location = new System.Drawing.Point(70, 34);
             this.cb_Grade_Teacher.Name = "cb_Grade_Teacher";
             this.cb_Grade_Teacher.Size = new System.Drawing.Size(150, 24);
@@ -1881,6 +1889,7 @@ namespace Fenrotia.基础信息管理
             this.cb_Class_Teacher.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Class_Teacher.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_Class_Teacher.FormattingEnabled = true;
+            this.cb_Class_Teacher.ItemHeight = 24;
             this.cb_Class_Teacher.Location = new System.Drawing.Point(70, 70);
             this.cb_Class_Teacher.Name = "cb_Class_Teacher";
             this.cb_Class_Teacher.Size = new System.Drawing.Size(150, 24);
@@ -1906,6 +1915,7 @@ namespace Fenrotia.基础信息管理
             this.cb_Course.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Course.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_Course.FormattingEnabled = true;
+            this.cb_Course.ItemHeight = 24;
             this.cb_Course.Location = new System.Drawing.Point(70, 106);
             this.cb_Course.Name = "cb_Course";
             this.cb_Course.Size = new System.Drawing.Size(150, 24);
@@ -2405,6 +2415,7 @@ namespace Fenrotia.基础信息管理
             this.cb_County_County.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_County_County.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_County_County.FormattingEnabled = true;
+            this.cb_County_County.ItemHeight = 24;
             this.cb_County_County.Location = new System.Drawing.Point(135, 154);
             this.cb_County_County.Name = "cb_County_County";
             this.cb_County_County.Size = new System.Drawing.Size(230, 24);
@@ -2635,6 +2646,7 @@ namespace Fenrotia.基础信息管理
             this.cb_Phase_School.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Phase_School.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_Phase_School.FormattingEnabled = true;
+            this.cb_Phase_School.ItemHeight = 24;
             this.cb_Phase_School.Location = new System.Drawing.Point(135, 154);
             this.cb_Phase_School.Name = "cb_Phase_School";
             this.cb_Phase_School.Size = new System.Drawing.Size(230, 24);
@@ -2670,6 +2682,7 @@ namespace Fenrotia.基础信息管理
             this.cb_County_School.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_County_School.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_County_School.FormattingEnabled = true;
+            this.cb_County_School.ItemHeight = 24;
             this.cb_County_School.Location = new System.Drawing.Point(135, 190);
             this.cb_County_School.Name = "cb_County_School";
             this.cb_County_School.Size = new System.Drawing.Size(230, 24);
@@ -2706,6 +2719,7 @@ namespace Fenrotia.基础信息管理
             this.cb_School_School.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_School_School.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_School_School.FormattingEnabled = true;
+            this.cb_School_School.ItemHeight = 24;
             this.cb_School_School.Location = new System.Drawing.Point(135, 226);
             this.cb_School_School.Name = "cb_School_School";
             this.cb_School_School.Size = new System.Drawing.Size(230, 24);
@@ -2868,6 +2882,7 @@ namespace Fenrotia.基础信息管理
             this.cb_Organ_TirdParty.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Organ_TirdParty.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_Organ_TirdParty.FormattingEnabled = true;
+            this.cb_Organ_TirdParty.ItemHeight = 24;
             this.cb_Organ_TirdParty.Location = new System.Drawing.Point(135, 154);
             this.cb_Organ_TirdParty.Name = "cb_Organ_TirdParty";
             this.cb_Organ_TirdParty.Size = new System.Drawing.Size(230, 24);

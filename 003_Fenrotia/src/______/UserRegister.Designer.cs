@@ -259,6 +259,7 @@ namespace Fenrotia.基础信息管理
             this.combo_role.Font = new System.Drawing.Font("黑体", 12F);
             this.combo_role.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.combo_role.FormattingEnabled = true;
+            this.combo_role.ItemHeight = 24;
             this.combo_role.Location = new System.Drawing.Point(205, 10);
             this.combo_role.Name = "combo_role";
             this.combo_role.Size = new System.Drawing.Size(250, 24);
@@ -550,6 +551,7 @@ namespace Fenrotia.基础信息管理
             this.cb_Phase_Student.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Phase_Student.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_Phase_Student.FormattingEnabled = true;
+            this.cb_Phase_Student.ItemHeight = 24;
             this.cb_Phase_Student.Location = new System.Drawing.Point(205, 190);
             this.cb_Phase_Student.Name = "cb_Phase_Student";
             this.cb_Phase_Student.Size = new System.Drawing.Size(250, 24);
@@ -585,6 +587,7 @@ namespace Fenrotia.基础信息管理
             this.cb_County_Stu.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_County_Stu.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_County_Stu.FormattingEnabled = true;
+            this.cb_County_Stu.ItemHeight = 24;
             this.cb_County_Stu.Location = new System.Drawing.Point(205, 226);
             this.cb_County_Stu.Name = "cb_County_Stu";
             this.cb_County_Stu.Size = new System.Drawing.Size(250, 24);
@@ -621,6 +624,7 @@ namespace Fenrotia.基础信息管理
             this.cb_Organ_Student.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Organ_Student.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_Organ_Student.FormattingEnabled = true;
+            this.cb_Organ_Student.ItemHeight = 24;
             this.cb_Organ_Student.Location = new System.Drawing.Point(205, 262);
             this.cb_Organ_Student.Name = "cb_Organ_Student";
             this.cb_Organ_Student.Size = new System.Drawing.Size(250, 24);
@@ -657,6 +661,7 @@ namespace Fenrotia.基础信息管理
             this.cb_Grade_Student.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Grade_Student.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_Grade_Student.FormattingEnabled = true;
+            this.cb_Grade_Student.ItemHeight = 24;
             this.cb_Grade_Student.Location = new System.Drawing.Point(205, 298);
             this.cb_Grade_Student.Name = "cb_Grade_Student";
             this.cb_Grade_Student.Size = new System.Drawing.Size(250, 24);
@@ -693,6 +698,7 @@ namespace Fenrotia.基础信息管理
             this.cb_Class_Student.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Class_Student.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_Class_Student.FormattingEnabled = true;
+            this.cb_Class_Student.ItemHeight = 24;
             this.cb_Class_Student.Location = new System.Drawing.Point(205, 334);
             this.cb_Class_Student.Name = "cb_Class_Student";
             this.cb_Class_Student.Size = new System.Drawing.Size(250, 24);
@@ -955,6 +961,7 @@ namespace Fenrotia.基础信息管理
             this.cb_Phase_Teacher.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Phase_Teacher.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_Phase_Teacher.FormattingEnabled = true;
+            this.cb_Phase_Teacher.ItemHeight = 24;
             this.cb_Phase_Teacher.Location = new System.Drawing.Point(205, 190);
             this.cb_Phase_Teacher.Name = "cb_Phase_Teacher";
             this.cb_Phase_Teacher.Size = new System.Drawing.Size(250, 24);
@@ -990,6 +997,7 @@ namespace Fenrotia.基础信息管理
             this.cb_County_Tea.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_County_Tea.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_County_Tea.FormattingEnabled = true;
+            this.cb_County_Tea.ItemHeight = 24;
             this.cb_County_Tea.Location = new System.Drawing.Point(205, 226);
             this.cb_County_Tea.Name = "cb_County_Tea";
             this.cb_County_Tea.Size = new System.Drawing.Size(250, 24);
@@ -1026,6 +1034,7 @@ namespace Fenrotia.基础信息管理
             this.cb_Organ_Teacher.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Organ_Teacher.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_Organ_Teacher.FormattingEnabled = true;
+            this.cb_Organ_Teacher.ItemHeight = 24;
             this.cb_Organ_Teacher.Location = new System.Drawing.Point(205, 262);
             this.cb_Organ_Teacher.Name = "cb_Organ_Teacher";
             this.cb_Organ_Teacher.Size = new System.Drawing.Size(250, 24);
@@ -1117,6 +1126,7 @@ namespace Fenrotia.基础信息管理
             this.cb_Grade_Teacher.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Grade_Teacher.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_Grade_Teacher.FormattingEnabled = true;
+            this.cb_Grade_Teacher.ItemHeight = 24;
             this.cb_Grade_Teacher.Location = new System.Drawing.Point(85, 6);
             this.cb_Grade_Teacher.Name = "cb_Grade_Teacher";
             this.cb_Grade_Teacher.Size = new System.Drawing.Size(180, 24);
@@ -1143,6 +1153,7 @@ namespace Fenrotia.基础信息管理
             this.cb_Class_Teacher.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Class_Teacher.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_Class_Teacher.FormattingEnabled = true;
+            this.cb_Class_Teacher.ItemHeight = 24;
             this.cb_Class_Teacher.Location = new System.Drawing.Point(85, 42);
             this.cb_Class_Teacher.Name = "cb_Class_Teacher";
             this.cb_Class_Teacher.Size = new System.Drawing.Size(180, 24);
@@ -1168,6 +1179,7 @@ namespace Fenrotia.基础信息管理
             this.cb_Course_Teacher.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Course_Teacher.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_Course_Teacher.FormattingEnabled = true;
+            this.cb_Course_Teacher.ItemHeight = 24;
             this.cb_Course_Teacher.Location = new System.Drawing.Point(85, 78);
             this.cb_Course_Teacher.Name = "cb_Course_Teacher";
             this.cb_Course_Teacher.Size = new System.Drawing.Size(180, 24);
@@ -1787,6 +1799,7 @@ namespace Fenrotia.基础信息管理
             this.cb_Province_ThirdParty.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_Province_ThirdParty.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_Province_ThirdParty.FormattingEnabled = true;
+            this.cb_Province_ThirdParty.ItemHeight = 24;
             this.cb_Province_ThirdParty.Location = new System.Drawing.Point(205, 190);
             this.cb_Province_ThirdParty.Name = "cb_Province_ThirdParty";
             this.cb_Province_ThirdParty.Size = new System.Drawing.Size(250, 24);
@@ -1822,6 +1835,7 @@ namespace Fenrotia.基础信息管理
             this.cb_City_ThirdParty.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_City_ThirdParty.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_City_ThirdParty.FormattingEnabled = true;
+            this.cb_City_ThirdParty.ItemHeight = 24;
             this.cb_City_ThirdParty.Location = new System.Drawing.Point(205, 226);
             this.cb_City_ThirdParty.Name = "cb_City_ThirdParty";
             this.cb_City_ThirdParty.Size = new System.Drawing.Size(250, 24);
@@ -1857,6 +1871,7 @@ namespace Fenrotia.基础信息管理
             this.cb_County_ThirdParty.Font = new System.Drawing.Font("黑体", 12F);
             this.cb_County_ThirdParty.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
             this.cb_County_ThirdParty.FormattingEnabled = true;
+            this.cb_County_ThirdParty.ItemHeight = 24;
             this.cb_County_ThirdParty.Location = new System.Drawing.Point(205, 262);
             this.cb_County_ThirdParty.Name = "cb_County_ThirdParty";
             this.cb_County_ThirdParty.Size = new System.Drawing.Size(250, 24);
