@@ -192,6 +192,35 @@ namespace Fenrotia.Tests
         }
 
         [Fact]
+        public void CountyAdministratorChangesAStudentsEmailGradeAndClass()
+        {
+            Ui.Run(dialogs =>
+            {
+                UserManager page = OpenPage<UserManager>(dialogs, "county", "pal_UserManager");
+                Client.Field<ComboBox>(page, "cbb_Role").SelectedValue = "r004";
+                Client.Field<TextBox>(page, "Txt_SstuId_ChaXun").Text = "student3";
+                Client.Invoke(page, "btn_Click", Button(page, "btn_OK_ChaXun"), EventArgs.Empty);
+                DataGridView grid = Client.Field<DataGridView>(page, "dgv_Record");
+
+                // 改为 2023级1班，再改回 2024级2班（其它测试用到这个学生的班级）；选年级后班级列表按年级重填
+                foreach (string[] change in new[] { new[] { "s3new@example.com", "2023", "1" }, new[] { "student3@example.com", "2024", "2" } })
+                {
+                    dialogs.On<XuiGaiUser>(d =>
+                    {
+                        Client.Field<TextBox>(d, "txt_Email_Student").Text = change[0];
+                        Client.Field<ComboBox>(d, "cb_Grade_Student").Text = change[1];
+                        Client.Field<ComboBox>(d, "cb_Class_Student").Text = change[2];
+                        Later(d, "pic_1_Click", "pic_2_Click");
+                    });
+                    grid.Rows[0].Selected = true;
+                    ClickCell(page, "dgv_Record_CellClick", grid, 0, "operate");
+                    Assert.Equal("修改成功", dialogs.Messages.Last());
+                    Assert.Equal(change, new[] { Column(grid, "Email")[0], Column(grid, "GradeName")[0], Column(grid, "ClassName")[0] });
+                }
+            });
+        }
+
+        [Fact]
         public void SchoolAdministratorImportsStudentsFromTheDownloadedTemplate()
         {
             Ui.Run(dialogs =>

@@ -815,7 +815,7 @@ namespace Fenrotia
             this.cb_Grade_Student.Size = new System.Drawing.Size(90, 24);
             this.cb_Grade_Student.TabIndex = 164;
             this.cb_Grade_Student.ValueMember = "OrganID";
-            this.cb_Grade_Student.TextChanged += new System.EventHandler(this.cb_Grade_Student_TextChanged);
+            this.cb_Grade_Student.SelectedIndexChanged += new System.EventHandler(this.cb_Grade_Student_TextChanged);
             // 
             // label78
             // 
