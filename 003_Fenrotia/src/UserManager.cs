@@ -539,6 +539,7 @@ namespace Fenrotia
                 if (dgv_Record.SelectedRows.Count == 0)
                 {
                     ShowTiShi("请选择需要修改的数据行", "2");
+                    return;
                 }
                 p_Attr_BianJi.UserLogin = dgv_Record.SelectedRows[0].Cells["UserLogin"].Value.ToString();
                 p_Attr_BianJi.Password = dgv_Record.SelectedRows[0].Cells["Password"].Value.ToString();
