@@ -1295,11 +1295,10 @@ namespace Fenrotia
                             dgv_Record.Rows[e.RowIndex].Cells[e.ColumnIndex + 4].Value = "NoChecked";
                         }
                     }
-                    // The 录入 link opens entry for the clicked row. Mono raises CellClick before the
-                    // clicked row is selected; Adjust reads SelectedRows[0], so make it current first.
+                    // The 录入 link opens entry for the clicked row. FullRowSelect has already
+                    // selected it on mouse down, which Adjust relies on.
                     if (dgv_Record.Columns[e.ColumnIndex].Name == "operate")
                     {
-                        dgv_Record.CurrentCell = dgv_Record.Rows[e.RowIndex].Cells[e.ColumnIndex];
                         Adjust("录入");
 
 

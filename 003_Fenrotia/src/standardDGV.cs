@@ -227,6 +227,11 @@ namespace Fenrotia
 
         protected override void OnCellClick(DataGridViewCellEventArgs e)
         {
+            //Mono 在选中单击的行之前引发 CellClick，页面读 SelectedRows[0]：先使单击的单元格成为当前单元格
+            if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
+            {
+                this.CurrentCell = this.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            }
             base.OnCellClick(e);
             CellClick?.Invoke(this, e);
         }

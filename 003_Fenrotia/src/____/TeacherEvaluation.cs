@@ -1463,8 +1463,6 @@ namespace Fenrotia.学生评价
             {
                 if (e.RowIndex >= 0)
                 {
-                    // Mono raises CellClick before the clicked row is selected; AjustUI reads SelectedRows[0].
-                    dgv_record.CurrentCell = dgv_record.Rows[e.RowIndex].Cells[e.ColumnIndex];
                     #region 单击选择复选框
 
                     // Column 0 is the visible image column (Select1). The real check state lives
