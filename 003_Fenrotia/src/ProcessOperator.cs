@@ -177,9 +177,11 @@ namespace Fenrotia
                 //关闭并释放资源
                 try
                 {
-                    // Closing the form ends the ShowDialog call in Start. Any exception from
+                    // Setting DialogResult ends the ShowDialog call in Start. Any exception from
                     // closing or disposing is ignored.
-                    _processForm.Close();
+                    // 用 DialogResult 关闭模态进度窗体：另一个模态窗体（主界面、消息框底板、播放窗口等）是活动窗口时
+                    // Mono 不理会 Close()，却仍把窗体记为已关闭，FormClosed 不再触发，ShowDialog 停用的窗体就一直停用
+                    _processForm.DialogResult = DialogResult.OK;
                     _processForm.Dispose();
                     _processForm = null;
                 }
