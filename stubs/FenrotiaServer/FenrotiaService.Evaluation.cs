@@ -298,7 +298,7 @@ namespace FenrotiaServer
                     { "EvaluationState", AllAsEmpty(attr.EvaluationState) }
                 };
                 int pageCount, dataCount;
-                List<TeaEvaluationRow> rows = Db.Page<TeaEvaluationRow>(sql, args, maxQueryNum, pageIndex, out pageCount, out dataCount);
+                List<TeaEvaluationViewModel> rows = Db.Page<TeaEvaluationViewModel>(sql, args, maxQueryNum, pageIndex, out pageCount, out dataCount);
                 return rows.Count == 0 ? "" : Json(rows);
             });
         }
@@ -663,26 +663,6 @@ namespace FenrotiaServer
             public string UserLogin { get; set; }
             public string Term { get; set; }
             public string State { get; set; }
-        }
-
-        /// <summary>
-        /// 教师评价表格的一行（客户端 TeaEvaluationViewModel：列名即 TeacherEvaluation 表格各列的 DataPropertyName）
-        /// </summary>
-        public class TeaEvaluationRow
-        {
-            public int? PageCount { get; set; }
-            public int? DateCount { get; set; }
-            public string StudentName { get; set; }
-            public string StuNo { get; set; }
-            public string PhaseName { get; set; }
-            public string StudentClass { get; set; }
-            public string StudyYear { get; set; }
-            public string Term { get; set; }
-            public string stuUserLogin { get; set; }
-            public string EvaluationState { get; set; }
-            public string JudgeResult { get; set; }
-            public string JudgerUserLogin { get; set; }
-            public string RecordID { get; set; }
         }
 
         private class ExportItem
