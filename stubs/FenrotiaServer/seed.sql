@@ -404,24 +404,46 @@ SELECT 'Rec1100004', 'Pro005', 'student2', Term, '已提交', 'student2', Time, 
 SELECT 'Rec1100005', 'Pro001', 'student3', Term, '已提交', 'student3', Time, Time FROM issue11_term UNION ALL
 SELECT 'Rec1100006', 'Pro002', 'student',  Term, '录入中', 'student',  Time, NULL FROM issue11_term;
 
--- 各项内容按项目当时的内容（projectattribute）填写：第一项为题目，其余各项为一段文字，下拉项取第一个选项
-CREATE TEMP TABLE issue11_text (RecordID TEXT, ProjectID TEXT, Title TEXT, Body TEXT);
-INSERT INTO issue11_text VALUES
- ('Rec1100001', 'Pro001', '西游记', '读了唐僧师徒西天取经的故事，懂得了坚持的意义。'),
- ('Rec1100002', 'Pro005', '整理房间', '房间干净了，心情也好了。'),
- ('Rec1100003', 'Pro001', '海底两万里', '跟着尼摩船长周游海底，认识了许多海洋生物。'),
- ('Rec1100004', 'Pro005', '帮家里做饭', '学会了炒鸡蛋，体会到父母的辛苦。'),
- ('Rec1100005', 'Pro001', '骆驼祥子', '了解了旧社会人力车夫的生活。'),
- ('Rec1100006', 'Pro002', '游泳', '每周练习两次，学会了蛙泳。');
+-- 各项内容逐项填写，每个值不超过该项 AttributeValueType 中的长度（客户端与服务器按字符数检查，超过时提交答“内容超过设置的…个字符”），
+-- 下拉项 Attr0013 取第一个选项
 INSERT INTO recordattributevalue (RecordID, AttributeID, AttributeValue, ProjectID, TermID)
-SELECT x.RecordID, a.AttributeID,
-       CASE WHEN COALESCE(a.AttributeType, '') = '学生记录选择' AND COALESCE(a.AttributeValueRange, '') <> ''
-              THEN CASE WHEN instr(a.AttributeValueRange, '|') > 0 THEN substr(a.AttributeValueRange, 1, instr(a.AttributeValueRange, '|') - 1) ELSE a.AttributeValueRange END
-            WHEN a.OrderNum = (SELECT min(b.OrderNum) FROM projectattribute b WHERE b.ProjectID = a.ProjectID) THEN x.Title
-            ELSE x.Body END,
-       x.ProjectID, t.Term
-FROM issue11_text x JOIN projectattribute a ON a.ProjectID = x.ProjectID, issue11_term t;
-DROP TABLE issue11_text;
+SELECT v.column1, v.column2, v.column3, v.column4, t.Term
+FROM issue11_term t, (VALUES
+ ('Rec1100001', 'Attr1',    '西游记', 'Pro001'),
+ ('Rec1100001', 'Attr2',    '两周', 'Pro001'),
+ ('Rec1100001', 'Attr3',    '师徒四人历经九九八十一难，终于取得真经。', 'Pro001'),
+ ('Rec1100001', 'Attr4',    '读了唐僧师徒西天取经的故事，懂得了坚持的意义。', 'Pro001'),
+ ('Rec1100001', 'Attr5',    '水浒传', 'Pro001'),
+ ('Rec1100001', 'Attr6',    '同是古典名著，人物个个鲜活。', 'Pro001'),
+ ('Rec1100001', 'Attr0013', '纸质书', 'Pro001'),
+ ('Rec1100002', 'Attr19',   '打扫教室', 'Pro005'),
+ ('Rec1100002', 'Attr20',   '整理房间', 'Pro005'),
+ ('Rec1100002', 'Attr21',   '房间干净了，心情也好了。', 'Pro005'),
+ ('Rec1100003', 'Attr1',    '海底两万里', 'Pro001'),
+ ('Rec1100003', 'Attr2',    '三周', 'Pro001'),
+ ('Rec1100003', 'Attr3',    '海洋覆盖着地球的十分之七。', 'Pro001'),
+ ('Rec1100003', 'Attr4',    '跟着尼摩船长周游海底，认识了许多海洋生物。', 'Pro001'),
+ ('Rec1100003', 'Attr5',    '八十天环游地球', 'Pro001'),
+ ('Rec1100003', 'Attr6',    '也是凡尔纳的科幻小说，想象奇特。', 'Pro001'),
+ ('Rec1100003', 'Attr0013', '纸质书', 'Pro001'),
+ ('Rec1100004', 'Attr19',   '擦黑板', 'Pro005'),
+ ('Rec1100004', 'Attr20',   '帮家里做饭', 'Pro005'),
+ ('Rec1100004', 'Attr21',   '学会了炒鸡蛋，体会到父母的辛苦。', 'Pro005'),
+ ('Rec1100005', 'Attr1',    '骆驼祥子', 'Pro001'),
+ ('Rec1100005', 'Attr2',    '一个月', 'Pro001'),
+ ('Rec1100005', 'Attr3',    '他没有什么模样，使他可爱的是脸上的精神。', 'Pro001'),
+ ('Rec1100005', 'Attr4',    '了解了旧社会人力车夫的生活。', 'Pro001'),
+ ('Rec1100005', 'Attr5',    '茶馆', 'Pro001'),
+ ('Rec1100005', 'Attr6',    '同是老舍的作品，写出了老北京的人情。', 'Pro001'),
+ ('Rec1100005', 'Attr0013', '纸质书', 'Pro001'),
+ ('Rec1100006', 'Attr10',   '8.6秒', 'Pro002'),
+ ('Rec1100006', 'Attr11',   '11厘米', 'Pro002'),
+ ('Rec1100006', 'Attr12',   '148个', 'Pro002'),
+ ('Rec1100006', 'Attr13',   '38个', 'Pro002'),
+ ('Rec1100006', 'Attr14',   '1分52秒', 'Pro002'),
+ ('Rec1100006', 'Attr7',    '158厘米', 'Pro002'),
+ ('Rec1100006', 'Attr8',    '48千克', 'Pro002'),
+ ('Rec1100006', 'Attr9',    '2400毫升', 'Pro002')) v;
 
 INSERT INTO result (RecordID, ProjectID, Judger, JudgerRoleID, JudgeResult, JudgeTime)
 SELECT 'Rec1100003', 'Pro001', 'teacher', 'r003', 'Code19', Time FROM issue11_term;
