@@ -94,7 +94,9 @@ namespace Fenrotia.Tests
                 TeacherAddRecord list = Open<TeacherAddRecord>(OpenMain("teacher"), "xiangmulru");
                 DataGridView grid = Client.Field<DataGridView>(list, "dgv_Record");
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => Convert.ToString(r.Cells["user"].Value) == "student");
-                DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["user"].Value) == "student3");
+                Func<DataGridViewRow> student3 = () => grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["user"].Value) == "student3");
+                DataGridViewRow row = student3();
+                string before = Convert.ToString(row.Cells["remark"].Value);
                 grid.ClearSelection();
                 row.Selected = true;
                 Client.Invoke(list, "dgv_Record_CellClick", null, new DataGridViewCellEventArgs(grid.Columns["operate"].Index, row.Index));
@@ -104,6 +106,13 @@ namespace Fenrotia.Tests
                 Client.Invoke(page, "btn_ok_Click", null, EventArgs.Empty);
                 Assert.Equal("保存成功", dialogs.Messages.Last());
                 Assert.Equal("完成", Convert.ToString(Client.Field<DataGridView>(page, "dgv_project").Rows[RowOf(page, "Pro003")].Cells["FinishState"].Value));
+
+                // 回到学生列表：录入情况按录入页面列出的项目数与已完成数
+                DataGridViewRow[] projects = Client.Field<DataGridView>(page, "dgv_project").Rows.Cast<DataGridViewRow>().ToArray();
+                string expected = "已录入" + projects.Count(p => Convert.ToString(p.Cells["FinishState"].Value) == "完成") + "项/共" + projects.Length + "项";
+                Client.Invoke(page, "pic_Return_Click", null, EventArgs.Empty);
+                Assert.Equal(expected, Convert.ToString(student3().Cells["remark"].Value));
+                Assert.NotEqual(before, expected);
             });
         }
 

@@ -1013,7 +1013,8 @@ namespace FenrotiaServer
             }
 
             /// <summary>
-            /// ChaXun_RecordInfo / ChaXun_EvaluationResult 的学生列表。mode：录入、同学互评、本人评价
+            /// ChaXun_RecordInfo / ChaXun_EvaluationResult 的学生列表。mode：录入、同学互评、本人评价。
+            /// Remark 为该学期的录入情况（已录入3项/共10项）或评价情况（已提交的记录中经同学或本人评价的，已评价1项/共2项）
             /// </summary>
             public static List<RecordViewMode_ChaXun> StudentRows(Request req, RecordAttributes_ChaXun attr, string mode, int maxQueryNum, int pageIndex)
             {
@@ -1055,6 +1056,13 @@ namespace FenrotiaServer
                 List<RecordViewMode_ChaXun> rows = new List<RecordViewMode_ChaXun>();
                 foreach (StudentRow s in students)
                 {
+                    // 录入情况的项目：该生可录入的项目（市级与本校启用的项目），教师只算有权限的（同 AddRecordTea 列出的项目）
+                    List<string> projectIDs = mode != "录入" ? null : Db.List<ProjectViewModel>(
+                        @"SELECT p.ProjectID FROM project p WHERE p.State='启用' AND (p.OrganID=@City OR p.OrganID=@OrganID)
+                          AND (@RoleID<>'r003' OR EXISTS (SELECT 1 FROM teacherpermission t WHERE t.UserLogin=@Caller AND t.ProjectID=p.ProjectID
+                               AND t.Grade=@Grade AND t.Class=@Class AND (t.OrganID IS NULL OR t.OrganID='' OR t.OrganID=@OrganID)))",
+                        new { City = CityOrganID, caller.OrganID, caller.RoleID, Caller = caller.UserLogin, Grade = s.Grade + "级", Class = s.Class + "班" })
+                        .Select(p => p.ProjectID).ToList();
                     foreach (string t in terms)
                     {
                         string fullTerm = years + "学年 " + t;
@@ -1073,11 +1081,12 @@ namespace FenrotiaServer
                             Section = years,
                             Term = t,
                             RecordID = records.Count > 0 ? records[0].RecordID : "",
-                            Remark = ""
+                            Remark = "已评价0项/共0项"
                         };
                         if (mode == "录入")
                         {
                             row.EvaluationState = submitted.Count > 0 ? "已录入" : "未录入";
+                            row.Remark = "已录入" + submitted.Count(r => projectIDs.Contains(r.ProjectID)) + "项/共" + projectIDs.Count + "项";
                         }
                         else if (submitted.Count == 0)
                         {
@@ -1090,6 +1099,8 @@ namespace FenrotiaServer
                                 "SELECT rs.Judger, u.Name, rs.RecordID FROM result rs JOIN record rc ON rc.RecordID = rs.RecordID LEFT JOIN users u ON u.UserLogin = rs.Judger"
                                 + " WHERE rc.UserLogin=@UserLogin AND rc.Term=@Term AND " + judgeFilter + " ORDER BY rs.JudgeTime",
                                 new { s.UserLogin, Term = fullTerm, Caller = caller.UserLogin });
+                            int rated = judged.Rows.Cast<System.Data.DataRow>().Select(j => j[2].ToString()).Distinct().Count(id => submitted.Any(r => r.RecordID == id));
+                            row.Remark = "已评价" + rated + "项/共" + submitted.Count + "项";
                             if (judged.Rows.Count > 0)
                             {
                                 row.EvaluationState = "已评价";
