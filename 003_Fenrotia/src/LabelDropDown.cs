@@ -16,6 +16,8 @@ namespace Fenrotia
         public LabelDropDown()
         {
             InitializeComponent();
+            // Mono 下文本框按实际宽度折行（见 ZheHangHelper）
+            ZheHangHelper.AnShiJiKuanDu(lab, txt);
          
         }
         //按钮关闭时的提示

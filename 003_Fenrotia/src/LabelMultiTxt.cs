@@ -30,6 +30,8 @@ namespace Fenrotia
         public LabelMultiTxt()
         {
             InitializeComponent();
+            // Mono 下文本框按实际宽度折行（见 ZheHangHelper）
+            ZheHangHelper.AnShiJiKuanDu(lab, txt);
             // Shows "/0" in place of the designer's "/200" until TiShi supplies the real limit.
             labTotal.Text = "/" + FontTotal.ToString();
         }

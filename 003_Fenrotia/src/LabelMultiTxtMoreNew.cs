@@ -23,6 +23,8 @@ namespace Fenrotia
         public LabelMultiTxtMoreNew()
         {
             InitializeComponent();
+            // Mono 下文本框按实际宽度折行（见 ZheHangHelper）
+            ZheHangHelper.AnShiJiKuanDu(lab, txt);
             // Replaces the designer's "/200" with "/0" until TiShi supplies the real limit.
             this.labTotal.Text = "/" + this.FontTotal;
         }

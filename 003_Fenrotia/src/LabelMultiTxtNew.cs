@@ -23,6 +23,8 @@ namespace Fenrotia
         public LabelMultiTxtNew()
         {
             InitializeComponent();
+            // Mono 下文本框按实际宽度折行（见 ZheHangHelper）
+            ZheHangHelper.AnShiJiKuanDu(lab, txt);
             // Shows "/0" instead of the designer's "/200" until TiShi gives the real limit.
             this.labTotal.Text = "/" + FontTotal;
         }

@@ -15,6 +15,8 @@ namespace Fenrotia
         public LabelMultiTxtOne()
         {
             InitializeComponent();
+            // Mono 下文本框按实际宽度折行（见 ZheHangHelper）
+            ZheHangHelper.AnShiJiKuanDu(lab, txt);
             // Shows "/0" until TiShi supplies a limit.
             labTotal.Text = "/" + FontTotal.ToString();
         }

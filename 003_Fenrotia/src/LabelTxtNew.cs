@@ -15,6 +15,8 @@ namespace Fenrotia
         public LabelTxtNew()
         {
             InitializeComponent();
+            // Mono 下文本框按实际宽度折行（见 ZheHangHelper）
+            ZheHangHelper.AnShiJiKuanDu(lab, txt);
         }
 
         /// <summary>
