@@ -14,7 +14,7 @@ namespace Fenrotia
         {
             InitializeComponent();
             // Mono 下文本框按实际宽度折行（见 ZheHangHelper）
-            ZheHangHelper.AnShiJiKuanDu(lab, txt);
+            ZheHangHelper.AnShiJiKuanDu(this, lab, txt);
          
         }
         //按钮关闭时的提示

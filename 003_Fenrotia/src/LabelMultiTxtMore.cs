@@ -31,7 +31,7 @@ namespace Fenrotia
         {
             InitializeComponent();
             // Mono 下文本框按实际宽度折行（见 ZheHangHelper）
-            ZheHangHelper.AnShiJiKuanDu(lab, txt);
+            ZheHangHelper.AnShiJiKuanDu(this, lab, txt);
             // Shows "/0" in place of the designer's "/200" until TiShi supplies the real limit.
             labTotal.Text = "/" + FontTotal.ToString();
         }

@@ -24,7 +24,7 @@ namespace Fenrotia
         {
             InitializeComponent();
             // Mono 下文本框按实际宽度折行（见 ZheHangHelper）
-            ZheHangHelper.AnShiJiKuanDu(lab, txt);
+            ZheHangHelper.AnShiJiKuanDu(this, lab, txt);
             // Replaces the designer's "/200" with "/0" until TiShi supplies the real limit.
             this.labTotal.Text = "/" + this.FontTotal;
         }

@@ -24,7 +24,7 @@ namespace Fenrotia
         {
             InitializeComponent();
             // Mono 下文本框按实际宽度折行（见 ZheHangHelper）
-            ZheHangHelper.AnShiJiKuanDu(lab, txt);
+            ZheHangHelper.AnShiJiKuanDu(this, lab, txt);
             // Shows "/0" instead of the designer's "/200" until TiShi gives the real limit.
             this.labTotal.Text = "/" + FontTotal;
         }

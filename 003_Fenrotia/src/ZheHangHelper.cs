@@ -12,21 +12,31 @@ namespace Fenrotia
     public static class ZheHangHelper
     {
         /// <summary>
-        /// 句柄创建时把宽度改一下再改回，文本框取实际宽度重新排版
+        /// 句柄创建时文本框取实际宽度重新排版。Mono 按字体放大了录入项的设计尺寸，页面又把录入项设回页面的宽度，
+        /// 文本框右边一段露在录入项外面看不到，这时把文本框截到录入项的右边，文字按看得到的宽度折行
         /// </summary>
-        public static void AnShiJiKuanDu(params RichTextBox[] kuangs)
+        public static void AnShiJiKuanDu(Control luRuXiang, params RichTextBox[] kuangs)
         {
             foreach (RichTextBox kuang in kuangs)
             {
-                kuang.HandleCreated += Kuang_HandleCreated;
+                RichTextBox k = kuang;
+                k.HandleCreated += delegate
+                {
+                    int zuo = 0;
+                    for (Control c = k; c != luRuXiang; c = c.Parent)
+                    {
+                        zuo += c.Left;
+                    }
+                    int kuan = luRuXiang.ClientSize.Width - zuo;
+                    if (kuan <= 0 || kuan > k.Width)
+                    {
+                        kuan = k.Width;
+                    }
+                    // 宽度改一下再改回（或改成截短的宽度），文本框才按这个宽度重新排版
+                    k.Width = kuan + 1;
+                    k.Width = kuan;
+                };
             }
-        }
-
-        private static void Kuang_HandleCreated(object sender, EventArgs e)
-        {
-            RichTextBox kuang = (RichTextBox)sender;
-            kuang.Width += 1;
-            kuang.Width -= 1;
         }
     }
 }
