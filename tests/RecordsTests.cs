@@ -66,6 +66,26 @@ namespace Fenrotia.Tests
             });
         }
 
+        /// <summary>
+        /// 重新打开的记录按文本框的宽度折行（issue 21）：“每周练习两次，学会了蛙泳。”在一行内，文本框不伸出内容块的右边
+        /// </summary>
+        [Fact]
+        public void ReopenedRecordWrapsAtTheWidthOfItsBoxes()
+        {
+            Ui.Run(dialogs =>
+            {
+                AddRecordNew page = (AddRecordNew)OpenMain("student").FrmChuangTi;
+                ClickProject(page, "Pro002");
+                RichTextBox[] boxes = Boxes(Client.Field<Panel>(page, "pnlKong")).Cast<RichTextBox>().ToArray();
+                Assert.Contains(boxes, b => b.Text == "每周练习两次，学会了蛙泳。");
+                foreach (RichTextBox box in boxes)
+                {
+                    Assert.Equal(0, box.GetLineFromCharIndex(box.TextLength - 1));
+                    Assert.True(box.Parent.Left + box.Right <= box.Parent.Parent.ClientSize.Width, box.Bounds + " / " + box.Parent.Parent.ClientSize);
+                }
+            });
+        }
+
         [Fact]
         public void ParentEntersAndSubmitsARecordForTheChild()
         {
