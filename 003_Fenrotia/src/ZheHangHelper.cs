@@ -1,0 +1,42 @@
+using System;
+using System.Windows.Forms;
+
+namespace Fenrotia
+{
+    /// <summary>
+    /// 录入项控件（LabelTxt、LabelMultiTxt、LabelDropDown 等）的文本框按实际宽度折行。
+    /// Mono 的 RichTextBox 只在构造时（默认大小 100×20）和句柄创建后的大小改变时取控件宽度作为折行宽度；
+    /// 句柄创建前设置的文字、字体和颜色在句柄创建时按这个约 100 像素的旧宽度重新排版，之后不再按实际宽度折行，
+    /// 录入内容和灰色提示都只有一两个字宽
+    /// </summary>
+    public static class ZheHangHelper
+    {
+        /// <summary>
+        /// 句柄创建时文本框取实际宽度重新排版。Mono 按字体放大了录入项的设计尺寸，页面又把录入项设回页面的宽度，
+        /// 文本框右边一段露在录入项外面看不到，这时把文本框截到录入项的右边，文字按看得到的宽度折行
+        /// </summary>
+        public static void AnShiJiKuanDu(Control luRuXiang, params RichTextBox[] kuangs)
+        {
+            foreach (RichTextBox kuang in kuangs)
+            {
+                RichTextBox k = kuang;
+                k.HandleCreated += delegate
+                {
+                    int zuo = 0;
+                    for (Control c = k; c != luRuXiang; c = c.Parent)
+                    {
+                        zuo += c.Left;
+                    }
+                    int kuan = luRuXiang.ClientSize.Width - zuo;
+                    if (kuan <= 0 || kuan > k.Width)
+                    {
+                        kuan = k.Width;
+                    }
+                    // 宽度改一下再改回（或改成截短的宽度），文本框才按这个宽度重新排版
+                    k.Width = kuan + 1;
+                    k.Width = kuan;
+                };
+            }
+        }
+    }
+}
