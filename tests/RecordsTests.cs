@@ -67,7 +67,7 @@ namespace Fenrotia.Tests
         }
 
         /// <summary>
-        /// 重新打开的记录按文本框的宽度折行（issue 21）：“每周练习两次，学会了蛙泳。”在一行内，文本框不伸出内容块的右边
+        /// 重新打开的记录按文本框的宽度折行（issue 21）：“读了唐僧师徒西天取经的故事，懂得了坚持的意义。”在一行内，文本框不伸出内容块的右边
         /// </summary>
         [Fact]
         public void ReopenedRecordWrapsAtTheWidthOfItsBoxes()
@@ -75,9 +75,9 @@ namespace Fenrotia.Tests
             Ui.Run(dialogs =>
             {
                 AddRecordNew page = (AddRecordNew)OpenMain("student").FrmChuangTi;
-                ClickProject(page, "Pro002");
+                ClickProject(page, "Pro001");
                 RichTextBox[] boxes = Boxes(Client.Field<Panel>(page, "pnlKong")).Cast<RichTextBox>().ToArray();
-                Assert.Contains(boxes, b => b.Text == "每周练习两次，学会了蛙泳。");
+                Assert.Contains(boxes, b => b.Text == "读了唐僧师徒西天取经的故事，懂得了坚持的意义。");
                 foreach (RichTextBox box in boxes)
                 {
                     Assert.Equal(0, box.GetLineFromCharIndex(box.TextLength - 1));
