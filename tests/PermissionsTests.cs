@@ -239,6 +239,38 @@ namespace Fenrotia.Tests
         }
 
         [Fact]
+        public void ThirdPartyTickAfterEditStillLandsOnTheCheckBox()
+        {
+            Ui.Run(dialogs =>
+            {
+                Assert.True(Client.Login("school", "123456"));
+                dialogs.On<系统管理.AssignThirdParty>(d => Later(d, d.Close));
+                // 像菜单那样在主界面中打开页面（表格是主界面给的宽度）
+                Main main = new Main();
+                main.Show();
+                Client.Invoke(main, "ChangeProjct", new Label { Tag = "ThirdPartyPermissionAsign" });
+                Application.DoEvents();
+                DataGridView grid = Client.Field<DataGridView>(Client.Field<Form>(main, "FrmChuangTi"), "dgv_record");
+                // 用鼠标点第二行的“修改”，再点这一行勾选框原来的位置
+                Rectangle tick = grid.GetCellDisplayRectangle(0, 1, false);
+                MouseClick(grid, grid.GetCellDisplayRectangle(grid.Columns["XiuGai"].Index, 1, false));
+                MouseClick(grid, tick);
+                Assert.Equal(true, grid.Rows[1].Cells["Select"].Value);
+                main.Close();
+            });
+        }
+
+        /// <summary>
+        /// 用鼠标单击表格中的一处（Mono 在按下鼠标时使单元格成为当前单元格并引发 CellClick）
+        /// </summary>
+        private static void MouseClick(DataGridView grid, Rectangle cell)
+        {
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            Client.Invoke(grid, "OnMouseDown", e);
+            Client.Invoke(grid, "OnMouseUp", e);
+        }
+
+        [Fact]
         public void AdminAddsRenamesAndDeletesALibrary()
         {
             string name = "库" + NewId();

@@ -225,15 +225,34 @@ namespace Fenrotia
         /// </summary>
         public new event DataGridViewCellEventHandler CellClick;
 
+        //本次单击列标题时基类已引发过 CellClick（.NET 引发，Mono 不引发）
+        private bool headerCellClickRaised = false;
+
         protected override void OnCellClick(DataGridViewCellEventArgs e)
         {
-            //Mono 在选中单击的行之前引发 CellClick，页面读 SelectedRows[0]：先使单击的单元格成为当前单元格
-            if (e.RowIndex >= 0 && e.ColumnIndex >= 0)
+            //Mono 在选中单击的行之前引发 CellClick（单击的单元格已是当前单元格），页面读 SelectedRows[0]：先选中单击的行。
+            //不设 CurrentCell：Mono 设它时会把网格横向滚到单击的列，右边的链接列把左边的列（全部选择）滚出视野，又不显示横向滚动条
+            if (e.RowIndex >= 0 && !this.Rows[e.RowIndex].Selected)
             {
-                this.CurrentCell = this.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                this.ClearSelection();
+                this.Rows[e.RowIndex].Selected = true;
             }
+            headerCellClickRaised = e.RowIndex == -1;
             base.OnCellClick(e);
             CellClick?.Invoke(this, e);
+        }
+
+        protected override bool SetCurrentCellAddressCore(int columnIndex, int rowIndex, bool setAnchorCellAddress, bool validateCurrentCell, bool throughMouseClick)
+        {
+            //单击另一行时 Mono 随数据绑定的位置变化把网格横向滚到单击的列，左边的列（全部选择）滚出视野，又不显示横向滚动条：滚回原处
+            int offset = this.HorizontalScrollingOffset;
+            bool result = base.SetCurrentCellAddressCore(columnIndex, rowIndex, setAnchorCellAddress, validateCurrentCell, throughMouseClick);
+            if (throughMouseClick && this.HorizontalScrollingOffset != offset)
+            {
+                this.HorizontalScrollBar.Value = offset;
+                this.OnResize(EventArgs.Empty);
+            }
+            return result;
         }
 
         protected override void OnColumnHeaderMouseClick(DataGridViewCellMouseEventArgs e)
@@ -243,8 +262,12 @@ namespace Fenrotia
             {
                 this.Columns[e.ColumnIndex].SortMode = DataGridViewColumnSortMode.NotSortable;
             }
-            //Mono 单击列标题不引发 CellClick，这里引发，页面的全选才会执行
-            CellClick?.Invoke(this, new DataGridViewCellEventArgs(e.ColumnIndex, -1));
+            //Mono 单击列标题不引发 CellClick，这里引发，页面的全选才会执行；.NET 已引发过的不再引发，否则全选执行两次又撤销了
+            if (!headerCellClickRaised)
+            {
+                CellClick?.Invoke(this, new DataGridViewCellEventArgs(e.ColumnIndex, -1));
+            }
+            headerCellClickRaised = false;
             base.OnColumnHeaderMouseClick(e);
         }
 
