@@ -1080,8 +1080,7 @@ namespace FenrotiaServer
                             XueDuan = s.PhaseName,
                             Section = years,
                             Term = t,
-                            RecordID = records.Count > 0 ? records[0].RecordID : "",
-                            Remark = "已评价0项/共0项"
+                            RecordID = records.Count > 0 ? records[0].RecordID : ""
                         };
                         if (mode == "录入")
                         {
@@ -1091,6 +1090,7 @@ namespace FenrotiaServer
                         else if (submitted.Count == 0)
                         {
                             row.EvaluationState = "未录入";
+                            row.Remark = "已评价0项/共0项";
                         }
                         else
                         {
