@@ -67,7 +67,8 @@ namespace Fenrotia.Tests
         }
 
         /// <summary>
-        /// 重新打开的记录按文本框的宽度折行（issue 21）：“读了唐僧师徒西天取经的故事，懂得了坚持的意义。”在一行内，文本框不伸出内容块的右边
+        /// 重新打开的记录按文本框的宽度折行（issue 21）：“读了唐僧师徒西天取经的故事，懂得了坚持的意义。”在一行内，文本框不伸出内容块的右边；
+        /// 滚到底部后换项目，新项目画得对（issue 25）
         /// </summary>
         [Fact]
         public void ReopenedRecordWrapsAtTheWidthOfItsBoxes()
@@ -83,6 +84,12 @@ namespace Fenrotia.Tests
                     Assert.Equal(0, box.GetLineFromCharIndex(box.TextLength - 1));
                     Assert.True(box.Parent.Left + box.Right <= box.Parent.Parent.ClientSize.Width, box.Bounds + " / " + box.Parent.Parent.ClientSize);
                 }
+
+                // 滚到这条长记录的底部再换项目（issue 25）：pnlKong 上下两条线不变大，不挡住新项目的表头和内容块
+                Panel panel2 = Client.Field<Panel>(page, "panel2");
+                panel2.AutoScrollPosition = new Point(0, panel2.DisplayRectangle.Height);
+                ClickProject(page, "Pro004");
+                Assert.InRange(Math.Max(Client.Field<Label>(page, "labZhanShi").Height, Client.Field<Label>(page, "labZhanShi1").Height), 0, 1);
             });
         }
 

@@ -641,6 +641,8 @@ namespace Fenrotia.个人记录
 
                 // The panel is emptied and rebuilt on every call. n is the next free y position,
                 // starting at 1, and width leaves 1 pixel on each side.
+                // 先滚回顶部再重建：上下锚定的 labZhanShi、labZhanShi1 在 panel2 滚动时重建，Mono 会把它们拉高，挡住新项目
+                panel2.AutoScrollPosition = new Point(0, 0);
                 pnlKong.Visible = true;
                 pnlKong.Controls.Clear();
                 pnlKong.Height = 2;
