@@ -69,6 +69,9 @@ namespace Fenrotia.Tests
                     int row = RowOf(host.Page, "dgv_Record", mate, "user");
                     Assert.Equal("未评价", Cell(host.Page, "dgv_Record", row, "evaluationstate"));
                     host.Invoke("dgv_Record_CellClick", null, new DataGridViewCellEventArgs(15, row));
+                    // 长的精读一本书记录在 panel2 里竖向滚动，下面的阅读方式、附件也看得到（issue 25）
+                    Panel kong = Client.Field<Panel>(host.Page, "pnlKong");
+                    Assert.True(kong.VerticalScroll.Visible && kong.Bottom <= Client.Field<Panel>(host.Page, "panel2").Height, kong.Bounds.ToString());
                     host.Invoke("pic_Star3_Click", null, EventArgs.Empty);
                     host.Invoke("dgv_project_CellClick", null, new DataGridViewCellEventArgs(0, RowOf(host.Page, "dgv_project", "Pro005")));
                     host.Invoke("pic_Star2_Click", null, EventArgs.Empty);

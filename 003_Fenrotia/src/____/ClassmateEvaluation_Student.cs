@@ -1203,6 +1203,22 @@ namespace Fenrotia.学生评价
         }
         private void SetPanelScroll(bool IFScroll)
         {
+            // 与 ClassmateEvaluation 相同：记录超出 panel2 时 pnlKong 定高并竖向滚动，否则随内容自动变高
+            if (IFScroll)
+            {
+                pnlKong.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+                pnlKong.Height = panel2.Height - 40 - 10;
+                pnlKong.AutoSize = false;
+                pnlKong.AutoScroll = true;
+                pnlKong.HorizontalScroll.Enabled = false;
+                pnlKong.HorizontalScroll.Visible = false;
+            }
+            else
+            {
+                pnlKong.AutoScroll = false;
+                pnlKong.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+                pnlKong.AutoSize = true;
+            }
         }
         private string currentPhaseName = string.Empty;
         /// <summary>
