@@ -109,7 +109,15 @@ namespace Fenrotia.Tests
 
                 page = Open<ParentAddRecord>(OpenMain("parent"), "xiangmulruparent");
                 ClickProject(page, "Pro006");
-                Assert.Contains("家长填写", Texts(Client.Field<Panel>(page, "pnlKong")));
+                Panel fields = Client.Field<Panel>(page, "pnlKong");
+                Assert.Contains("家长填写", Texts(fields));
+
+                // 这个项目长到 pnlKong 出现竖滚动条：文本框在滚动条左边就折行（issue 25）
+                Assert.True(fields.VerticalScroll.Visible);
+                foreach (Control box in Boxes(fields))
+                {
+                    Assert.True(fields.PointToClient(box.PointToScreen(new Point(box.Width, 0))).X <= fields.ClientSize.Width - SystemInformation.VerticalScrollBarWidth, box.Bounds.ToString());
+                }
             });
         }
 
