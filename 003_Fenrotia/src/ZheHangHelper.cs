@@ -36,9 +36,13 @@ namespace Fenrotia
                         {
                             mianBan.Layout -= chongJie;
                         }
-                        else if (KanDeJianKuanDu(luRuXiang, k) != k.Width)
+                        else
                         {
-                            k.Width = KanDeJianKuanDu(luRuXiang, k);
+                            int xin = KanDeJianKuanDu(luRuXiang, k);
+                            if (xin != k.Width)
+                            {
+                                k.Width = xin;
+                            }
                         }
                     };
                     if (mianBan != null)
