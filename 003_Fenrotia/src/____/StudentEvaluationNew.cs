@@ -605,6 +605,8 @@ namespace Fenrotia.学生评价
                     projectAnnexCount = JsonSerializer.DataContractJsonDeserialize<List<ProjectAnnexViewModel>>(backMessage2).Count;
                 }
 
+                // 先滚回顶部再重建：上下锚定的 labZhanShi、labZhanShi1 在 panel2 滚动时重建，Mono 会把它们拉高，挡住新项目
+                panel2.AutoScrollPosition = new Point(0, 0);
                 pnlKong.Visible = true;
                 pnlKong.Controls.Clear();
                 // pnlKong has AutoSize on and a maximum width of 870 with no height limit, so it
