@@ -90,6 +90,8 @@ namespace Fenrotia.Tests
                 panel2.AutoScrollPosition = new Point(0, panel2.DisplayRectangle.Height);
                 ClickProject(page, "Pro004");
                 Assert.InRange(Math.Max(Client.Field<Label>(page, "labZhanShi").Height, Client.Field<Label>(page, "labZhanShi1").Height), 0, 1);
+                // 日记的提示在 label5 上面，两行都看得全（issue 28）
+                Assert.True(Client.Field<Label>(page, "label5").Top >= Client.Field<Label>(page, "lab_mylog").Bottom);
             });
         }
 

@@ -3590,12 +3590,12 @@ namespace Fenrotia.个人记录
                 if (dgv_project.Rows[rowIndex].Cells["ProjectID"].Value != null)
                 {
                     labProjectName.Text = dgv_project.Rows[rowIndex].Cells["projectname"].Value.ToString();
-                    // Only the project named 记好一篇日记 shows the diary hint, and label5 moves down to
-                    // make room for it.
+                    // Only the project named 记好一篇日记 shows the diary hint, and label5 moves below it
+                    // (its bottom, not a fixed 43 px, since Mono's font scaling makes it taller).
                     if (labProjectName.Text == "记好一篇日记")
                     {
                         lab_mylog.Visible = true;
-                        label5.Top = 43;
+                        label5.Top = lab_mylog.Bottom;
                     }
                     else
                     {
