@@ -40,7 +40,11 @@ namespace Fenrotia.Tests
                 using (Host<StudentEvaluationNew> host = new Host<StudentEvaluationNew>(new StudentEvaluationNew(), p => { p.GetLocationEvent += () => Point.Empty; p.GetSizeEvent += () => new Size(1200, 800); }))
                 {
                     host.Invoke("pic_Star2_Click", null, EventArgs.Empty);
+                    // 滚到精读一本书的底部再换项目（issue 28）：上下两条线不变大，不挡住新项目的表头和内容
+                    Panel panel2 = Client.Field<Panel>(host.Page, "panel2");
+                    panel2.AutoScrollPosition = new Point(0, panel2.DisplayRectangle.Height);
                     host.Invoke("dgv_project_CellClick", null, new DataGridViewCellEventArgs(0, RowOf(host.Page, "dgv_project", "Pro005")));
+                    Assert.InRange(Math.Max(Client.Field<Label>(host.Page, "labZhanShi").Height, Client.Field<Label>(host.Page, "labZhanShi1").Height), 0, 1);
                     host.Invoke("pic_Star3_Click", null, EventArgs.Empty);
                     host.Invoke("dgv_project_CellClick", null, new DataGridViewCellEventArgs(0, RowOf(host.Page, "dgv_project", "Pro003")));
                     host.Invoke("pic_Star1_Click", null, EventArgs.Empty);
@@ -98,6 +102,8 @@ namespace Fenrotia.Tests
         {
             string judge = NewStudent("钱互评");
             string mate = NewStudent("孙被评");
+            string rated = NewStudent("吴校评");
+            TeacherResult(Record(rated, "Pro001"));
             Execute("INSERT INTO result (RecordID, ProjectID, Judger, JudgerRoleID, JudgeResult, JudgeTime) VALUES (@a, 'Pro001', @b, 'r004', 'Code19', '2024-10-03 08:00:00')",
                 "a", Record(mate, "Pro001"), "b", judge);
             string school = NewUser("r007", "互评学校", null);
@@ -108,7 +114,7 @@ namespace Fenrotia.Tests
                 using (Host<ClassmateEvaluation> host = new Host<ClassmateEvaluation>(new ClassmateEvaluation(), p => { p.GetLocationEvent += () => Point.Empty; p.GetSizeEvent += () => new Size(1200, 800); }))
                 {
                     int row = RowOf(host.Page, "dgv_Record", mate, "user");
-                    Assert.Equal(2, Client.Field<DataGridView>(host.Page, "dgv_Record").Rows.Count);
+                    Assert.Equal(3, Client.Field<DataGridView>(host.Page, "dgv_Record").Rows.Count);
                     Assert.Equal(judge, Cell(host.Page, "dgv_Record", row, "JudgerLogin"));
                     int shown = -1;
                     dialogs.On<EvaluationDetail>(d => { shown = Client.Field<DataGridView>(d, "dgv_Judge").Rows.Count; d.Close(); });
@@ -119,6 +125,18 @@ namespace Fenrotia.Tests
                     host.Invoke("btn_OK_luRu_Click", null, EventArgs.Empty);
                     Assert.Contains("清空成功", dialogs.Messages);
                     Assert.Equal("未评价", Cell(host.Page, "dgv_Record", RowOf(host.Page, "dgv_Record", mate, "user"), "evaluationstate"));
+
+                    // 学校管理员在本页评价（issue 28）：评价人是本人，再打开看到所评的星，一学期只评一位学生
+                    host.Invoke("dgv_Record_CellClick", null, new DataGridViewCellEventArgs(15, RowOf(host.Page, "dgv_Record", rated, "user")));
+                    host.Invoke("pic_Star3_Click", null, EventArgs.Empty);
+                    host.Invoke("pic_chakan_Click", null, EventArgs.Empty);
+                    row = RowOf(host.Page, "dgv_Record", rated, "user");
+                    Assert.Equal(new[] { "已评价", school, "已评价1项/共1项" }, new[] { "evaluationstate", "JudgerLogin", "remark" }.Select(c => Cell(host.Page, "dgv_Record", row, c)).ToArray());
+                    host.Invoke("dgv_Record_CellClick", null, new DataGridViewCellEventArgs(15, row));
+                    Assert.Equal("三星", Client.Field<string>(host.Page, "currentStar"));
+                    host.Invoke("pic_chakan_Click", null, EventArgs.Empty);
+                    host.Invoke("dgv_Record_CellClick", null, new DataGridViewCellEventArgs(15, RowOf(host.Page, "dgv_Record", mate, "user")));
+                    Assert.Equal("您已经对一个学生进行过评价，不能再对其他学生进行评价", dialogs.Messages.Last());
                 }
             });
         }

@@ -37,6 +37,7 @@ namespace FenrotiaServer
         /// <summary>
         /// 保存一个评价：result{Judger（须为调用者）, ProjectID, RecordID, JudgeResult Code17/Code18/Code19，"0" 为撤销}。
         /// 评价人的角色决定规则：学生评自己的记录（自评）或同班同学的记录（互评，须先有教师评价，每学期只能评一位同学）；
+        /// 学校管理员在同学互评页评本校的学生（规则同互评）；
         /// 教师按教师权限评价；第三方机构按机构权限评价（须先有教师评价）；家长评价绑定的孩子。成功返回 "评价成功"。
         /// </summary>
         public string XinJian_Result(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattribute_Encode)
@@ -171,7 +172,7 @@ namespace FenrotiaServer
         }
 
         /// <summary>
-        /// 查看同学互评：一位学生在某学期得到的同学评价 List&lt;JudgeModel&gt;（项目、评价人、星级、时间）。
+        /// 查看同学互评：一位学生在某学期得到的同学评价（含学校管理员在互评页的评价） List&lt;JudgeModel&gt;（项目、评价人、星级、时间）。
         /// result.Judger 不为空时只列这位评价人的评价；result.JudgeTime 是表格行的状态（此处不用）。没有时为空列表。
         /// </summary>
         public string Result_ChaXun(string strSign, string strUserLogin, string strPassword, string strClientVer, string strMac, string strattribute_Encode, string StudentUserLogin, string term)
@@ -189,7 +190,7 @@ namespace FenrotiaServer
                       LEFT JOIN project p ON p.ProjectID=r.ProjectID
                       LEFT JOIN users u ON u.UserLogin=j.Judger
                       LEFT JOIN codetable c ON c.CodeID=j.JudgeResult
-                      WHERE r.UserLogin=@Student AND r.Term=@Term AND j.JudgerRoleID='r004' AND j.Judger<>r.UserLogin
+                      WHERE r.UserLogin=@Student AND r.Term=@Term AND j.JudgerRoleID IN ('r004','r007') AND j.Judger<>r.UserLogin
                         AND (@Judger='' OR j.Judger=@Judger)
                       ORDER BY r.ProjectID, j.JudgeTime",
                     new { Student = student ?? "", Term = termText ?? "", Judger = attr.Judger ?? "" });
@@ -716,16 +717,19 @@ namespace FenrotiaServer
             switch (caller.RoleID)
             {
                 case "r004":
-                    if (owner.UserLogin == caller.UserLogin)
+                case "r007":
+                    if (caller.RoleID == "r004" && owner.UserLogin == caller.UserLogin)
                         break;
-                    if (owner.OrganID != caller.OrganID || owner.Grade != caller.Grade || owner.Class != caller.Class)
+                    if (caller.RoleID == "r004" && (owner.OrganID != caller.OrganID || owner.Grade != caller.Grade || owner.Class != caller.Class))
                         throw new ServiceError("只能评价本班的同学");
+                    if (owner.OrganID != caller.OrganID)
+                        throw new ServiceError("只能评价本校的学生");
                     if (code == "0")
                         break;
                     if (!HasTeacherResult(s, rec.RecordID))
                         throw new ServiceError("该项目未经当前学生的教师评价,不能进行评价");
                     other = s.ScalarString(@"SELECT j.Judger FROM result j JOIN record r ON r.RecordID=j.RecordID
-                                             WHERE r.UserLogin=@UserLogin AND r.Term=@Term AND j.JudgerRoleID='r004'
+                                             WHERE r.UserLogin=@UserLogin AND r.Term=@Term AND j.JudgerRoleID IN ('r004','r007')
                                                AND j.Judger<>r.UserLogin AND j.Judger<>@Caller LIMIT 1",
                         new { owner.UserLogin, rec.Term, Caller = caller.UserLogin });
                     if (other != null)
@@ -776,12 +780,12 @@ namespace FenrotiaServer
         }
 
         /// <summary>
-        /// 学生评价人某学期互评过的同学（不含自己）
+        /// 学生（或学校管理员）评价人某学期互评过的同学（不含自己）
         /// </summary>
         private static List<string> ClassmateJudged(DbSession s, string judger, string term)
         {
             const string sql = @"SELECT DISTINCT r.UserLogin FROM result j JOIN record r ON r.RecordID=j.RecordID
-                                 WHERE j.Judger=@Judger AND j.JudgerRoleID='r004' AND r.Term=@Term AND r.UserLogin<>@Judger";
+                                 WHERE j.Judger=@Judger AND j.JudgerRoleID IN ('r004','r007') AND r.Term=@Term AND r.UserLogin<>@Judger";
             object args = new { Judger = judger ?? "", Term = term ?? "" };
             System.Data.DataTable t = s == null ? Db.Table(sql, args) : s.Table(sql, args);
             return t.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r[0])).ToList();

@@ -1014,7 +1014,7 @@ namespace FenrotiaServer
 
             /// <summary>
             /// ChaXun_RecordInfo / ChaXun_EvaluationResult 的学生列表。mode：录入、同学互评、本人评价。
-            /// Remark 为该学期的录入情况（已录入3项/共10项）或评价情况（已提交的记录中经同学或本人评价的，已评价1项/共2项）
+            /// Remark 为该学期的录入情况（已录入3项/共10项）或评价情况（已提交的记录中经同学（或学校管理员）或本人评价的，已评价1项/共2项）
             /// </summary>
             public static List<RecordViewMode_ChaXun> StudentRows(Request req, RecordAttributes_ChaXun attr, string mode, int maxQueryNum, int pageIndex)
             {
@@ -1094,7 +1094,7 @@ namespace FenrotiaServer
                         }
                         else
                         {
-                            string judgeFilter = mode == "同学互评" ? "rs.JudgerRoleID='r004' AND rs.Judger<>rc.UserLogin" : "rs.Judger=@Caller";
+                            string judgeFilter = mode == "同学互评" ? "rs.JudgerRoleID IN ('r004','r007') AND rs.Judger<>rc.UserLogin" : "rs.Judger=@Caller";
                             System.Data.DataTable judged = Db.Table(
                                 "SELECT rs.Judger, u.Name, rs.RecordID FROM result rs JOIN record rc ON rc.RecordID = rs.RecordID LEFT JOIN users u ON u.UserLogin = rs.Judger"
                                 + " WHERE rc.UserLogin=@UserLogin AND rc.Term=@Term AND " + judgeFilter + " ORDER BY rs.JudgeTime",

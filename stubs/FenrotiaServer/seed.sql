@@ -546,7 +546,7 @@ FROM cur, (VALUES
  ('R12P001S1201', 'Attr1', '水浒传', 'Pro001'),
  ('R12P001S1202', 'Attr1', '骆驼祥子', 'Pro001'),
  ('R12P001S1203', 'Attr1', '城南旧事', 'Pro001')) v;
--- 评价：Pro001 3班自评 三星 3、二星 2、一星 2，另有两条同学互评；Pro002 自评 3 条；二实验自评 2 条、教师评价 3 条
+-- 评价：Pro001 3班自评 三星 3、二星 2、一星 2，另有两条同学互评、两条教师评价（第 8、9 人，可供同学互评）；Pro002 自评 3 条；二实验自评 2 条、教师评价 3 条
 INSERT INTO result (RecordID, ProjectID, Judger, JudgerRoleID, JudgeResult, JudgeTime)
 SELECT column1, column2, column3, column4, column5, datetime('now', 'localtime') FROM (VALUES
  ('R12P001S0301', 'Pro001', 'tj0301', 'r004', 'Code19'),
@@ -558,6 +558,8 @@ SELECT column1, column2, column3, column4, column5, datetime('now', 'localtime')
  ('R12P001S0307', 'Pro001', 'tj0307', 'r004', 'Code17'),
  ('R12P001S0301', 'Pro001', 'tj0302', 'r004', 'Code18'),
  ('R12P001S0302', 'Pro001', 'tj0303', 'r004', 'Code19'),
+ ('R12P001S0308', 'Pro001', 'teacher', 'r003', 'Code19'),
+ ('R12P001S0309', 'Pro001', 'teacher', 'r003', 'Code18'),
  ('R12P002S0301', 'Pro002', 'tj0301', 'r004', 'Code18'),
  ('R12P002S0302', 'Pro002', 'tj0302', 'r004', 'Code19'),
  ('R12P002S0303', 'Pro002', 'tj0303', 'r004', 'Code17'),
