@@ -41,9 +41,16 @@ namespace MediaReduce
     /// <returns>转换成功返回 Success，失败返回ERROR:详细信息</returns>
     public string ConvertToMp4(string ffmpegPath, string inputFile, string inputFormat, string outputFile, string zhenlv = "15", string malv = "128k", int width = 480, bool preset = true)
     {
-      // No try/catch here, so exceptions from the Mp4Converter call, such as a missing ffmpeg path
-      // or an unparsable malv, reach the caller.
-      return Mp4Converter.Instance.ConvertToMp4(ffmpegPath, inputFile, inputFormat, outputFile, zhenlv, malv, width, preset);
+      // Exceptions from the Mp4Converter call, such as a missing ffmpeg path or an unparsable malv,
+      // are returned as an ERROR string.
+      try
+      {
+        return Mp4Converter.Instance.ConvertToMp4(ffmpegPath, inputFile, inputFormat, outputFile, zhenlv, malv, width, preset);
+      }
+      catch (Exception e)
+      {
+        return "ERROR:" + e.Message;
+      }
     }
 
     /// <summary>
@@ -94,9 +101,16 @@ namespace MediaReduce
     /// <param name="ToTime">结束时间（2分钟 -到-t 0:02:00）</param>
     public string ConvertToMp4ByTime(string ffmpegPath, string inputFile, string inputFormat, string outputFile, string ToTime, string zhenlv = "15", string malv = "128k", int width = 480, bool preset = true)
     {///-到-t 0:02:00
-      // Like ConvertToMp4, exceptions propagate. The width passed here lands in the converter's
-      // height parameter.
-      return Mp4Converter.Instance.ConvertToMp4ByTime(ffmpegPath, inputFile, inputFormat, outputFile, ToTime, zhenlv, malv, width, preset);
+      // Exceptions are returned as an ERROR string, as in ConvertToMp4. The width passed here
+      // lands in the converter's height parameter.
+      try
+      {
+        return Mp4Converter.Instance.ConvertToMp4ByTime(ffmpegPath, inputFile, inputFormat, outputFile, ToTime, zhenlv, malv, width, preset);
+      }
+      catch (Exception e)
+      {
+        return "ERROR:" + e.Message;
+      }
     }
 
     /// <summary>
