@@ -538,7 +538,7 @@ namespace Fenrotia
                 string reStr = string.Empty;
                 // Row 0's project ID serves as the sign that the grid holds data; the selection
                 // itself follows FirstProjectIndex.
-                if (dgv_project.Rows[0].Cells[1].Value != null)
+                if (dgv_project.Rows.Count > 0 && dgv_project.Rows[0].Cells[1].Value != null)
                 {
                     labProjectName.Text = dgv_project.Rows[FirstProjectIndex].Cells[0].Value.ToString();
                     nProjectID = dgv_project.Rows[FirstProjectIndex].Cells[1].Value.ToString();
@@ -546,6 +546,7 @@ namespace Fenrotia
                     // RefreshPanel reads FinishState from CurrentRow, and btn_ok_Click reads the
                     // evaluation flag from it, so this must happen before RefreshPanel.
                     dgv_project.BindingContext[dgv_project.DataSource].Position = FirstProjectIndex;
+                    dgv_project_row = FirstProjectIndex;
                     // currentProjectIFOpen holds the row's finish-state text; only the value "未开放"
                     // is acted on.
                     currentProjectIFOpen = dgv_project.Rows[FirstProjectIndex].Cells["FinishState"].Value == null ? "" : dgv_project.Rows[FirstProjectIndex].Cells["FinishState"].Value.ToString();
@@ -2061,6 +2062,7 @@ namespace Fenrotia
                     List<AddAttrUrl> AddList = new List<AddAttrUrl>();
                     List<AddAttrUrl> AddList1 = new List<AddAttrUrl>();
                     ZongyasuoReturnStr = "";
+                    errorStr = "";
                     foreach (AlneDor.Attributes.AttributevalueAdd add in FileList)
                     {
                         AddAttrUrl AddAttrUrl1 = new AddAttrUrl();
@@ -2174,7 +2176,7 @@ namespace Fenrotia
                                 // so a 2.5 MB limit becomes 2. The worker later replaces
                                 // FileLength with the compressed file's size in bytes, and that is
                                 // the value stored below.
-                                fileViewModel.FileLength = (long)Filelength;
+                                fileViewModel.FileLength = Math.Max(1L, (long)Filelength);
                                 fileViewModel.FileState = Global.ARRAY_FILESTATE[2];
 
                    
@@ -2693,6 +2695,7 @@ namespace Fenrotia
                                         if (Success.Contains("ERROR"))
                                         {
                                             YasuoReturn = "ERROR";
+                                            break;
                                         }
                                         else
                                         {
@@ -2776,8 +2779,8 @@ namespace Fenrotia
 
                 // The result always has the form "<failure note>#<too-large note>". With both
                 // parts empty it is just "#", which FUJianYaSuo_WorkerCompleted ignores. If
-                // anything above throws, returnStr stays empty and fileViewModel keeps the path
-                // and MB limit the caller put in.
+                // anything above throws, fileViewModel keeps the path and MB limit the caller put
+                // in, and returnStr names the file as failed when the original is over the limit.
                 returnStr = Msg + "#" + YasuoList;
                 // The caller reads the new path and the byte length from fileViewModel after Start
                 // returns. FileLength switches here from MB to bytes.
@@ -2786,6 +2789,10 @@ namespace Fenrotia
             }
             catch (Exception)
             {
+                if (File.Exists(fileViewModel.FileName) && new FileInfo(fileViewModel.FileName).Length / 1048576.0 > fileViewModel.FileLength)
+                {
+                    returnStr = Path.GetFileName(fileViewModel.FileName) + "压缩失败#";
+                }
             }
 
 
@@ -2884,7 +2891,7 @@ namespace Fenrotia
             if (frmFileUpAndDown == null)
                 {
                     frmFileUpAndDown = new FileUpAndDown();
-                    DownloadDelegateEvent = null;
+                    FUJianUploadDelegateEvent = null;
                     FUJianUploadDelegateEvent += new FUJianUploadDelegate(frmFileUpAndDown.FuJianUploadEvent);
                     FUJianUploadDelegateEvent(fileViewModel);
                     frmFileUpAndDown.Show();
@@ -3187,7 +3194,7 @@ namespace Fenrotia
             if (frmFileUpAndDown == null)
             {
                 frmFileUpAndDown = new FileUpAndDown();
-                DownloadDelegateEvent = null;
+                FUJianDownloadDelegateEvent = null;
                 FUJianDownloadDelegateEvent += new FUJianDownloadDelegate(frmFileUpAndDown.FuJianDownloadEvent2);
 
                 FUJianDownloadDelegateEvent(fileViewModel);
@@ -4098,6 +4105,7 @@ namespace Fenrotia
                     List<AddAttrUrl> AddList = new List<AddAttrUrl>();
                     List<AddAttrUrl> AddList1 = new List<AddAttrUrl>();
                     ZongyasuoReturnStr = "";
+                    errorStr = "";
                     foreach (AlneDor.Attributes.AttributevalueAdd add in FileList)
                     {
                         AddAttrUrl AddAttrUrl1 = new AddAttrUrl();
@@ -4214,7 +4222,7 @@ namespace Fenrotia
 
                                 FileViewModel fileViewModel = new FileViewModel();
                                 fileViewModel.FileName = f.FullName;
-                                fileViewModel.FileLength = (long)Filelength;
+                                fileViewModel.FileLength = Math.Max(1L, (long)Filelength);
                                 fileViewModel.FileState = Global.ARRAY_FILESTATE[2];
 
                                 processOperator.Start(GetSizeEvent(), (Main)this.Parent.Parent.Parent.Parent, fileViewModel);
@@ -4320,6 +4328,7 @@ namespace Fenrotia
                     {
                     }
                 }
+                ShowTiShi("保存失败", "3");
             }
         }
     }
