@@ -1260,6 +1260,7 @@ namespace Fenrotia
                     this.AjustUI(4);
                     ResourceAttributes_ShanChu _shanchu = JsonSerializer.DataContractJsonDeserialize<ResourceAttributes_ShanChu>(this.backMessage);
                     this.p_Attr_ShanChu = new ResourceAttributes_ShanChu();
+                    this.p_Attr_ShanChu = _shanchu;
                     // The delete request receives the plain credentials here, as the add and edit
                     // requests do in GetClentInfo.
                     this.p_Attr_ShanChu.strUserLogin = this.strUserLogin;
