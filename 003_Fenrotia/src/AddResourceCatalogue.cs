@@ -101,10 +101,10 @@ namespace Fenrotia
                     p_Attr_XinZeng.strClientVer = strClientVer;
 
                     // nNodeLevel already holds the new node's level, since Load set it to the
-                    // selected level plus one. With MaxNodeLevel 5, adding under a level-3 node
-                    // gives 4 + 1 = 5, which is allowed. Adding under a level-4 node gives 5 + 1 =
-                    // 6, which is refused.
-                    if (p_Attr_XinZeng.nNodeLevel + 1 > p_Attr_XinZeng.MaxNodeLevel)
+                    // selected level plus one. With MaxNodeLevel 5, adding under a level-4 node
+                    // gives 5, which is allowed. Adding under a level-5 node gives 6, which is
+                    // refused.
+                    if (p_Attr_XinZeng.nNodeLevel > p_Attr_XinZeng.MaxNodeLevel)
                     {
                         retInfo += "当前节点级别为题库结构最大级别，无法为其增加下级节点，请选择其他非末级节点后重试";
                         return retInfo;
