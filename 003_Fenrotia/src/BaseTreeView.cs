@@ -202,6 +202,7 @@ namespace Fenrotia
                     if (!tnn.IsExpanded) tnn.Expand(); else tnn.Collapse();
                 }
             }
+            base.OnMouseDoubleClick(e);
         }
         protected void OnMouseClick2(MouseEventArgs e)
         {
