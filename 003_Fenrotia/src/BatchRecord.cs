@@ -2724,7 +2724,7 @@ namespace Fenrotia
                                         }
                                         FileViewModel fileViewModelZIP = new FileViewModel();
                                         fileViewModelZIP.FileName = file.FullName;
-                                        fileViewModelZIP.FileLength = (long)filegrade;
+                                        fileViewModelZIP.FileLength = Math.Max(1L, (long)filegrade);
                                         // Runs on the current thread. The result is either
                                         // "ERROR:" plus a message, or the serialized FileViewModel
                                         // with the new path and length.
@@ -2975,6 +2975,8 @@ namespace Fenrotia
                                         }
                                     }
                                     #endregion
+                                    backMessage = "ERROR:保存附件失败";
+                                    return backMessage;
                                 }
                                 // Runs only when the batch save above returned without "ERROR:"
                                 // and threw nothing. The local store holds uploads the server has
@@ -3230,6 +3232,10 @@ namespace Fenrotia
                     {
                         errorInfo = errorInfo + "#" + audioError;
                     }
+                }
+                else if (audioError.Length > 0)
+                {
+                    errorInfo = "ERROR:" + audioError;
                 }
                 if (errorInfo.Length > 0)
                 {
