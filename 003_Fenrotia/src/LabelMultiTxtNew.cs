@@ -279,7 +279,7 @@ namespace Fenrotia
 
             // A menu paste can happen while the hint is still shown. Clearing it first keeps the
             // hint out of the count and the result.
-            if (txtTXT == textBoxContent)
+            if (txtTXT == textBoxContent || txt.Text == textBoxContent || txt.Text == textBoxContent.Replace("\r\n", "\n"))
             {
                 txt.ForeColor = Color.FromArgb(26, 26, 26);
                 txt.Text = "";
