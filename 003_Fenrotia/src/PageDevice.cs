@@ -156,6 +156,7 @@ namespace Fenrotia
                     return;
                 }
                 // A new page size changes the page count, so paging restarts at page 1.
+                txt_now.Text = "1";
                 myevent(1);
             }
             else
@@ -266,6 +267,7 @@ namespace Fenrotia
                 {
                     return;
                 }
+                txt_now.Text = "1";
                 myevent(1);
             }
             else
