@@ -22,6 +22,7 @@ namespace Fenrotia
         {
             //初始化_backgroundWorker
             _backgroundWorker = new System.ComponentModel.BackgroundWorker();
+            _backgroundWorker.WorkerSupportsCancellation = true;
             //初始化_processform
             _processForm = new ProcessForm();
             //初始化BackgroundWorkerEventArgs类的实例
