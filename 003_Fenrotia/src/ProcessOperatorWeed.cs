@@ -152,7 +152,8 @@ namespace Fenrotia
 
                 if (str.Length > 0 && !str.Contains("ERROR"))
                 {
-                    this._client.DownloadFileAsync(new Uri(str), DownLoadPath);
+                    this._client.DownloadFile(new Uri(str), DownLoadPath);
+                    UpDownBackMessage = "DownOK";
 
                     //结束下载
                     _client.DownloadFileCompleted += new System.ComponentModel.AsyncCompletedEventHandler(FileWeedClient_DownloadFileCompleted); 
@@ -216,7 +217,7 @@ namespace Fenrotia
                 {
                     //更新窗体上的状态信息
                     this._processForm.MessageInfo = "文件上传失败";
-                    UpDownBackMessage = e.Error.Message;
+                    UpDownBackMessage = "ERROR:" + e.Error.Message;
                 }
                 else
                 {
