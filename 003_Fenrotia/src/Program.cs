@@ -237,8 +237,8 @@ namespace Fenrotia
                             if (entry.Name != string.Empty)
                             {
                                 // Parent folders are created only for names that contain a
-                                // backslash. Other names are written straight under the target.
-                                if (entry.Name.Contains("\\"))
+                                // backslash or forward slash. Other names are written straight under the target.
+                                if (entry.Name.Contains("\\") || entry.Name.Contains("/"))
                                 {
                                     string zipfilename3 = Path.GetDirectoryName(entryPath);
                                     if (!Directory.Exists(zipfilename3))
@@ -320,7 +320,11 @@ namespace Fenrotia
                     }
                     // Subfolders are copied by recursion. Because the prefix is always
                     // downloadpathTemp, nested paths keep their full relative part.
-                    CopyAllFiles(dir);//递归调用方法自身
+                    if (CopyAllFiles(dir) != "成功")//递归调用方法自身
+                    {
+                        strResult = "失败";
+                        return strResult;
+                    }
                 }
                 strResult = "成功";
                 return strResult;
