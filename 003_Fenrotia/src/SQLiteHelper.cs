@@ -62,7 +62,7 @@ namespace Fenrotia
             }
             else
             {
-                using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + dbFile))
+                using (SQLiteConnection connection = new SQLiteConnection(CreateConnectionString(dbFile)))
                 {
                     OpenConnection(connection);
                     //设置密码  
