@@ -431,7 +431,8 @@ namespace Fenrotia
         #region 加载学年
         private void InitialYear()
         {
-
+            try
+            {
             DateTime sysTime = ServicesAPI.Connect(delegate(AlviLio.JalmeVioService proxy)
             {
                 return proxy.GetServiceTime();
@@ -473,6 +474,11 @@ namespace Fenrotia
                 num_Start.Maximum = (nowYear - 1);
                 num_End.Maximum = (nowYear);
                 cbb_Term_ChaXun.Text = "下学期";
+            }
+            }
+            catch (Exception ex)
+            {
+                IFShown = false;
             }
         }
         #endregion 加载学年
