@@ -800,7 +800,7 @@ namespace Fenrotia
                         }
                         else
                         {
-
+                            this.Show();
                         }
 
                     }
