@@ -65,6 +65,8 @@ namespace Fenrotia
             // An empty path is resolved through the screen named by functionName and cached in
             // wordPath. If the lookup returns an empty string, wordPath stays empty and the next
             // click repeats it.
+            try
+            {
             if (wordPath == "")
             {
                 if (functionName == "学生自评")
@@ -131,6 +133,13 @@ namespace Fenrotia
             else
             {
                 System.Diagnostics.Process.Start(wordPath);
+            }
+            }
+            catch (Exception ex)
+            {
+                if (!System.IO.File.Exists(wordPath))
+                    wordPath = String.Empty;
+                MessageBox.Show(ex.Message);
             }
         }
 
