@@ -65,9 +65,8 @@ namespace Fenrotia
                     StudentEvaluationNew s = new StudentEvaluationNew();
                     wordPath = s.getFuJianPath(this.lab_WordName.Text, this.nProjectID, this.userlogin, this.Term, "");
                     // Process.Start hands the path to the shell, which opens it with the program
-                    // associated with its extension. It throws if the file or an association is
-                    // missing.
-                    System.Diagnostics.Process.Start(wordPath);
+                    // associated with its extension. A missing association is shown as a message.
+                    OpenResolvedPath();
                 }
                 else if (functionName == "同学互评")
                 {
@@ -75,55 +74,72 @@ namespace Fenrotia
                     // ClassmateEvaluation as in WordControl1 and VideoControlNew.
                     ClassmateEvaluation_Student s = new ClassmateEvaluation_Student();
                     wordPath = s.getFuJianPath(this.lab_WordName.Text, this.nProjectID, this.userlogin, this.Term, "");
-                    System.Diagnostics.Process.Start(wordPath);
+                    OpenResolvedPath();
                 }
                 else if (functionName == "按学生查询与导出")
                 {
                     StudentChaXunAndOutput_XiangQing s = new StudentChaXunAndOutput_XiangQing();
                     wordPath = s.getFuJianPath(this.lab_WordName.Text, this.nProjectID, this.userlogin, this.Term, "");
-                    System.Diagnostics.Process.Start(wordPath);
+                    OpenResolvedPath();
                 }
                 else if (functionName == "教师评价")
                 {
                     TeacherEvaluation_PingJia s = new TeacherEvaluation_PingJia();
                     wordPath = s.getFuJianPath(this.lab_WordName.Text, this.nProjectID, this.userlogin, this.Term, "");
-                    System.Diagnostics.Process.Start(wordPath);
+                    OpenResolvedPath();
                 }
                 else if (functionName == "教师评价详情")
                 {
                     TeacherEvaluation_XiangQing s = new TeacherEvaluation_XiangQing();
                     wordPath = s.getFuJianPath(this.lab_WordName.Text, this.nProjectID, this.userlogin, this.Term, "");
-                    System.Diagnostics.Process.Start(wordPath);
+                    OpenResolvedPath();
                 }
                 else if (functionName == "家长评价")
                 {
                     ParentEvaluation s = new ParentEvaluation();
                     wordPath = s.getFuJianPath(this.lab_WordName.Text, this.nProjectID, this.userlogin, this.Term, "");
-                    System.Diagnostics.Process.Start(wordPath);
+                    OpenResolvedPath();
                 }
                 else if (functionName == "教师录入")
                 {
                     AddRecordTea s = new AddRecordTea();
                     wordPath = s.getFuJianPath(this.lab_WordName.Text, this.nProjectID, this.userlogin, this.Term, "");
-                    System.Diagnostics.Process.Start(wordPath);
+                    OpenResolvedPath();
                 }
                 else if (functionName == "家长录入")
                 {
                     ParentAddRecord s = new ParentAddRecord();
                     wordPath = s.getFuJianPath(this.lab_WordName.Text, this.nProjectID, this.userlogin, this.Term, "");
-                    System.Diagnostics.Process.Start(wordPath);
+                    OpenResolvedPath();
                 }
                 else
                 {
                     // Any other functionName, including an empty one, falls back to AddRecordNew.
                     AddRecordNew s = new AddRecordNew();
                     wordPath = s.getFuJianPath(this.lab_WordName.Text, this.nProjectID, this.userlogin, this.Term, "");
-                    System.Diagnostics.Process.Start(wordPath);
+                    OpenResolvedPath();
                 }
             }
             else
             {
+                OpenResolvedPath();
+            }
+        }
+
+        private void OpenResolvedPath()
+        {
+            if (string.IsNullOrEmpty(wordPath) || !System.IO.File.Exists(wordPath))
+            {
+                wordPath = String.Empty;
+                return;
+            }
+            try
+            {
                 System.Diagnostics.Process.Start(wordPath);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
             }
         }
 
