@@ -39,17 +39,19 @@ namespace Fenrotia
                     this.pic.Image = Resources.复选框_选中;
                     State = "是";
                     IFChecked = true;
+                    DoALLCHECKEvent();
                 }
                 else if (IFChecked == true)
                 {
                     this.pic.Image = Resources.复选框;
                     State = "否";
                     IFChecked = false;
+                    CancelALLCHECKEvent();
                 }
             }
             // Flips State between 是 and 否, keeps IFChecked equal to State == 是, and raises the
             // matching event.
-            if (State == "" || State == "否")
+            else if (State == "" || State == "否")
             {
                 pic.Image = Resources.复选框_选中;
                 this.State = "是";
