@@ -430,7 +430,7 @@ namespace Fenrotia.个人记录
             {
                 string roleid = Global.Items.ContainsKey("RoleID") ? Global.Items["RoleID"].ToString() : "";
                 string backMessage = string.Empty;
-                if (dgv_project.Rows[1].Cells["ProjectID"].Value != null)
+                if (dgv_project.Rows[FirstProjectIndex].Cells["ProjectID"].Value != null)
                 {
                     labProjectName.Text = dgv_project.Rows[FirstProjectIndex].Cells["projectname"].Value.ToString();
                     nProjectID = dgv_project.Rows[FirstProjectIndex].Cells["ProjectID"].Value.ToString();
@@ -438,6 +438,7 @@ namespace Fenrotia.个人记录
                     // Moving the binding position makes CurrentRow the first open project.
                     // RefreshPanel reads FinishState from CurrentRow when choosing hint text.
                     dgv_project.BindingContext[dgv_project.DataSource].Position = FirstProjectIndex;
+                    dgv_project_row = FirstProjectIndex;
 
                     // Holds "未开放" only when every project is closed. RefreshPanel then disables
                     // pic_TiJiao, and the Shown handler warns.
@@ -582,8 +583,8 @@ namespace Fenrotia.个人记录
 
         /// <summary>
         /// Rebuilds the right-hand panel for nProjectID; backmessage is the
-        /// ChaXun_RecordAttributes_All reply for that project. Any exception is swallowed, which
-        /// can leave the panel partly built.
+        /// ChaXun_RecordAttributes_All reply for that project. Any exception clears the panel,
+        /// disables saving and shows a message.
         /// </summary>
         private void RefreshPanel(string backmessage)
         {
@@ -599,6 +600,7 @@ namespace Fenrotia.个人记录
                 }
 
                 pic_TiJiao.Enabled = currentProjectIFOpen == "未开放" ? false : true;
+                btn_BaoCun.Enabled = true;
 
                 // Order below matters: file limits and stored values are loaded before any control
                 // is built. The controls read fileNum, fileSize, fileSezeStr and attrValueList,
@@ -735,8 +737,7 @@ namespace Fenrotia.个人记录
                             // 200; for "varchar(50)", Substring(8) gives 50. nvarchar is tested
                             // first because "nvarchar" also contains "varchar". Any other type
                             // leaves vs at 0 and gets the plain box. A non-numeric length such as
-                            // "max" throws here, and the outer catch leaves the panel partly
-                            // built.
+                            // "max" throws here, and the outer catch clears the panel.
                             if ((item.AttributeValueType).Contains("nvarchar"))
                             {
                                 string big = item.AttributeValueType.Substring(9);
@@ -1118,6 +1119,13 @@ namespace Fenrotia.个人记录
             }
             catch (Exception)
             {
+                pic_TiJiao.Enabled = false;
+                btn_BaoCun.Enabled = false;
+                pnlKong.Controls.Clear();
+                pnlKong.Visible = false;
+                labZhanShi.Visible = false;
+                labZhanShi1.Visible = false;
+                ShowTiShi("初始化失败,请切换页面重试", "3");
             }
         }
 
@@ -1170,7 +1178,7 @@ namespace Fenrotia.个人记录
         private void RefreshData()
         {
             // Loads the stored values for this user, project and term into attrValueList and takes
-            // nRecordID from the first row. An empty reply keeps the previous nRecordID; an error
+            // nRecordID from the first row. An empty reply resets nRecordID to "-1"; an error
             // reply keeps both.
             ChaXun_RecordValueAttribute chaXun = new ChaXun_RecordValueAttribute();
             chaXun.ProjectID = nProjectID;
@@ -1192,6 +1200,10 @@ namespace Fenrotia.个人记录
                 if (attrValueList.Count != 0)
                 {
                     nRecordID = attrValueList[0].RecordID;
+                }
+                else
+                {
+                    nRecordID = "-1";
                 }
             }
         }
@@ -1918,6 +1930,7 @@ namespace Fenrotia.个人记录
                 // Reset before the loop; FUJianYaSuo_WorkerCompleted appends to it for every file
                 // that fails.
                 ZongyasuoReturnStr = "";
+                errorStr = "";
                 foreach (AttributevalueAdd nAdd in FileList)
                 {
                     AddAttrUrl nAddAttrUrl = new AddAttrUrl();
@@ -2028,7 +2041,7 @@ namespace Fenrotia.个人记录
                             // (long) cast drops the fraction, so a 1.5 MB limit reaches the
                             // compressor as 1 MB. FUJianYaSuo_DoWork overwrites it with the output
                             // size in bytes.
-                            file.FileLength = (long)fileMaxLength;
+                            file.FileLength = Math.Max(1L, (long)fileMaxLength);
                             file.FileState = Global.ARRAY_FILESTATE[2];
 
                             // The progress window is given the host size and this.Parent.Parent as
@@ -2415,6 +2428,7 @@ namespace Fenrotia.个人记录
                                         if (resultLenth.Contains("ERROR"))
                                         {
                                             errorInfo = "ERROR";
+                                            break;
                                         }
                                         else
                                         {
@@ -2468,6 +2482,10 @@ namespace Fenrotia.个人记录
                     {
                         backmessage += fileInfo.Name + "压缩失败";
                     }
+                    else
+                    {
+                        backmessage += errorInfo;
+                    }
                 }
                 else
                 {
@@ -2483,7 +2501,7 @@ namespace Fenrotia.个人记录
 
                 // Compression failure text goes before the "#" and over-limit text after it. When
                 // neither part has text, the result is the single character "#". If an exception
-                // was swallowed above, backmessage3 is still empty.
+                // is caught and the original is over the limit, backmessage3 names the file as failed.
                 backmessage3 = backmessage + "#" + backmessage2;
 
                 fileViewModel.FileName = fileInfo.FullName;
@@ -2491,6 +2509,10 @@ namespace Fenrotia.个人记录
             }
             catch (Exception)
             {
+                if (File.Exists(fileViewModel.FileName) && new FileInfo(fileViewModel.FileName).Length / 1048576.0 > fileViewModel.FileLength)
+                {
+                    backmessage3 = Path.GetFileName(fileViewModel.FileName) + "压缩失败#";
+                }
             }
 
             // The result goes back through the open Main form's ReturnResultEvent, and only for
@@ -2573,7 +2595,7 @@ namespace Fenrotia.个人记录
             if (frmFileUpAndDown == null)
             {
                 frmFileUpAndDown = new FileUpAndDown();
-                DownloadDelegateEvent = null;
+                FUJianUploadDelegateEvent = null;
                 FUJianUploadDelegateEvent += new FUJianUploadDelegate(frmFileUpAndDown.FuJianUploadEvent);
                 FUJianUploadDelegateEvent(fileViewModel);
                 frmFileUpAndDown.Show();
@@ -2891,7 +2913,7 @@ namespace Fenrotia.个人记录
             if (frmFileUpAndDown == null)
             {
                 frmFileUpAndDown = new FileUpAndDown();
-                DownloadDelegateEvent = null;
+                FUJianDownloadDelegateEvent = null;
                 FUJianDownloadDelegateEvent += new FUJianDownloadDelegate(frmFileUpAndDown.FuJianDownloadEvent2);
                 FUJianDownloadDelegateEvent(fileViewModel);
                 frmFileUpAndDown.Show();
@@ -3165,7 +3187,7 @@ namespace Fenrotia.个人记录
                         }
 
                         PicControlNew pic = new PicControlNew();
-                        string strPath = path;
+                        string strPath = Application.StartupPath + "\\" + userlogin + "\\" + p.FileName + p.FileType;
                         Bitmap newImage = ZoomImage(new Bitmap(strPath), 120, 70);
                         Image converImage = newImage;
                         byte[] converted = ImageToBytes(converImage);
@@ -3540,7 +3562,7 @@ namespace Fenrotia.个人记录
         }
 
         /// <summary>
-        /// The row last loaded through changeproject; 0 until the first click.
+        /// The row last loaded; set to the first open project at load, then by changeproject.
         /// </summary>
         int dgv_project_row = 0;
 
@@ -3953,6 +3975,7 @@ namespace Fenrotia.个人记录
                 List<AddAttrUrl> addAttrUrlList = new List<AddAttrUrl>();
                 List<AddAttrUrl> addAttrUrlList2 = new List<AddAttrUrl>();
                 ZongyasuoReturnStr = "";
+                errorStr = "";
                 foreach (AttributevalueAdd nAdd in FileList)
                 {
                     AddAttrUrl nAddAttrUrl = new AddAttrUrl();
@@ -4068,7 +4091,7 @@ namespace Fenrotia.个人记录
                             FileViewModel file = new FileViewModel();
                             file.FileName = fileInfo.FullName;
                             // The compressor receives the full limit, truncated to whole MB.
-                            file.FileLength = (long)fileMaxLength;
+                            file.FileLength = Math.Max(1L, (long)fileMaxLength);
                             file.FileState = Global.ARRAY_FILESTATE[2];
 
                             // As in btn_ok_Click, ZongyasuoReturnStr is checked right after Start.
