@@ -390,8 +390,8 @@ namespace Fenrotia.学生评价
                     //读取数据过滤
                     attlist = attlist.Where(s => s.SectionID == SectionID).ToList();
                     // Only the logged-in user's own section is kept. If none matches,
-                    // SelectedIndex = 0 throws on the empty list and the empty catch below leaves
-                    // the combo unset.
+                    // SelectedIndex = 0 throws on the empty list and the catch below leaves
+                    // the combo unset and clears IFShown.
                     this.cbb_Section_ChaXun.DataSource = attlist;
                     this.cbb_Section_ChaXun.SelectedIndex = 0;
 
@@ -407,6 +407,7 @@ namespace Fenrotia.学生评价
             }
             catch (Exception)
             {
+                IFShown = false;
             }
 
         }
@@ -432,7 +433,7 @@ namespace Fenrotia.学生评价
             InitialCombo();
             string roleid = Global.Items.ContainsKey("RoleID") ? Global.Items["RoleID"].ToString() : "";
             string strMessage = string.Empty;
-            if (dgv_project.Rows[1].Cells[1].Value != null)
+            if (dgv_project.Rows[FirstProjectIndex].Cells[1].Value != null)
             {
                 labProjectName.Text = dgv_project.Rows[FirstProjectIndex].Cells[0].Value.ToString(); ;
                 nProjectID = dgv_project.Rows[FirstProjectIndex].Cells[1].Value.ToString();
@@ -1519,7 +1520,7 @@ namespace Fenrotia.学生评价
             if (this.frmFileUpAndDown == null)
             {
                 frmFileUpAndDown = new FileUpAndDown();
-                DownloadDelegateEvent = null;
+                FUJianDownloadDelegateEvent = null;
                 FUJianDownloadDelegateEvent += this.frmFileUpAndDown.FuJianDownloadEvent2;
                 FUJianDownloadDelegateEvent(fileViewModel);
                 frmFileUpAndDown.Show();
