@@ -433,12 +433,15 @@ namespace Fenrotia.学生评价
                     else
                     {
                         sectionList.Insert(0, new AlneDor.ViewModels.SectionViewMode_ChaXun { SectionID = "-1", SectionName = "全部" });
+                        cbb_Section_ChaXun.DataSource = sectionList;
                         cbb_Section_ChaXun.SelectedIndex = 0;
                     }
                 }
             }
             catch (Exception)
             {
+                ShowTiShi("初始化失败,请切换页面重试", "3");
+                IFShown = false;
             }
         }
         /// <summary>
@@ -459,7 +462,7 @@ namespace Fenrotia.学生评价
             string roleid = !Global.Items.ContainsKey("RoleID") ? "" : Global.Items["RoleID"].ToString();
             //得到要评价的记录编号,项目编号，项目阶段
             string backMessage = string.Empty;
-            if (dgv_project.Rows[1].Cells["ProjectID"].Value != null)
+            if (dgv_project.Rows[FirstProjectIndex].Cells["ProjectID"].Value != null)
             {
                 // FirstProjectIndex is the first project not marked 未开放. Setting Position makes
                 // that row CurrentRow, which the star handlers update after a rating.
