@@ -240,8 +240,8 @@ namespace Fenrotia.系统管理
 
         /// <summary>
         /// The three lookups run in order. A service error sets IFShown to false and returns, which
-        /// leaves the later combo boxes unfilled. An exception is swallowed and leaves IFShown
-        /// unchanged, so InateDate still runs.
+        /// leaves the later combo boxes unfilled. An exception also sets IFShown to false and
+        /// shows a message, so InateDate does not run.
         /// </summary>
         private void InitialPanelInputControls()
         {
@@ -370,7 +370,11 @@ namespace Fenrotia.系统管理
                 cb_Project.DataSource = lstProject;
                 #endregion
             }
-            catch (Exception) { }
+            catch (Exception)
+            {
+                IFShown = false;
+                MessageHelper.BoxShow("平台操作时段设置|3", "查询失败,请稍后重试", GetLocationEvent(), GetSizeEvent(), this);
+            }
         }
 
         /// <summary>
