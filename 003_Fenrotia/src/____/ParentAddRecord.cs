@@ -454,7 +454,7 @@ namespace Fenrotia.个人记录
             if (IFShown)
             {
                 string strDetail2 = string.Empty;
-                if (dgv_project.Rows[1].Cells[1].Value != null)//默认第一行的附件展示
+                if (dgv_project.Rows.Count > FirstProjectIndex && dgv_project.Rows[FirstProjectIndex].Cells[1].Value != null)//默认第一行的附件展示
                 {
                     // Cells[0] is projectname and Cells[1] is ProjectID because of their order in
                     // the designer's Columns.AddRange. Reordering those columns changes what every
@@ -464,7 +464,8 @@ namespace Fenrotia.个人记录
                     // Moving the binding position makes this row the CurrentRow, which
                     // RefreshPanel reads for FinishState.
                     dgv_project.BindingContext[dgv_project.DataSource].Position = FirstProjectIndex;
-                    currentProjectIFOpen = dgv_project.Rows[FirstProjectIndex].Cells["FinishState"].Value == null ? "" : dgv_project.Rows[0].Cells["FinishState"].Value.ToString();//详情中是否开放
+                    dgv_project_row = FirstProjectIndex;
+                    currentProjectIFOpen = dgv_project.Rows[FirstProjectIndex].Cells["FinishState"].Value == null ? "" : dgv_project.Rows[FirstProjectIndex].Cells["FinishState"].Value.ToString();//详情中是否开放
                     string e_nProjectID = JiaJieMi.EncodeStr(nProjectID.ToString());
                     strDetail2 = ServicesAPI.Connect(proxy => proxy.ChaXun_RecordAttributes_All(e_strSign,
                                                                                          e_strUserLogin,
@@ -1509,7 +1510,7 @@ namespace Fenrotia.个人记录
             if (frmFileUpAndDown == null)
             {
                 frmFileUpAndDown = new FileUpAndDown();
-                DownloadDelegateEvent = null;
+                FUJianDownloadDelegateEvent = null;
                 FUJianDownloadDelegateEvent += new FUJianDownloadDelegate(this.frmFileUpAndDown.FuJianDownloadEvent2);
                 FUJianDownloadDelegateEvent(fileViewModel);
                 frmFileUpAndDown.Show();
@@ -1994,10 +1995,11 @@ namespace Fenrotia.个人记录
                 currentPhaseName = lab_StuPhase.Text;
                 InitialCombo();
                 string strDetail2 = string.Empty;
-                if (dgv_project.Rows[1].Cells[1].Value != null)
+                if (dgv_project.Rows.Count > FirstProjectIndex && dgv_project.Rows[FirstProjectIndex].Cells[1].Value != null)
                 {
                     nProjectID = dgv_project.Rows[FirstProjectIndex].Cells[1].Value.ToString();
                     dgv_project.BindingContext[dgv_project.DataSource].Position = FirstProjectIndex;
+                    dgv_project_row = FirstProjectIndex;
                     currentProjectIFOpen = dgv_project.Rows[FirstProjectIndex].Cells["FinishState"].Value == null ? "" : dgv_project.Rows[FirstProjectIndex].Cells["FinishState"].Value.ToString();
                     IFTiJiao = dgv_project.Rows[FirstProjectIndex].Cells["是否提交"].Value.ToString() == "是" ? true : false;
                     IFTeaPingJia = dgv_project.Rows[FirstProjectIndex].Cells["是否教师评价"].Value.ToString() == "是" ? true : false;
@@ -2603,6 +2605,7 @@ namespace Fenrotia.个人记录
                     List<AddAttrUrl> attrUrlList = new List<AddAttrUrl>();
                     List<AddAttrUrl> attrUrlList1 = new List<AddAttrUrl>();
                     ZongyasuoReturnStr = "";
+                    errorStr = "";
                     foreach (AttributevalueAdd item in FileList)//遍历压缩本次添加的附件视频及图片
                     {
                         AddAttrUrl aau = new AddAttrUrl();
@@ -2695,7 +2698,7 @@ namespace Fenrotia.个人记录
                                 fileProcess.BackgroundWorkerCompleted += FUJianYaSuo_WorkerCompleted;
                                 FileViewModel fileViewModel = new FileViewModel();
                                 fileViewModel.FileName = fi.FullName;
-                                fileViewModel.FileLength = (long)fileLength;
+                                fileViewModel.FileLength = Math.Max(1L, (long)fileLength);
                                 fileViewModel.FileState = Global.ARRAY_FILESTATE[2];
 
                                 fileProcess.Start(this.GetSizeEvent(), (Main)this.Parent.Parent, fileViewModel);
@@ -3081,8 +3084,8 @@ namespace Fenrotia.个人记录
                 // The result has the form "<failures>#<oversize notes>". When nothing failed it is
                 // only "#", which is one character long. FUJianYaSuo_WorkerCompleted only collects
                 // results longer than one character, so the separator must stay even when both
-                // parts are empty. If an exception is caught above, strResult stays empty and is
-                // also not collected.
+                // parts are empty. If an exception is caught and the original is over the limit,
+                // strResult names the file as failed.
                 strResult = strResult + "#" + strErrorLenFUjIAN;
                 // The caller reads these two values back after Start returns. FileName becomes the
                 // compressed copy in 压缩文件夹, or stays the original path when nothing was rewritten.
@@ -3092,6 +3095,10 @@ namespace Fenrotia.个人记录
             }
             catch (Exception ex)
             {
+                if (File.Exists(fileViewModel.FileName) && new FileInfo(fileViewModel.FileName).Length / 1048576.0 > fileViewModel.FileLength)
+                {
+                    strResult = Path.GetFileName(fileViewModel.FileName) + "压缩失败#";
+                }
             }
             foreach (Form frm in Application.OpenForms)
             {
@@ -3169,7 +3176,7 @@ namespace Fenrotia.个人记录
             if (frmFileUpAndDown == null)
             {
                 frmFileUpAndDown = new FileUpAndDown();
-                DownloadDelegateEvent = null;
+                FUJianUploadDelegateEvent = null;
                 FUJianUploadDelegateEvent += new FUJianUploadDelegate(frmFileUpAndDown.FuJianUploadEvent);
                 FUJianUploadDelegateEvent(fileViewModel);
                 frmFileUpAndDown.Show();//因为已经添加了这个参数   所以是直接close 添加到任务条中    如果不需要这个参数则需要hide
@@ -3455,6 +3462,7 @@ namespace Fenrotia.个人记录
                 List<AddAttrUrl> attrUrlList = new List<AddAttrUrl>();
                 List<AddAttrUrl> attrUrlList1 = new List<AddAttrUrl>();
                 ZongyasuoReturnStr = "";
+                errorStr = "";
                 foreach (AttributevalueAdd item in FileList)//遍历压缩附件视频图片
                 {
                     AddAttrUrl aau = new AddAttrUrl();
@@ -3564,7 +3572,7 @@ namespace Fenrotia.个人记录
                             // The (long) cast drops any fraction of the limit, so a configured 2.5
                             // MB reaches the compressor as 2 MB and is checked against 2 after
                             // compression.
-                            fileViewModel.FileLength = (long)fileLength;
+                            fileViewModel.FileLength = Math.Max(1L, (long)fileLength);
                             fileViewModel.FileState = Global.ARRAY_FILESTATE[2];
 
                             // (Main)this.Parent.Parent requires this form to be hosted two levels
@@ -3689,10 +3697,11 @@ namespace Fenrotia.个人记录
                         currentProjectIFOpen = "";
                         InitialCombo();
                         string strDetail2 = string.Empty;
-                        if (dgv_project.Rows[1].Cells[1].Value != null)
+                        if (dgv_project.Rows.Count > FirstProjectIndex && dgv_project.Rows[FirstProjectIndex].Cells[1].Value != null)
                         {
                             nProjectID = dgv_project.Rows[FirstProjectIndex].Cells[1].Value.ToString();
                             dgv_project.BindingContext[dgv_project.DataSource].Position = FirstProjectIndex;
+                            dgv_project_row = FirstProjectIndex;
                             currentProjectIFOpen = dgv_project.Rows[FirstProjectIndex].Cells["FinishState"].Value == null ? "" : dgv_project.Rows[FirstProjectIndex].Cells["FinishState"].Value.ToString();
                             if (currentProjectIFOpen == "未开放")
                             {
@@ -3727,10 +3736,11 @@ namespace Fenrotia.个人记录
                         currentPhaseName = lab_StuPhase.Text;
                         InitialCombo();
                         string strDetail2 = string.Empty;
-                        if (dgv_project.Rows[1].Cells[1].Value != null)
+                        if (dgv_project.Rows.Count > FirstProjectIndex && dgv_project.Rows[FirstProjectIndex].Cells[1].Value != null)
                         {
                             nProjectID = dgv_project.Rows[FirstProjectIndex].Cells[1].Value.ToString();
                             dgv_project.BindingContext[dgv_project.DataSource].Position = FirstProjectIndex;
+                            dgv_project_row = FirstProjectIndex;
                             currentProjectIFOpen = dgv_project.Rows[FirstProjectIndex].Cells["FinishState"].Value == null ? "" : dgv_project.Rows[FirstProjectIndex].Cells["FinishState"].Value.ToString();
                             IFTiJiao = dgv_project.Rows[FirstProjectIndex].Cells["是否提交"].Value.ToString() == "是" ? true : false;
                             IFTeaPingJia = dgv_project.Rows[FirstProjectIndex].Cells["是否教师评价"].Value.ToString() == "是" ? true : false;
@@ -3801,10 +3811,11 @@ namespace Fenrotia.个人记录
                         currentProjectIFOpen = "";
                         InitialCombo();
                         string strDetail2 = string.Empty;
-                        if (dgv_project.Rows[1].Cells[1].Value != null)
+                        if (dgv_project.Rows.Count > FirstProjectIndex && dgv_project.Rows[FirstProjectIndex].Cells[1].Value != null)
                         {
                             nProjectID = dgv_project.Rows[FirstProjectIndex].Cells[1].Value.ToString();
                             dgv_project.BindingContext[dgv_project.DataSource].Position = FirstProjectIndex;
+                            dgv_project_row = FirstProjectIndex;
                             currentProjectIFOpen = dgv_project.Rows[FirstProjectIndex].Cells["FinishState"].Value == null ? "" : dgv_project.Rows[FirstProjectIndex].Cells["FinishState"].Value.ToString();
                             if (currentProjectIFOpen == "未开放")
                             {
@@ -3837,10 +3848,11 @@ namespace Fenrotia.个人记录
                         currentPhaseName = lab_StuPhase.Text;
                         InitialCombo();
                         string strDetail2 = string.Empty;
-                        if (dgv_project.Rows[1].Cells[1].Value != null)
+                        if (dgv_project.Rows.Count > FirstProjectIndex && dgv_project.Rows[FirstProjectIndex].Cells[1].Value != null)
                         {
                             nProjectID = dgv_project.Rows[FirstProjectIndex].Cells[1].Value.ToString();
                             dgv_project.BindingContext[dgv_project.DataSource].Position = FirstProjectIndex;
+                            dgv_project_row = FirstProjectIndex;
                             currentProjectIFOpen = dgv_project.Rows[FirstProjectIndex].Cells["FinishState"].Value == null ? "" : dgv_project.Rows[FirstProjectIndex].Cells["FinishState"].Value.ToString();
                             IFTiJiao = dgv_project.Rows[FirstProjectIndex].Cells["是否提交"].Value.ToString() == "是" ? true : false;
                             IFTeaPingJia = dgv_project.Rows[FirstProjectIndex].Cells["是否教师评价"].Value.ToString() == "是" ? true : false;
