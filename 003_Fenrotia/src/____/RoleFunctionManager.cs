@@ -114,7 +114,7 @@ namespace Fenrotia.系统管理
         {
             // Returns the message to show, or null when the parameters are complete.
             // btn_true_Click relies on null meaning success.
-            if (cbb_Role.SelectedIndex == 0)
+            if (cbb_Role.SelectedIndex <= 0)
                 return "请选择角色类型";
 
             // SelectedValue is the RoleID, because ValueMember is "RoleID".
