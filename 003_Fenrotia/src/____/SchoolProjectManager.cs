@@ -946,6 +946,8 @@ namespace Fenrotia.项目管理
         {
             string e_orgID;
             List<organization> list = new List<organization>();
+            try
+            {
 
             // SelectedValue is the OrganID because ValueMember is "OrganID". It is null if the
             // list is empty.
@@ -981,6 +983,18 @@ namespace Fenrotia.项目管理
                     list.Insert(0, Zi);
                     cb_School.DataSource = list;
                     cb_School.SelectedIndex = 0;
+                }
+            }
+            }
+            catch (Exception ex)
+            {
+                if (ex.Message.Contains("此通道已无法再用于发送消息，因为输出会话由于启动的服务器关机而自动关闭"))
+                {
+                    ShowTiShi("连接超时，请切换页面后重试", "学校特色项目管理", "3");
+                }
+                else
+                {
+                    ShowTiShi("学校加载失败,请稍后重试", "学校特色项目管理", "3");
                 }
             }
         }
