@@ -126,9 +126,8 @@ namespace Fenrotia.学生评价
             // 获取当前登录账户角色
             string backRole = Global.Items.ContainsKey("RoleID") ? Global.Items["RoleID"].ToString() : "";
             string backmessage = string.Empty;
-            // Rows[0] must exist, so an empty project list makes this line throw. Only the first
-            // project's content is loaded when the form opens.
-            if (dgv_project.Rows[0].Cells[1].Value != null)
+            // Only the first project's content is loaded when the form opens, if the list has one.
+            if (dgv_project.Rows.Count > 0 && dgv_project.Rows[0].Cells[1].Value != null)
             {
                 nProjectID = dgv_project.Rows[0].Cells[1].Value.ToString(); ;
                 string e_nProjectID = JiaJieMi.EncodeStr(nProjectID.ToString());
@@ -136,7 +135,8 @@ namespace Fenrotia.学生评价
                 RefreshPanel(backmessage);
             }
                
-            labProjectName.Text = dgv_project.Rows[0].Cells[0].Value.ToString();
+            if (dgv_project.Rows.Count > 0)
+                labProjectName.Text = dgv_project.Rows[0].Cells[0].Value.ToString();
         }
         /// <summary>
         /// 
@@ -1419,9 +1419,8 @@ namespace Fenrotia.学生评价
                 //如果当前学期为下学期
                 lab_StuTerm.Text = lab_StuTerm.Text == "上学期" ? "下学期" : "上学期";
                 string backmessage = string.Empty;
-                // Rows[1] must exist, so the project grid needs at least two rows here. The
-                // project actually loaded is the selected row.
-                if (dgv_project.Rows[1].Cells[1].Value != null)
+                // The project loaded is the selected row.
+                if (dgv_project.SelectedRows.Count > 0 && dgv_project.SelectedRows[0].Cells[1].Value != null)
                 {
                     nProjectID = dgv_project.SelectedRows[0].Cells[1].Value.ToString();
                     string e_nProjectID = JiaJieMi.EncodeStr(nProjectID.ToString());
@@ -1441,7 +1440,7 @@ namespace Fenrotia.学生评价
                         lab_StudyYear.Text = (curStartYearnum - 1) + "-" + (curEndYearnum - 1) + "学年";
                         lab_StuTerm.Text = lab_StuTerm.Text == "上学期" ? "下学期" : "上学期";
                         string backmessage = string.Empty;
-                        if (dgv_project.Rows[1].Cells[1].Value != null)
+                        if (dgv_project.SelectedRows.Count > 0 && dgv_project.SelectedRows[0].Cells[1].Value != null)
                         {
                             nProjectID = dgv_project.SelectedRows[0].Cells[1].Value.ToString();
                             string e_nProjectID = JiaJieMi.EncodeStr(nProjectID.ToString());
@@ -1469,7 +1468,7 @@ namespace Fenrotia.学生评价
                             lab_StudyYear.Text = firstReal;
                             lab_StuTerm.Text = lab_StuTerm.Text == "上学期" ? "下学期" : "上学期";
                             string backmessage = string.Empty;
-                            if (dgv_project.Rows[1].Cells[1].Value != null)
+                            if (dgv_project.SelectedRows.Count > 0 && dgv_project.SelectedRows[0].Cells[1].Value != null)
                             {
                                 nProjectID = dgv_project.SelectedRows[0].Cells[1].Value.ToString();
                                 string e_nProjectID = JiaJieMi.EncodeStr(nProjectID.ToString());
@@ -1490,7 +1489,7 @@ namespace Fenrotia.学生评价
                             lab_StudyYear.Text = firstReal;
                             lab_StuTerm.Text = lab_StuTerm.Text == "上学期" ? "下学期" : "上学期";
                             string backmessage = string.Empty;
-                            if (dgv_project.Rows[1].Cells[1].Value != null)
+                            if (dgv_project.SelectedRows.Count > 0 && dgv_project.SelectedRows[0].Cells[1].Value != null)
                             {
                                 nProjectID = dgv_project.SelectedRows[0].Cells[1].Value.ToString();
                                 string e_nProjectID = JiaJieMi.EncodeStr(nProjectID.ToString());
@@ -1538,7 +1537,7 @@ namespace Fenrotia.学生评价
                 //如果当前学期为上学期
                 lab_StuTerm.Text = lab_StuTerm.Text == "上学期" ? "下学期" : "上学期";
                 string backmessage = string.Empty;
-                if (dgv_project.Rows[1].Cells[1].Value != null)
+                if (dgv_project.SelectedRows.Count > 0 && dgv_project.SelectedRows[0].Cells[1].Value != null)
                 {
                     nProjectID = dgv_project.SelectedRows[0].Cells[1].Value.ToString();
                     string e_nProjectID = JiaJieMi.EncodeStr(nProjectID.ToString());
@@ -1557,7 +1556,7 @@ namespace Fenrotia.学生评价
                         lab_StudyYear.Text = (curStartYearnum + 1) + "-" + (curEndYearnum + 1) + "学年";
                         lab_StuTerm.Text = lab_StuTerm.Text == "上学期" ? "下学期" : "上学期";
                         string backmessage = string.Empty;
-                        if (dgv_project.Rows[1].Cells[1].Value != null)
+                        if (dgv_project.SelectedRows.Count > 0 && dgv_project.SelectedRows[0].Cells[1].Value != null)
                         {
                             nProjectID = dgv_project.SelectedRows[0].Cells[1].Value.ToString();
                             string e_nProjectID = JiaJieMi.EncodeStr(nProjectID.ToString());
@@ -1591,7 +1590,7 @@ namespace Fenrotia.学生评价
                             lab_StudyYear.Text = first1;
                             lab_StuTerm.Text = lab_StuTerm.Text == "上学期" ? "下学期" : "上学期";
                             string backmessage = string.Empty;
-                            if (dgv_project.Rows[1].Cells[1].Value != null)
+                            if (dgv_project.SelectedRows.Count > 0 && dgv_project.SelectedRows[0].Cells[1].Value != null)
                             {
                                 nProjectID = dgv_project.SelectedRows[0].Cells[1].Value.ToString();
                                 string e_nProjectID = JiaJieMi.EncodeStr(nProjectID.ToString());
@@ -1617,7 +1616,7 @@ namespace Fenrotia.学生评价
                             lab_StudyYear.Text = first1;
                             lab_StuTerm.Text = lab_StuTerm.Text == "上学期" ? "下学期" : "上学期";
                             string backmessage = string.Empty;
-                            if (dgv_project.Rows[1].Cells[1].Value != null)
+                            if (dgv_project.SelectedRows.Count > 0 && dgv_project.SelectedRows[0].Cells[1].Value != null)
                             {
                                 nProjectID = dgv_project.SelectedRows[0].Cells[1].Value.ToString();
                                 string e_nProjectID = JiaJieMi.EncodeStr(nProjectID.ToString());
