@@ -272,6 +272,7 @@ namespace Fenrotia.学生评价
             }
             catch (Exception ex)
             {
+                IFShow = false;
                 // The exception is recognized by its localized message text, so on a system with a
                 // different display language it falls through to the generic failure message.
                 if (ex.Message.Contains("此通道已无法再用于发送消息，因为输出会话由于启动的服务器关机而自动关闭"))
@@ -1196,7 +1197,7 @@ namespace Fenrotia.学生评价
             if (frmFileUpAndDown == null)
             {
                 frmFileUpAndDown = new FileUpAndDown();
-                this.DownloadDelegateEvent = null;
+                this.FUJianDownloadDelegateEvent = null;
                 FUJianDownloadDelegateEvent += new FUJianDownloadDelegate(frmFileUpAndDown.FuJianDownloadEvent2);
 
                 FUJianDownloadDelegateEvent.Invoke(fileViewModel);
