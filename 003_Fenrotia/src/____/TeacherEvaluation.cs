@@ -384,6 +384,8 @@ namespace Fenrotia.学生评价
             }
             catch (Exception exp)
             {
+                IFShown = false;
+                ErrorMessage = "初始化失败,请切换页面重试";
             }
         }
 
@@ -1690,17 +1692,23 @@ namespace Fenrotia.学生评价
                 }
                 else
                 {
-                    // When the next row was judged by someone else, that row is skipped and the
-                    // one after it is selected.
-                    if (this.dgv_record.Rows[i + 1].Cells["JudgerUserLogin"].Value != null
-                        && this.dgv_record.Rows[i + 1].Cells["JudgerUserLogin"].Value.ToString() != this.strUserLogin)
+                    // Rows judged by someone else are skipped. Running past the last row ends the
+                    // automatic sequence the same way.
+                    int next = i + 1;
+                    while (next < this.dgv_record.Rows.Count
+                        && this.dgv_record.Rows[next].Cells["JudgerUserLogin"].Value != null
+                        && this.dgv_record.Rows[next].Cells["JudgerUserLogin"].Value.ToString() != this.strUserLogin)
                     {
-                        this.dgv_record.Rows[i + 2].Selected = true;
+                        next++;
                     }
-                    else
+                    if (next >= this.dgv_record.Rows.Count)
                     {
-                        this.dgv_record.Rows[i + 1].Selected = true;
+                        IFCheck = false;
+                        this.ShowTiShi("已到达最后一位学生");
+                        AjustUI(3);
+                        return;
                     }
+                    this.dgv_record.Rows[next].Selected = true;
 
                     this.dgv_record.Rows[i].Selected = false;
 
