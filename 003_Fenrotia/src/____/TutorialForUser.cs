@@ -203,6 +203,8 @@ namespace Fenrotia.系统管理
             if (frmFileUpAndDown == null)
             {
                 this.frmFileUpAndDown = new FileUpAndDown();
+                try
+                {
                 // The event is cleared before subscribing, so exactly one handler receives this
                 // download.
                 DownloadDelegateEvent = null;
@@ -210,7 +212,11 @@ namespace Fenrotia.系统管理
                 DownloadDelegateEvent(fileViewModel);
                 this.frmFileUpAndDown.Show();
                 this.frmFileUpAndDown.Close();
+                }
+                finally
+                {
                 frmFileUpAndDown = null;
+                }
             }
         }
 
