@@ -691,6 +691,7 @@ namespace Fenrotia.基础信息管理
                         // The batch dialog's string is bound as the reply with an empty function
                         // name, so no success tip is shown.
                         Refresh_dgv(pageIndex_PLXZ, pageIndex_PL, "");
+                        InitialCombo();
                     }
                     returnB = true;
                     break;
