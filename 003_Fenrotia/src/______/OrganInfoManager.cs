@@ -465,6 +465,7 @@ namespace Fenrotia.基础信息管理
                     if (dataGridView_Organ.SelectedRows.Count == 0)
                     {
                         ShowTiShi("请选择需要修改的记录", "2");
+                        break;
                     }
                     if (dataGridView_Organ.SelectedRows.Count > 1)
                     {
@@ -484,7 +485,7 @@ namespace Fenrotia.基础信息管理
                     IFRight = true;
                     foreach (DataGridViewRow item in dataGridView_Organ.Rows)
                     {
-                        if ((bool)item.Cells["choose"].EditedFormattedValue)
+                        if (item.Cells["choose"].Tag != null && item.Cells["choose"].Tag.ToString() == "Checked")
                         {
                             organization_XiuGai.OrganID = item.Cells["OrganID"].Value.ToString();
                         }
