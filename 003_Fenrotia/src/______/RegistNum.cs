@@ -588,12 +588,12 @@ namespace Fenrotia.评价结果统计
             {
                 if (Error.Message.Contains("此通道已无法再用于发送消息，因为输出会话由于启动的服务器关机而自动关闭"))
                 {
-                    ShowTiShi("连接超时，请切换页面后重试", "3");
+                    throw new Exception("连接超时，请切换页面后重试", Error);
                 }
                 else
                 {
                     String messageString = "查询失败,请稍后重试";
-                    ShowTiShi(messageString);
+                    throw new Exception(messageString, Error);
                 }
 
             }
@@ -1291,13 +1291,19 @@ namespace Fenrotia.评价结果统计
             // next export start a new download.
             if (frmFileUpAndDown == null)
             {
-                frmFileUpAndDown = new FileUpAndDown();
-                DownloadDelegateEvent = null;
-                DownloadDelegateEvent += frmFileUpAndDown.DownloadEvent;
-                DownloadDelegateEvent(fileViewModel);
-                frmFileUpAndDown.Show();
-                frmFileUpAndDown.Close();
-                frmFileUpAndDown = null;
+                try
+                {
+                    frmFileUpAndDown = new FileUpAndDown();
+                    DownloadDelegateEvent = null;
+                    DownloadDelegateEvent += frmFileUpAndDown.DownloadEvent;
+                    DownloadDelegateEvent(fileViewModel);
+                    frmFileUpAndDown.Show();
+                    frmFileUpAndDown.Close();
+                }
+                finally
+                {
+                    frmFileUpAndDown = null;
+                }
             }
         }
 
