@@ -1069,7 +1069,7 @@ namespace Fenrotia.评价结果统计
                     //向文档添加段落
                     Paragraph tableParagraph = body.AppendChild(new Paragraph(new ParagraphProperties(new SpacingBetweenLines { Line = "360", LineRule = LineSpacingRuleValues.Auto }, new Justification { Val = JustificationValues.Center })));
                     //在文档中建立表格
-                    tableParagraph.AppendChild(new Run(table));
+                    body.AppendChild(table);
                     //新建表格1
                     Table recordTable = new Table();
                     // Width "5000" of type Pct is in fiftieths of a percent, so both tables span
@@ -1210,7 +1210,7 @@ namespace Fenrotia.评价结果统计
                     //向文档添加段落
                     Paragraph recordTableParagraph = body.AppendChild(new Paragraph(new ParagraphProperties(new SpacingBetweenLines { Line = "360", LineRule = LineSpacingRuleValues.Auto })));
                     //在文档中建立表格
-                    recordTableParagraph.AppendChild(new Run(recordTable));
+                    body.AppendChild(recordTable);
                     //导出chart为图片格式
                     ExportChart(chart_County);
                     //向word里插入图片
