@@ -324,9 +324,9 @@ namespace Update
                         if (entry.Name != string.Empty)
                         {
                             //如果有文件夹（解压文件中存在文件夹）
-                            if (entry.Name.Contains("\\"))
+                            if (entry.Name.Contains("\\") || entry.Name.Contains("/"))
                             {
-                                string filename = entry.Name.Remove(entry.Name.LastIndexOf("\\") + 1);
+                                string filename = entry.Name.Remove(entry.Name.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
                                 if (!Directory.Exists(filename))
                                 {
                                     Directory.CreateDirectory(GetEntryPath(fileDir, filename));
@@ -449,15 +449,16 @@ namespace Update
         {
 
             timer1.Enabled = false;
-            timer1.Dispose();
             if (bIFClose == false && this.bIFCloseFrom == false)
             {
                 this.bIFClose = true;
                 if (Fenrotia.MessageHelper.BoxShow("确认取消检查更新？\n点击确认：下次连接将会重新下载", this.Location, this.Size, this, "2", "青岛市促进中小学生全面发展\"十个一\"项目管理平台", true) == DialogResult.Cancel)
                 {
                     e.Cancel = true;
+                    timer1.Enabled = true;
                     return;
                 }
+                timer1.Dispose();
                 if (this.writestream != null)
                     writestream.Close();
                 if (Directory.Exists(downloadpath))
@@ -468,6 +469,7 @@ namespace Update
             }
             else
             {
+                timer1.Dispose();
                 if (this.writestream != null)
                     writestream.Close();
                 if (Directory.Exists(downloadpath))
