@@ -1477,6 +1477,7 @@ namespace Fenrotia
                             List<AddAttrUrl> listFile = new List<AddAttrUrl>();
 
                             ZongyasuoReturnStr = "";
+                            errorStr = "";
 
                             List<string> FailList = returnList.Select(s => s.StuUserLogin).ToList();
 
@@ -1609,7 +1610,7 @@ namespace Fenrotia
                                         // drops any fraction, so 1.5 becomes 1. FUJianYaSuo_DoWork
                                         // overwrites FileName and FileLength with the compressed
                                         // file's path and byte size.
-                                        fileViewModel1.FileLength = (long)size;
+                                        fileViewModel1.FileLength = Math.Max(1L, (long)size);
                                         // FileState ARRAY_FILESTATE[2] is required, because
                                         // FUJianYaSuo_DoWork returns its result only for states 2
                                         // and 3.
@@ -2606,6 +2607,10 @@ namespace Fenrotia
             }
             catch (Exception)
             {
+                if (File.Exists(fileViewModel.FileName) && new FileInfo(fileViewModel.FileName).Length / 1048576.0 > fileViewModel.FileLength)
+                {
+                    returnStr = Path.GetFileName(fileViewModel.FileName) + "压缩失败#";
+                }
             }
 
 
@@ -2705,7 +2710,7 @@ namespace Fenrotia
             if (frmFileUpAndDown == null)
             {
                 frmFileUpAndDown = new FileUpAndDown();
-                DownloadDelegateEvent = null;
+                this.FUJianUploadDelegateEvent = null;
                 this.FUJianUploadDelegateEvent += frmFileUpAndDown.FuJianUploadEvent;
                 this.FUJianUploadDelegateEvent(fileViewModel);
 
@@ -3027,7 +3032,7 @@ namespace Fenrotia
             if (frmFileUpAndDown == null)
             {
                 frmFileUpAndDown = new FileUpAndDown();
-                DownloadDelegateEvent = null;
+                this.FUJianDownloadDelegateEvent = null;
                 this.FUJianDownloadDelegateEvent += frmFileUpAndDown.FuJianDownloadEvent2;
                 this.FUJianDownloadDelegateEvent(fileViewModel);
 
@@ -3918,6 +3923,7 @@ namespace Fenrotia
                 List<AddAttrUrl> listFile = new List<AddAttrUrl>();
 
                 ZongyasuoReturnStr = "";
+                errorStr = "";
                 foreach (var item in FileList)
                 {
 
@@ -4045,7 +4051,7 @@ namespace Fenrotia
                             fileViewModel1.FileName = file.FullName;
                             // The full configured limit, not the quarter, is what goes to
                             // FUJianYaSuo_DoWork as the target, truncated to whole MB.
-                            fileViewModel1.FileLength = (long)size;
+                            fileViewModel1.FileLength = Math.Max(1L, (long)size);
                             fileViewModel1.FileState = Global.ARRAY_FILESTATE[2];
                             processOperator1.Start(GetSizeEvent(), (Main)(this.Parent.Parent.Parent.Parent), fileViewModel1);
 
