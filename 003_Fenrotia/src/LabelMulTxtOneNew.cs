@@ -263,7 +263,7 @@ namespace Fenrotia
             // If the box still shows the hint, it is cleared first so the hint is neither counted
             // nor left in front of the pasted text.
             string oldText = txt.Text.Trim();
-            if (oldText == this.textBoxContent)
+            if (oldText == this.textBoxContent || txt.Text == this.textBoxContent || txt.Text == this.textBoxContent.Replace("\r\n", "\n"))
             {
                 txt.ForeColor = System.Drawing.Color.FromArgb(26, 26, 26);
                 txt.Text = "";

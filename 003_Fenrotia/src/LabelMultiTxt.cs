@@ -320,7 +320,7 @@ namespace Fenrotia
             string textBoxTemp = txt.Text.Trim();
             // A hint still showing is cleared first, so its characters are neither kept nor
             // counted against the limit.
-            if (textBoxTemp == textBoxContent)
+            if (textBoxTemp == textBoxContent || txt.Text == textBoxContent || txt.Text == textBoxContent.Replace("\r\n", "\n"))
             {
                 txt.ForeColor = Color.FromArgb(26, 26, 26);
                 txt.Text = "";

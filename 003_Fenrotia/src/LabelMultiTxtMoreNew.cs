@@ -296,7 +296,7 @@ namespace Fenrotia
 
             // The menu can be used while the grey hint is still showing. Clear it so it is neither
             // counted nor kept.
-            if (txtTXT == textBoxContent)
+            if (txtTXT == textBoxContent || txt.Text == textBoxContent || txt.Text == textBoxContent.Replace("\r\n", "\n"))
             {
                 txt.ForeColor = Color.FromArgb(26, 26, 26);
                 txt.Text = "";
