@@ -966,7 +966,7 @@ namespace Fenrotia.评价结果统计
                     // Line spacing of 360 with the Exact rule is in twentieths of a point, so
                     // every line is exactly 18 pt.
                     haha.AppendChild(new ParagraphProperties(new SpacingBetweenLines { Line = "360", LineRule=LineSpacingRuleValues.Exact }, new Justification { Val = JustificationValues.Center })); 
-                    haha.AppendChild(new Run(table));
+                    mainPart.Document.Body.AppendChild(table);
                     //添加表格边框
                     TableProperties tp = new TableProperties(new TableBorders(
             new TopBorder() { Val = new EnumValue<BorderValues>(BorderValues.Single), Size = 2 },
@@ -1188,10 +1188,9 @@ namespace Fenrotia.评价结果统计
                     }
                     //中文字符、段落排版，以及嵌套表格
                     Paragraph haha1 = mainPart.Document.Body.AppendChild(new Paragraph());
-                    // The data table follows the heading in the body; both are placed inside
-                    // paragraphs.
+                    // The data table follows the heading directly in the body.
                     haha1.AppendChild(new ParagraphProperties(new SpacingBetweenLines { Line = "360", LineRule = LineSpacingRuleValues.Exact }));
-                    haha1.AppendChild(new DocumentFormat.OpenXml.Wordprocessing.Run(table2));
+                    mainPart.Document.Body.AppendChild(table2);
                     #endregion
 
                     #region 添加图片
