@@ -186,6 +186,31 @@ namespace Fenrotia.Tests
         }
 
         [Fact]
+        public void TeacherStepsTheTermsOfAStudentWithOneProject()
+        {
+            string teacher = NewUser("r003", "冯老师", null);
+            string student = NewStudent("冯一");
+            Ui.Run(dialogs =>
+            {
+                Assert.True(Client.Login(teacher, "123456"));
+                StudentChaXunAndOutput_XiangQing page = new StudentChaXunAndOutput_XiangQing
+                {
+                    stuName = "冯一", stuPhaseName = "初中", stuClass = "2024级" + cls + "班", stuStudyYear = "2024-2025", stuTerm = "上学期",
+                    stuUserLogin = student, studentNo = "S" + student,
+                    PermissionList = new List<FenrotiaSystemModel.Model.teacherPermission> { new FenrotiaSystemModel.Model.teacherPermission { ProjectID = "Pro001", Grade = "2024级", Class = cls + "班" } }
+                };
+                using (Host<StudentChaXunAndOutput_XiangQing> host = new Host<StudentChaXunAndOutput_XiangQing>(page, p => { p.GetLocationEvent += () => Point.Empty; p.GetSizeEvent += () => new Size(1200, 800); }))
+                {
+                    Assert.Equal(1, Client.Field<DataGridView>(page, "dgv_project").Rows.Count);
+                    host.Invoke("btn_Next_Click", null, EventArgs.Empty);
+                    Assert.Equal("下学期", Client.Field<Label>(page, "lab_StuTerm").Text);
+                    host.Invoke("btn_Last_Click", null, EventArgs.Empty);
+                    Assert.Equal("上学期", Client.Field<Label>(page, "lab_StuTerm").Text);
+                }
+            });
+        }
+
+        [Fact]
         public void TeacherTicksAndUnticksAllRowsFromTheHeader()
         {
             string teacher = NewUser("r003", "吴老师", null);

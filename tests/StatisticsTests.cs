@@ -381,6 +381,8 @@ namespace Fenrotia.Tests
                     using (DocumentFormat.OpenXml.Packaging.WordprocessingDocument word = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(doc, false))
                     {
                         Assert.Contains("2024级3班", word.MainDocumentPart.Document.Body.InnerText);
+                        // 表格直接在正文中，不在 Run 里（否则文档损坏）
+                        Assert.NotEmpty(word.MainDocumentPart.Document.Body.Elements<DocumentFormat.OpenXml.Wordprocessing.Table>());
                         using (Stream image = word.MainDocumentPart.ImageParts.Single().GetStream())
                         {
                             Assert.True(image.Length > 1000);
@@ -409,6 +411,15 @@ namespace Fenrotia.Tests
                     List<ResultByCounty> rows = Rows<ResultByCounty>(page, "dgv_Record");
                     Assert.Equal(new[] { StudyYear + "学年 上学期", StudyYear + "学年 下学期" }, rows.Select(r => r.OrganName).ToArray());
                     Assert.Equal(7, rows.Single(r => r.OrganName.EndsWith(Term)).TotalNum);
+
+                    page.GetLocationEvent += () => new System.Drawing.Point(0, 0);
+                    page.GetSizeEvent += () => new System.Drawing.Size(1200, 800);
+                    string doc = Path.Combine(server.DataFolder, "按学年的结果统计.doc");
+                    Assert.Equal("XinXi:导出成功", Client.Invoke(page, "WriteToWord", doc));
+                    using (DocumentFormat.OpenXml.Packaging.WordprocessingDocument word = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(doc, false))
+                    {
+                        Assert.Equal(2, word.MainDocumentPart.Document.Body.Elements<DocumentFormat.OpenXml.Wordprocessing.Table>().Count());
+                    }
                 }
             });
         }

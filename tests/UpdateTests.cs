@@ -98,6 +98,31 @@ namespace Fenrotia.Tests
             });
         }
 
+        [Fact]
+        public void ClientPackageWithSlashNamesUnpacksIntoItsFolders()
+        {
+            // 启动器（Fenrotia.Program）解压主程序的更新包：条目名用 / 分隔、没有单独的文件夹条目
+            string dir = Path.Combine(Path.GetTempPath(), "fenrotia-zip-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                string zip = Path.Combine(dir, "FenrotiaMainNew.zip");
+                using (ICSharpCode.SharpZipLib.Zip.ZipOutputStream stream = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(zip)))
+                {
+                    stream.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry("FenrotiaMainNew/sub/c.txt"));
+                    byte[] data = System.Text.Encoding.UTF8.GetBytes("新文件");
+                    stream.Write(data, 0, data.Length);
+                }
+                object result = typeof(Fenrotia.UserLogin).Assembly.GetType("Fenrotia.Program").GetMethod("Decompress").Invoke(null, new object[] { zip, Path.Combine(dir, "out") });
+                Assert.Equal("成功", result);
+                Assert.Equal("新文件", File.ReadAllText(Path.Combine(dir, "out", "FenrotiaMainNew", "sub", "c.txt")));
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+        }
+
         /// <summary>
         /// CheckUpdate 的检查：连接服务并读 Tenoneconfig.xml（StartDoWork），比较版本并上报 CRC（CompareVersion）。
         /// 之后转到更新或启动客户端的计时器关掉。
