@@ -14,7 +14,7 @@ using Xunit;
 namespace Fenrotia.Tests
 {
     /// <summary>
-    /// 项目评价（issue 11）：学生自评、同学互评、教师评价、社会评价、批量评价、家长评价与评价结果导出。
+    /// 项目评价：学生自评、同学互评、教师评价、社会评价、批量评价、家长评价与评价结果导出。
     /// 每个测试在服务器的库中建自己的学生（唯一的班级）与已提交的记录，再以相应角色经程序自己的页面评价。
     /// </summary>
     [Collection("server")]
@@ -40,7 +40,7 @@ namespace Fenrotia.Tests
                 using (Host<StudentEvaluationNew> host = new Host<StudentEvaluationNew>(new StudentEvaluationNew(), p => { p.GetLocationEvent += () => Point.Empty; p.GetSizeEvent += () => new Size(1200, 800); }))
                 {
                     host.Invoke("pic_Star2_Click", null, EventArgs.Empty);
-                    // 滚到精读一本书的底部再换项目（issue 28）：上下两条线不变大，不挡住新项目的表头和内容
+                    // 滚到精读一本书的底部再换项目：上下两条线不变大，不挡住新项目的表头和内容
                     Panel panel2 = Client.Field<Panel>(host.Page, "panel2");
                     panel2.AutoScrollPosition = new Point(0, panel2.DisplayRectangle.Height);
                     host.Invoke("dgv_project_CellClick", null, new DataGridViewCellEventArgs(0, RowOf(host.Page, "dgv_project", "Pro005")));
@@ -73,7 +73,7 @@ namespace Fenrotia.Tests
                     int row = RowOf(host.Page, "dgv_Record", mate, "user");
                     Assert.Equal("未评价", Cell(host.Page, "dgv_Record", row, "evaluationstate"));
                     host.Invoke("dgv_Record_CellClick", null, new DataGridViewCellEventArgs(15, row));
-                    // 长的精读一本书记录在 panel2 里竖向滚动，下面的阅读方式、附件也看得到（issue 25）
+                    // 长的精读一本书记录在 panel2 里竖向滚动，下面的阅读方式、附件也看得到
                     Panel kong = Client.Field<Panel>(host.Page, "pnlKong");
                     Assert.True(kong.VerticalScroll.Visible && kong.Bottom <= Client.Field<Panel>(host.Page, "panel2").Height, kong.Bounds.ToString());
                     host.Invoke("pic_Star3_Click", null, EventArgs.Empty);
@@ -126,7 +126,7 @@ namespace Fenrotia.Tests
                     Assert.Contains("清空成功", dialogs.Messages);
                     Assert.Equal("未评价", Cell(host.Page, "dgv_Record", RowOf(host.Page, "dgv_Record", mate, "user"), "evaluationstate"));
 
-                    // 学校管理员在本页评价（issue 28）：评价人是本人，再打开看到所评的星，一学期只评一位学生
+                    // 学校管理员在本页评价：评价人是本人，再打开看到所评的星，一学期只评一位学生
                     host.Invoke("dgv_Record_CellClick", null, new DataGridViewCellEventArgs(15, RowOf(host.Page, "dgv_Record", rated, "user")));
                     host.Invoke("pic_Star3_Click", null, EventArgs.Empty);
                     host.Invoke("pic_chakan_Click", null, EventArgs.Empty);

@@ -11,7 +11,7 @@ using Xunit;
 namespace Fenrotia.Tests
 {
     /// <summary>
-    /// 记录录入（issue 9）：学生、家长、教师经主界面打开录入页面，填写项目内容、加图片附件、保存、提交。
+    /// 记录录入：学生、家长、教师经主界面打开录入页面，填写项目内容、加图片附件、保存、提交。
     /// </summary>
     [Collection("server")]
     public class RecordsTests
@@ -67,8 +67,8 @@ namespace Fenrotia.Tests
         }
 
         /// <summary>
-        /// 重新打开的记录按文本框的宽度折行（issue 21）：“读了唐僧师徒西天取经的故事，懂得了坚持的意义。”在一行内，文本框不伸出内容块的右边；
-        /// 滚到底部后换项目，新项目画得对（issue 25）
+        /// 重新打开的记录按文本框的宽度折行：“读了唐僧师徒西天取经的故事，懂得了坚持的意义。”在一行内，文本框不伸出内容块的右边；
+        /// 滚到底部后换项目，新项目画得对
         /// </summary>
         [Fact]
         public void ReopenedRecordWrapsAtTheWidthOfItsBoxes()
@@ -85,12 +85,12 @@ namespace Fenrotia.Tests
                     Assert.True(box.Parent.Left + box.Right <= box.Parent.Parent.ClientSize.Width, box.Bounds + " / " + box.Parent.Parent.ClientSize);
                 }
 
-                // 滚到这条长记录的底部再换项目（issue 25）：pnlKong 上下两条线不变大，不挡住新项目的表头和内容块
+                // 滚到这条长记录的底部再换项目：pnlKong 上下两条线不变大，不挡住新项目的表头和内容块
                 Panel panel2 = Client.Field<Panel>(page, "panel2");
                 panel2.AutoScrollPosition = new Point(0, panel2.DisplayRectangle.Height);
                 ClickProject(page, "Pro004");
                 Assert.InRange(Math.Max(Client.Field<Label>(page, "labZhanShi").Height, Client.Field<Label>(page, "labZhanShi1").Height), 0, 1);
-                // 日记的提示在 label5 上面，两行都看得全（issue 28）
+                // 日记的提示在 label5 上面，两行都看得全
                 Assert.True(Client.Field<Label>(page, "label5").Top >= Client.Field<Label>(page, "lab_mylog").Bottom);
             });
         }
@@ -114,7 +114,7 @@ namespace Fenrotia.Tests
                 Panel fields = Client.Field<Panel>(page, "pnlKong");
                 Assert.Contains("家长填写", Texts(fields));
 
-                // 这个项目长到 pnlKong 出现竖滚动条：文本框在滚动条左边就折行（issue 25）
+                // 这个项目长到 pnlKong 出现竖滚动条：文本框在滚动条左边就折行
                 Assert.True(fields.VerticalScroll.Visible);
                 foreach (Control box in Boxes(fields))
                 {

@@ -11,7 +11,7 @@ using FenrotiaSystemModel.Model;
 namespace FenrotiaServer
 {
     /// <summary>
-    /// 项目评价中的查询与导出（issue 12）：按学生查询与导出（学生列表、一个学生各项目的评价结果、一个项目的星级），
+    /// 项目评价中的查询与导出：按学生查询与导出（学生列表、一个学生各项目的评价结果、一个项目的星级），
     /// 按项目信息查询与导出（项目下拉、一个项目在各学生的录入信息、导出）。只统计已提交的记录。
     /// </summary>
     public partial class FenrotiaService

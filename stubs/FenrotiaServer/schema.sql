@@ -2,7 +2,7 @@
 -- 列名与客户端类（FenrotiaSystemModel.Model、AlneDor.ViewModels）的属性名一致，Db 按列名填充对象。
 -- 各功能区在自己的标记下面加表。
 
--- issue 3 核心表
+-- 核心表
 
 -- 用户（FenrotiaSystemModel.Model.user 的全部属性，另加 SocialCode、Address、EID、LastLoginTime）
 -- 学生的 IDnumber 是学籍号；家长的 IDnumber1/IDnumber2 是孩子的学籍号；Grade 如 "2024"、Class 如 "1"（客户端显示为 2024级1班）
@@ -161,7 +161,7 @@ CREATE TABLE useragreement (
 );
 
 -- 共享：项目、项目内容（属性）、上传规则、记录、附件、评价结果、教师与第三方权限
--- （issue 7 管理项目，issue 8 管理权限，issue 9/10 写记录与附件，issue 11 写评价，issue 12 查询）
+-- （管理项目，管理权限，写记录与附件，写评价，查询）
 
 -- 项目：OrganID 为 'Org100001' 的是市级项目（Pro001..Pro010 即“十个一”，顺序同 Global.RECORD_TYPE_*）；
 -- OrganID 为学校的是该校的特色项目。State '启用'/'停用'
@@ -269,7 +269,7 @@ CREATE TABLE thirdpartypermission (
     PRIMARY KEY (PartyUserLogin, ProjectID, Grade, Class)
 );
 
--- issue 5 更新程序
+-- 更新程序
 -- 发布的客户端版本：每个软件编号（Tenoneconfig.xml 的 SoftNum）一行。LastVersion 取自服务器客户端文件夹中
 -- Tenoneconfig.xml 的 Version（文件夹里的版本变了就更新这一行）；IFEnterSoft 为"是"时更新失败后仍可进入软件
 CREATE TABLE softversion (
@@ -279,7 +279,7 @@ CREATE TABLE softversion (
     PublishTime TEXT
 );
 
--- issue 6 用户与基础信息
+-- 用户与基础信息
 
 -- 专业（每个学校自己的专业；班级名称可带专业，如 "5-会计班"）
 CREATE TABLE professional (
@@ -289,7 +289,7 @@ CREATE TABLE professional (
     UNIQUE (OrganID, ProfessionName)
 );
 
--- issue 7 项目与系统设置
+-- 项目与系统设置
 
 -- 操作日志（安全审计）：改动数据的操作写一条。FunctionName 为功能名称（菜单项，如 '项目管理'），
 -- InterfaceName 为服务操作名，OperateRemark 为所做的事，OperateTime 为 'yyyy-MM-dd HH:mm:ss'
@@ -310,7 +310,7 @@ CREATE TABLE idsequence (
     Value INTEGER NOT NULL
 );
 
--- issue 8 权限与资源库
+-- 权限与资源库
 
 -- 资源类型：ResourceTypeID 决定 AddResource 的录入面板（Type1 专家、Type2 诗词、Type3 书目、Type4 歌曲、Type5 基地、Type6 展示）
 CREATE TABLE resourcetype (
@@ -363,12 +363,12 @@ CREATE TABLE resourceattribute (
 );
 CREATE INDEX ix_resourceattribute_resource ON resourceattribute (ResourceID);
 
--- issue 9 记录录入
+-- 记录录入
 
--- issue 10 批量录入
+-- 批量录入
 
--- issue 11 评价
+-- 评价
 
--- issue 12 查询与统计
+-- 查询与统计
 -- （不另建表：统计与查询取自共享表 users、organization、classes、project、projectattribute、record、recordattributevalue、projectannex、result、teacherpermission；
 --  学校激活 = 该校的学校管理员账号登录过，即 users.LastLoginTime 有值）

@@ -1,7 +1,7 @@
 -- 替代品：产品服务器的替代服务的初始数据（SQLite）。首次启动时在 schema.sql 之后执行。
 -- 各功能区在自己的标记下面加数据。
 
--- issue 3 核心数据
+-- 核心数据
 
 -- 角色（名称与客户端比较的文字一致）
 INSERT INTO role (RoleID, RoleName) VALUES
@@ -276,19 +276,19 @@ INSERT INTO users (UserLogin, Password, Name, Sex, Email, Tel, RoleID, OrganID, 
  ('student2', '123456', '张同学', '女', 'student2@example.com', '', 'r004', 'Org300001', 'phase2', '2024', '1', '', 'S2024002', '', '', '2024-09-01 08:00:00', '有效', 'Num001', ''),
  ('student3', '123456', '赵同学', '男', 'student3@example.com', '', 'r004', 'Org300001', 'phase2', '2024', '2', '', 'S2024003', '', '', '2024-09-01 08:00:00', '有效', 'Num001', '');
 
--- issue 5 更新程序
+-- 更新程序
 INSERT INTO softversion (SoftNum, LastVersion, IFEnterSoft, PublishTime) VALUES ('Fenrotia', '1.0.0.0', '是', '2024-09-01 08:00:00');
 
--- issue 6 用户与基础信息
+-- 用户与基础信息
 
 -- 实验中学的专业
 INSERT INTO professional (ProfessionID, ProfessionName, OrganID) VALUES
  ('Prof0001', '会计', 'Org300001'),
  ('Prof0002', '计算机', 'Org300001');
 
--- issue 7 项目与系统设置
+-- 项目与系统设置
 
--- issue 8 权限与资源库
+-- 权限与资源库
 
 -- 权限分配用的第二名教师（没有权限）与第二个第三方机构（密码 123456）
 INSERT INTO users (UserLogin, Password, Name, Sex, Email, Tel, RoleID, OrganID, SectionID, Grade, Class, Term, IDnumber, IDnumber1, IDnumber2, RegisterTime, UserState, ConfigNum, SocialCode) VALUES
@@ -329,9 +329,9 @@ INSERT INTO resourceattribute (ResourceID, AttributeName, AttributeValue, OrderN
  (3, '诗词名称', '水调歌头', 1), (3, '朝代', '宋', 2), (3, '作者', '苏轼', 3),
  (4, '图书名称', '朝花夕拾', 1), (4, '作者', '鲁迅', 2), (4, '版本', '2019年版', 3), (4, '出版社', '人民文学出版社', 4);
 
--- issue 9 记录录入
+-- 记录录入
 
--- issue 10 批量录入
+-- 批量录入
 
 -- “十个一”市级项目的文字内容改为客户端 Excel 导入（BatchRecord）与导入模板使用的编号和名称 Attr1..Attr40：
 -- BatchRecord 按这些表头名读取各列、按这些编号提交内容并查找其长度，编号不同时导入无法进行。
@@ -381,12 +381,12 @@ INSERT INTO projectattribute (AttributeID, ProjectID, AttributeName, AttributeTy
  ('Attr40', 'Pro010', '参加志愿服务的收获', '学生录入', 'nvarchar(300)', '', '否', '', '简述参加志愿服务的收获', '否', 2);
 UPDATE projectattribute SET OrderNum = 7 WHERE AttributeID = 'Attr0013';
 
--- issue 11 评价
+-- 评价
 -- 本学期已提交的记录（学期按建库时服务器的日期算，与客户端由 GetServiceTime 算出的学年学期相同：
 -- 9-12 月为 Y-(Y+1)学年 上学期，1-2 月为 (Y-1)-Y学年 上学期，3-8 月为 (Y-1)-Y学年 下学期）：
 -- student 的 Pro001、Pro005，student2 的 Pro001、Pro005，student3 的 Pro001；student 的 Pro002 还在录入中（草稿）。
 -- 教师 teacher 已给 student2 的 Pro001 评了三星，所以同学可以互评、第三方机构 party 可以做社会评价。
-CREATE TEMP TABLE issue11_term AS
+CREATE TEMP TABLE current_term AS
 SELECT CASE
          WHEN CAST(strftime('%m', 'now', 'localtime') AS INTEGER) >= 9
            THEN strftime('%Y', 'now', 'localtime') || '-' || (CAST(strftime('%Y', 'now', 'localtime') AS INTEGER) + 1) || '学年 上学期'
@@ -397,18 +397,18 @@ SELECT CASE
        strftime('%Y-%m-%d %H:%M:%S', 'now', 'localtime') AS Time;
 
 INSERT INTO record (RecordID, ProjectID, UserLogin, Term, State, InputUser, InputTime, SubmitTime)
-SELECT 'Rec1100001', 'Pro001', 'student',  Term, '已提交', 'student',  Time, Time FROM issue11_term UNION ALL
-SELECT 'Rec1100002', 'Pro005', 'student',  Term, '已提交', 'student',  Time, Time FROM issue11_term UNION ALL
-SELECT 'Rec1100003', 'Pro001', 'student2', Term, '已提交', 'student2', Time, Time FROM issue11_term UNION ALL
-SELECT 'Rec1100004', 'Pro005', 'student2', Term, '已提交', 'student2', Time, Time FROM issue11_term UNION ALL
-SELECT 'Rec1100005', 'Pro001', 'student3', Term, '已提交', 'student3', Time, Time FROM issue11_term UNION ALL
-SELECT 'Rec1100006', 'Pro002', 'student',  Term, '录入中', 'student',  Time, NULL FROM issue11_term;
+SELECT 'Rec1100001', 'Pro001', 'student',  Term, '已提交', 'student',  Time, Time FROM current_term UNION ALL
+SELECT 'Rec1100002', 'Pro005', 'student',  Term, '已提交', 'student',  Time, Time FROM current_term UNION ALL
+SELECT 'Rec1100003', 'Pro001', 'student2', Term, '已提交', 'student2', Time, Time FROM current_term UNION ALL
+SELECT 'Rec1100004', 'Pro005', 'student2', Term, '已提交', 'student2', Time, Time FROM current_term UNION ALL
+SELECT 'Rec1100005', 'Pro001', 'student3', Term, '已提交', 'student3', Time, Time FROM current_term UNION ALL
+SELECT 'Rec1100006', 'Pro002', 'student',  Term, '录入中', 'student',  Time, NULL FROM current_term;
 
 -- 各项内容逐项填写，每个值不超过该项 AttributeValueType 中的长度（客户端与服务器按字符数检查，超过时提交答“内容超过设置的…个字符”），
 -- 下拉项 Attr0013 取第一个选项
 INSERT INTO recordattributevalue (RecordID, AttributeID, AttributeValue, ProjectID, TermID)
 SELECT v.column1, v.column2, v.column3, v.column4, t.Term
-FROM issue11_term t, (VALUES
+FROM current_term t, (VALUES
  ('Rec1100001', 'Attr1',    '西游记', 'Pro001'),
  ('Rec1100001', 'Attr2',    '两周', 'Pro001'),
  ('Rec1100001', 'Attr3',    '师徒四人历经九九八十一难，终于取得真经。', 'Pro001'),
@@ -446,11 +446,11 @@ FROM issue11_term t, (VALUES
  ('Rec1100006', 'Attr9',    '2400毫升', 'Pro002')) v;
 
 INSERT INTO result (RecordID, ProjectID, Judger, JudgerRoleID, JudgeResult, JudgeTime)
-SELECT 'Rec1100003', 'Pro001', 'teacher', 'r003', 'Code19', Time FROM issue11_term;
+SELECT 'Rec1100003', 'Pro001', 'teacher', 'r003', 'Code19', Time FROM current_term;
 
-DROP TABLE issue11_term;
+DROP TABLE current_term;
 
--- issue 12 查询与统计
+-- 查询与统计
 -- 统计与查询用的数据（只用本节新加的学校、班级和学生，不动共享的 student/student2/student3）：
 -- 市南区第二实验中学（学校管理员 school12 已登录过，即已激活）；实验中学新加 2024级3班（12 名学生，教师 teacher 没有这个班的权限），
 -- 二实验 2024级1班（3 名学生，教师 tjteacher）。记录与评价都在当前学期：学期由当天日期算出，与客户端按 GetServiceTime 得到的
