@@ -2561,7 +2561,7 @@ namespace Fenrotia
                                     // It is not counted as 压缩失败 and no size check follows it.
                                     if (returnStr2.Contains("ERROR:视频不是mp4格式，无法进行压缩!"))
                                     {
-                                        returnStr3 = returnStr3 = file.Name + "不是mp4格式，无法进行压缩!";
+                                        returnStr3 = file.Name + "不是mp4格式，无法进行压缩!";
                                     }
                                     else
                                     {

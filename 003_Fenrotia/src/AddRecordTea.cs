@@ -2738,7 +2738,7 @@ namespace Fenrotia
                             {
                                 if (Success.Contains("ERROR:视频不是mp4格式，无法进行压缩!"))
                                 {
-                                    YasuoReturn = YasuoReturn = f.Name + "不是mp4格式，无法进行压缩!";
+                                    YasuoReturn = f.Name + "不是mp4格式，无法进行压缩!";
                                 }
                                 else
                                 {
