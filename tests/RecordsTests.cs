@@ -246,6 +246,8 @@ namespace Fenrotia.Tests
         private static void PickFile(Control tile, string handler, string path)
         {
             OpenFileDialog dialog = Client.Field<OpenFileDialog>(tile, "openFileDialog1");
+            // 从图片所在的文件夹打开：~/.mono/mwf_config 里上次的文件夹已不存在时，Mono 会转到桌面，没有 ~/Desktop 就弹出不受理的消息框
+            dialog.InitialDirectory = Path.GetDirectoryName(path);
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
