@@ -246,8 +246,9 @@ namespace Fenrotia.Tests
         private static void PickFile(Control tile, string handler, string path)
         {
             OpenFileDialog dialog = Client.Field<OpenFileDialog>(tile, "openFileDialog1");
-            // 从图片所在的文件夹打开：~/.mono/mwf_config 里上次的文件夹已不存在时，Mono 会转到桌面，没有 ~/Desktop 就弹出不受理的消息框
-            dialog.InitialDirectory = Path.GetDirectoryName(path);
+            // 从一个空文件夹打开，文件名框里填完整路径：~/.mono/mwf_config 里上次的文件夹已不存在时，Mono 会转到桌面，没有 ~/Desktop 就弹出不受理的消息框；
+            // 有图片的文件夹里 Mono 在后台线程做缩略图，这时按“打开”，界面线程等这个线程结束，它又等界面线程，测试就卡住
+            dialog.InitialDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fenrotia-pick")).FullName;
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
