@@ -43,7 +43,18 @@ namespace Fenrotia.Tests
 
         private void Tick(object sender, EventArgs e)
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            List<Form> forms;
+            try
+            {
+                forms = Application.OpenForms.Cast<Form>().ToList();
+            }
+            catch (InvalidOperationException)
+            {
+                // 程序在后台线程上打开、关闭 FileUpAndDown 时窗体集合正在变，下一次再看；
+                // 异常若从 Tick 抛出，Mono 的计时器就一直停在“忙”上，之后的消息框再没人回答
+                return;
+            }
+            foreach (Form form in forms)
             {
                 if (!form.Visible || handled.Contains(form))
                 {
