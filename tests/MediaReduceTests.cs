@@ -75,5 +75,21 @@ namespace Fenrotia.Tests
             Assert.StartsWith("ERROR:", reduce.ConvertToJpeg(missing, Path.Combine(dir, "x.jpg"), 60L));
             Assert.StartsWith("ERROR:", reduce.ConvertToMp4(Ffmpeg, Path.Combine(dir, "missing.avi"), "avi", Path.Combine(dir, "x.mp4")));
         }
+
+        [Fact]
+        public void ConvertToMp3OfUnreadableFileGivesErrorResult()
+        {
+            string bad = Path.Combine(dir, "bad.mp3");
+            File.WriteAllText(bad, "not audio");
+            Assert.StartsWith("ERROR:", reduce.ConvertToMp3(Ffmpeg, bad, "mp3", Path.Combine(dir, "out.mp3")));
+        }
+
+        [Fact]
+        public void ConvertToMp3ByTimeOfUnreadableFileGivesErrorResult()
+        {
+            string bad = Path.Combine(dir, "bad.mp3");
+            File.WriteAllText(bad, "not audio");
+            Assert.StartsWith("ERROR:", reduce.ConvertToMp3ByTime(Ffmpeg, bad, "mp3", Path.Combine(dir, "out.mp3"), "0:02:00", "16k"));
+        }
     }
 }

@@ -66,10 +66,7 @@ namespace MediaReduce
     {
       try
       {
-        // The converter itself only returns void and reports nothing. "Success" here means ffmpeg
-        // was started and exited, not that an MP3 was written.
-        Mp4Converter.Instance.ConvertToMp3(ffmpegPath, inputFile, inputFormat, outputFile, ar);
-        return "Success";
+        return Mp4Converter.Instance.ConvertToMp3(ffmpegPath, inputFile, inputFormat, outputFile, ar);
       }
       catch (Exception e)
       {
@@ -121,8 +118,7 @@ namespace MediaReduce
     {
       try
       {
-        Mp4Converter.Instance.ConvertToMp3ByTime(ffmpegPath, inputFile, inputFormat, outputFile, ToTime, ar);
-        return "Success";
+        return Mp4Converter.Instance.ConvertToMp3ByTime(ffmpegPath, inputFile, inputFormat, outputFile, ToTime, ar);
       }
       catch (Exception e)
       {

@@ -319,13 +319,13 @@ namespace MediaReduce
     /// <param name="inputFormat">文件格式</param>
     /// <param name="outputFile">转换后的文件路径</param>
     /// <param name="ar">音频参数 默认 16k</param>
-    public void ConvertToMp3(string ffmpegPath, string inputFile, string inputFormat, string outputFile, string ar)
+    /// <returns>转换成功返回 Success，失败返回ERROR:详细信息</returns>
+    public string ConvertToMp3(string ffmpegPath, string inputFile, string inputFormat, string outputFile, string ar)
     {
       Process p2 = new Process();
       p2.StartInfo.FileName = ffmpegPath;
       // The sample rate comes from ar, and the MP3 format comes from the output file extension.
-      // Output is collected but never inspected, so failures only show up as exceptions from
-      // Process.
+      // A nonzero ffmpeg exit code is returned as ERROR with ffmpeg's log.
       p2.StartInfo.Arguments = "-i " + QuoteArgument(inputFile) + " -ar " + QuoteArgument(ar) + " " + QuoteArgument(outputFile);
       p2.StartInfo.UseShellExecute = false;
       p2.StartInfo.CreateNoWindow = true;
@@ -341,6 +341,7 @@ namespace MediaReduce
       p2.BeginErrorReadLine();
       // Blocks until ffmpeg exits, with no timeout.
       p2.WaitForExit();
+      return p2.ExitCode == 0 ? "Success" : "ERROR:音频压缩过程中出现错误" + errorData;
     }
 
     /// <summary>
@@ -351,7 +352,8 @@ namespace MediaReduce
     /// <param name="inputFormat">文件格式</param>
     /// <param name="outputFile">转换后的文件路径</param>
     /// <param name="ar">音频参数 默认 16k</param>
-    public void ConvertToMp3ByTime(string ffmpegPath, string inputFile, string inputFormat, string outputFile, string ToTime, string ar)
+    /// <returns>转换成功返回 Success，失败返回ERROR:详细信息</returns>
+    public string ConvertToMp3ByTime(string ffmpegPath, string inputFile, string inputFormat, string outputFile, string ToTime, string ar)
     {
       Process p2 = new Process();
       p2.StartInfo.FileName = ffmpegPath;
@@ -369,6 +371,7 @@ namespace MediaReduce
       p2.BeginOutputReadLine();
       p2.BeginErrorReadLine();
       p2.WaitForExit();
+      return p2.ExitCode == 0 ? "Success" : "ERROR:音频压缩过程中出现错误" + errorData;
     }
   }
 }
