@@ -91,5 +91,15 @@ namespace Fenrotia.Tests
             File.WriteAllText(bad, "not audio");
             Assert.StartsWith("ERROR:", reduce.ConvertToMp3ByTime(Ffmpeg, bad, "mp3", Path.Combine(dir, "out.mp3"), "0:02:00", "16k"));
         }
+
+        [Fact]
+        public void ConvertToMp4ByTimeGivesTheRequestedWidth()
+        {
+            string clip = Path.Combine(dir, "clip.avi"), mp4 = Path.Combine(dir, "out.mp4");
+            RunFfmpeg("-f lavfi -i testsrc=duration=1:size=640x360:rate=15 -f lavfi -i sine=duration=1 -c:v mpeg4 -c:a pcm_s16le \"" + clip + "\"");
+
+            Assert.Equal("Success", reduce.ConvertToMp4ByTime(Ffmpeg, clip, "mp4", mp4, "0:02:00", "15", "720k", 320, true));
+            Assert.Contains("320x180", RunFfmpeg("-i \"" + mp4 + "\" -f null -"));
+        }
     }
 }

@@ -98,8 +98,7 @@ namespace MediaReduce
     /// <param name="ToTime">结束时间（2分钟 -到-t 0:02:00）</param>
     public string ConvertToMp4ByTime(string ffmpegPath, string inputFile, string inputFormat, string outputFile, string ToTime, string zhenlv = "15", string malv = "128k", int width = 480, bool preset = true)
     {///-到-t 0:02:00
-      // Exceptions are returned as an ERROR string, as in ConvertToMp4. The width passed here
-      // lands in the converter's height parameter.
+      // Exceptions are returned as an ERROR string, as in ConvertToMp4.
       try
       {
         return Mp4Converter.Instance.ConvertToMp4ByTime(ffmpegPath, inputFile, inputFormat, outputFile, ToTime, zhenlv, malv, width, preset);

@@ -223,10 +223,10 @@ namespace MediaReduce
     /// <param name="outputFile">转换后的文件路径</param>
     /// <param name="zhenlv">帧率 默认 15</param>
     /// <param name="malv">码率 默认 128k</param>
-    /// <param name="height">高度 默认 480</param>
+    /// <param name="width">宽度，不得超过文件宽度 默认 480</param>
     /// <param name="preset">是否预设 默认否（快速压缩）</param>
     /// <returns>转换成功返回 Success，失败返回ERROR:详细信息</returns>
-    public string ConvertToMp4ByTime(string ffmpegPath, string inputFile, string inputFormat, string outputFile, string ToTime, string zhenlv = "15", string malv = "128k", int height = 480, bool preset = false)
+    public string ConvertToMp4ByTime(string ffmpegPath, string inputFile, string inputFormat, string outputFile, string ToTime, string zhenlv = "15", string malv = "128k", int width = 480, bool preset = false)
     {
       string outputData = string.Empty;
       string errorData = string.Empty;
@@ -271,10 +271,10 @@ namespace MediaReduce
         int w = int.Parse(ma.Groups[1].Value);
         int h = int.Parse(ma.Groups[2].Value);
 
-        // This mirrors ConvertToMp4 but fixes the height. With 1920x1080 and height 480, the width
-        // is 480*1920/1080 = 853, made even as 854.
-        int width = height * w / h;
-        if (width % 2 == 1) width++;//如果是奇数+1
+        // As in ConvertToMp4, the height keeps the aspect ratio. With 1920x1080 and width 480, it
+        // is 480*1080/1920 = 270.
+        int height = width * h / w;
+        if (height % 2 == 1) height++;//如果是奇数+1
         outputData = string.Empty;
         errorData = string.Empty;
 
