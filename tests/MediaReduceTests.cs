@@ -101,5 +101,15 @@ namespace Fenrotia.Tests
             Assert.Equal("Success", reduce.ConvertToMp4ByTime(Ffmpeg, clip, "mp4", mp4, "0:02:00", "15", "720k", 320, true));
             Assert.Contains("320x180", RunFfmpeg("-i \"" + mp4 + "\" -f null -"));
         }
+
+        [Fact]
+        public void ConvertToMp4OfVideoWithoutSoundSucceeds()
+        {
+            string clip = Path.Combine(dir, "silent.avi"), mp4 = Path.Combine(dir, "out.mp4"), mp4ByTime = Path.Combine(dir, "out2.mp4");
+            RunFfmpeg("-f lavfi -i testsrc=duration=1:size=640x360:rate=15 -c:v mpeg4 \"" + clip + "\"");
+
+            Assert.Equal("Success", reduce.ConvertToMp4(Ffmpeg, clip, "mp4", mp4));
+            Assert.Equal("Success", reduce.ConvertToMp4ByTime(Ffmpeg, clip, "mp4", mp4ByTime, "0:02:00"));
+        }
     }
 }

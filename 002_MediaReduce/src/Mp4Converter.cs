@@ -197,9 +197,8 @@ namespace MediaReduce
         p2.BeginErrorReadLine();
         p2.WaitForExit();
 
-        // A "Qavg:" line in stderr is taken as proof that encoding finished. Any output without it
-        // counts as failure, and the full log is returned.
-        if (errorData.IndexOf("Qavg:") >= 0)
+        // ffmpeg's exit code tells success; on failure the full log is returned.
+        if (p2.ExitCode == 0)
         {
           return "Success";
         }
@@ -295,7 +294,7 @@ namespace MediaReduce
         p2.BeginErrorReadLine();
         p2.WaitForExit();
 
-        if (errorData.IndexOf("Qavg:") >= 0)
+        if (p2.ExitCode == 0)
         {
           return "Success";
         }
