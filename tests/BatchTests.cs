@@ -131,6 +131,60 @@ namespace Fenrotia.Tests
             });
         }
 
+        /// <summary>
+        /// 教师的主界面与相同项目信息录入页面（btn_LuRu_Click 打开的 AddRecordSame），录入 2024级2班还没有这个项目记录的学生
+        /// </summary>
+        private static AddRecordSame OpenSameEntry(string projectID, out string term)
+        {
+            Assert.True(Client.Login("teacher", "123456"));
+            // 页面在后台保存，回答经打开着的主窗口（Main.ReturnResultEvent）交回
+            new Main().Show();
+            string projectName;
+            using (AddReocrdSameByTeacher page = OpenSamePage())
+            {
+                term = Client.Field<Label>(page, "lab_TermID").Text;
+                projectName = ((List<project>)Client.Field<ComboBox>(page, "cb_Project").DataSource).Single(p => p.ProjectID == projectID).ProjectName;
+            }
+            List<StuStateViewModel> students = States(false, projectID, term, "2");
+            Assert.All(students, s => Assert.Equal("未录入", s.ProjectState));
+            string t = term;
+            AddRecordSame add = new AddRecordSame
+            {
+                LuRuList = students.Select(s => new StudentAddState_ChaXun { stuUserLogin = s.StuUserLogin, StuName = s.StuName, Grade = s.Grade, Class = s.Class, StuNo = s.StuNo,
+                    ProjectID = projectID, ProjectName = projectName, TermID = t, PhaseID = s.PhaseID, JudgeState = s.JudgeState }).ToList()
+            };
+            add.GetLocationEvent += () => Point.Empty;
+            add.GetSizeEvent += () => new Size(1100, 740);
+            add.ClosseEvent += () => { };
+            add.OnInput += (sender, e) => { };
+            add.Show();
+            return add;
+        }
+
+        /// <summary>
+        /// 日记为空时提示后再填写提交：每个学生只送一次，不算作失败
+        /// </summary>
+        [Fact]
+        public void SameEntrySubmittedAgainAfterTheDiaryPromptSendsEachStudentOnce()
+        {
+            Ui.Run(dialogs =>
+            {
+                var tips = new List<string>();
+                dialogs.On<SameRecordErrorInfo>(f => { tips.Add(Client.Field<Label>(f, "lab_TiShi").Text); f.Close(); });
+                // 不做录入后的批量评价
+                dialogs.Answer = DialogResult.Cancel;
+                string term;
+                using (AddRecordSame add = OpenSameEntry("Pro004", out term))
+                {
+                    Client.Invoke(add, "btn_ok_Click", null, EventArgs.Empty);
+                    Assert.StartsWith("请在“我的日记”", dialogs.Messages.Last());
+                    RecordsTests.FillTexts(Client.Field<Panel>(add, "pnlKong"), "今天去了图书馆");
+                    Client.Invoke(add, "btn_ok_Click", null, EventArgs.Empty);
+                    Assert.Equal("共选择1个学生,成功录入了1个，失败0个", tips.Single());
+                }
+            });
+        }
+
         [Fact]
         public void RecordTemplateDownloadsWithTheImportHeaders()
         {

@@ -213,7 +213,7 @@ namespace Fenrotia.Tests
             return fields.Controls.Cast<Control>().Where(c => c.Controls.Count > 0 && c.Controls[0].Controls["txt"] != null).Select(c => c.Controls[0].Controls["txt"]).ToArray();
         }
 
-        private static void FillTexts(Panel fields, string first)
+        internal static void FillTexts(Panel fields, string first)
         {
             Control[] boxes = Boxes(fields);
             for (int i = 0; i < boxes.Length; i++)

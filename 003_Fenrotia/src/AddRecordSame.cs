@@ -1182,8 +1182,10 @@ namespace Fenrotia
             try
             {
                 // FinalreturnList collects per-student failures from the save, the upload and the
-                // already evaluated students, so it starts over on each submit.
+                // already evaluated students, and list holds the students sent, so both start over
+                // on each submit.
                 FinalreturnList = new List<ReturnStuInfoViewModel>();
+                list = new List<RecordValue>();
 
                 recordValue.TeacherName = !Global.Items.ContainsKey("UserLogin") ? "" : Global.Items["UserLogin"].ToString();
                 recordValue.studentname = studentname;
