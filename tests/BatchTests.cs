@@ -185,6 +185,29 @@ namespace Fenrotia.Tests
             });
         }
 
+        /// <summary>
+        /// 选好的附件在提交前被删除：已保存的记录撤回（不再是已提交）
+        /// </summary>
+        [Fact]
+        public void SameEntryWithAMissingAttachmentTakesBackTheSavedRecords()
+        {
+            Ui.Run(dialogs =>
+            {
+                string term;
+                using (AddRecordSame add = OpenSameEntry("Pro008", out term))
+                {
+                    Panel fields = Client.Field<Panel>(add, "pnlKong");
+                    RecordsTests.FillTexts(fields, "我的演讲");
+                    string picture = RecordsTests.Picture();
+                    RecordsTests.PickFile(fields.Controls.OfType<addFile>().Single(), "btn_Add_Click", picture);
+                    File.Delete(picture);
+                    Client.Invoke(add, "btn_ok_Click", null, EventArgs.Empty);
+                    Assert.Equal("选择的附件不存在，请重新选择附件", dialogs.Messages.Last());
+                    Assert.All(States(true, "Pro008", term, "2"), s => Assert.Equal("未录入", s.JudgeState));
+                }
+            });
+        }
+
         [Fact]
         public void RecordTemplateDownloadsWithTheImportHeaders()
         {

@@ -228,7 +228,7 @@ namespace Fenrotia.Tests
         /// <summary>
         /// 一张小的 JPG 图片
         /// </summary>
-        private static string Picture()
+        internal static string Picture()
         {
             string path = Path.Combine(Path.GetTempPath(), "record-" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".jpg");
             using (Bitmap bmp = new Bitmap(64, 48))
@@ -243,7 +243,7 @@ namespace Fenrotia.Tests
         /// <summary>
         /// 点附件块的“添加”按钮，在它打开的选择文件对话框中填入文件名并点打开
         /// </summary>
-        private static void PickFile(Control tile, string handler, string path)
+        internal static void PickFile(Control tile, string handler, string path)
         {
             OpenFileDialog dialog = Client.Field<OpenFileDialog>(tile, "openFileDialog1");
             // 从一个空文件夹打开，文件名框里填完整路径：~/.mono/mwf_config 里上次的文件夹已不存在时，Mono 会转到桌面，没有 ~/Desktop 就弹出不受理的消息框；

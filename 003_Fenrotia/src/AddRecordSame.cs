@@ -1467,8 +1467,10 @@ namespace Fenrotia
 
 
 
-                            // This is used to remove the record that was just saved when an
-                            // attachment is missing or cannot be compressed.
+                            // This is used to remove the records that were just saved when an
+                            // attachment is missing or cannot be compressed: one request for each
+                            // accepted student, with Userlogin set to that student. RecordID stays
+                            // unset, so the server finds each record by project, student and term.
                             DeleteRecordValue deleteRecordValue = new DeleteRecordValue();
                             deleteRecordValue.ProjectID = nProjectID;
                             deleteRecordValue.RecordID = nRecordID;
@@ -1499,10 +1501,14 @@ namespace Fenrotia
 
 
                                 // A file that was moved or deleted after it was picked stops the
-                                // whole submit, after the saved record is removed.
+                                // whole submit, after the saved records are removed.
                                 if (!File.Exists(item.path))
                                 {
-                                    this.DeleteProjectRecord_NormalTable(deleteRecordValue);
+                                    foreach (var stu in SuccessAddList)
+                                    {
+                                        deleteRecordValue.Userlogin = stu.stuUserLogin;
+                                        this.DeleteProjectRecord_NormalTable(deleteRecordValue);
+                                    }
 
                                     ShowTiShi("选择的附件不存在，请重新选择附件", "3");
                                     return;
@@ -1645,11 +1651,15 @@ namespace Fenrotia
                                 }
                             }
 
-                            // Any compression failure removes the saved record and stops. The '、'
+                            // Any compression failure removes the saved records and stops. The '、'
                             // left after the last entry is trimmed.
                             if (ZongyasuoReturnStr.Length > 0)
                             {
-                                this.DeleteProjectRecord_NormalTable(deleteRecordValue);
+                                foreach (var stu in SuccessAddList)
+                                {
+                                    deleteRecordValue.Userlogin = stu.stuUserLogin;
+                                    this.DeleteProjectRecord_NormalTable(deleteRecordValue);
+                                }
 
                                 ShowTiShi(ZongyasuoReturnStr.TrimEnd('、') + ",请处理后重新上传", "3");
                                 return;
