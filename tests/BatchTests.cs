@@ -208,6 +208,24 @@ namespace Fenrotia.Tests
             });
         }
 
+        /// <summary>
+        /// 操作时段设置（OperateTime_ChaXun 的回答）对所录学生的学段关闭了这个项目：项目标为未开放
+        /// </summary>
+        [Fact]
+        public void SameEntryMarksAProjectClosedForTheStudentsPhase()
+        {
+            Ui.Run(dialogs =>
+            {
+                using (AddRecordSame add = new AddRecordSame { LuRuList = new List<StudentAddState_ChaXun> { new StudentAddState_ChaXun { ProjectID = "Pro004", ProjectName = "记好一篇日记", PhaseID = "phase2" } } })
+                {
+                    var closed = new OperateTimeViewModel { RoleID = "r003", FunctionName = "项目信息录入", PhaseID = "phase2", PhaseName = "初中", ProjectID = "Pro004", IFOpen = "否" };
+                    typeof(AddRecordSame).GetField("TimeList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(add, new List<OperateTimeViewModel> { closed });
+                    Client.Invoke(add, "InitialCombo");
+                    Assert.Equal("未开放", ((List<ProjectViewModel>)Client.Field<DataGridView>(add, "dgv_project").DataSource).Single().FinishState);
+                }
+            });
+        }
+
         [Fact]
         public void RecordTemplateDownloadsWithTheImportHeaders()
         {

@@ -246,9 +246,10 @@ namespace Fenrotia
                 
                     if (TimeList != null)
                     {
-                        // TimeList is narrowed in place to the current phase and the 项目信息录入
-                        // function.
-                        TimeList = TimeList.Where(s => s.PhaseName == currentPhaseName && s.FunctionName == "项目信息录入").ToList();
+                        // TimeList is narrowed in place to the phase of the students entered and
+                        // the 项目信息录入 function. The form shows no phase name, so the phase is
+                        // matched by the PhaseID the student list carries.
+                        TimeList = TimeList.Where(s => s.PhaseID == selectModel.PhaseID && s.FunctionName == "项目信息录入").ToList();
                     }
 
 
