@@ -1,4 +1,7 @@
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
 using AlneDor.Helper;
 using FenrotiaSystemModel.Model;
 using Inbar.Core.Json;
@@ -59,6 +62,44 @@ namespace Fenrotia.Tests
                 Assert.False(Client.Login("", "123456"));
                 Assert.Equal("请输入用户名", dialogs.Messages.Single());
             });
+        }
+
+        [Fact]
+        public void RememberedPasswordIsNotKeptPlainAndFillsTheNextStart()
+        {
+            // UserLogin 读写 exe 旁的 Cache.xml、Tenoneconfig.xml：测试进程的 exe 旁没有时先放上，测完还原（原先没有的删掉）
+            string cache = Path.Combine(Application.StartupPath, "Cache.xml"), config = Path.Combine(Application.StartupPath, "Tenoneconfig.xml");
+            string oldCache = File.Exists(cache) ? File.ReadAllText(cache) : null, oldConfig = File.Exists(config) ? File.ReadAllText(config) : null;
+            try
+            {
+                if (oldCache == null) File.WriteAllText(cache, "<Cache><UserLogin><strUserLogin></strUserLogin><Password></Password></UserLogin></Cache>");
+                if (oldConfig == null) File.WriteAllText(config, "<fenrotiaConfig><UserLogin></UserLogin></fenrotiaConfig>");
+                Ui.Run(dialogs =>
+                {
+                    using (UserLogin form = new UserLogin())
+                    {
+                        Client.Field<TextBox>(form, "text_userlogin_name").Text = "admin";
+                        Client.Field<TextBox>(form, "text_userlogin_pwd").Text = "123456";
+                        Client.Field<CheckBox>(form, "cb_IFPwd").Checked = true;
+                        Assert.True((bool)Client.Invoke(form, "GetClientInfo", "用户名登录"));
+                        Client.Invoke(form, "AddUserLoginToConfig");
+                    }
+                    XmlDocument saved = new XmlDocument();
+                    saved.Load(cache);
+                    Assert.NotEqual("", saved.SelectSingleNode("Cache/UserLogin/Password").InnerText);
+                    Assert.NotEqual("123456", saved.SelectSingleNode("Cache/UserLogin/Password").InnerText);
+
+                    UserLogin next = new UserLogin();
+                    next.Show();
+                    Assert.Equal("123456", Client.Field<TextBox>(next, "text_userlogin_pwd").Text);
+                    Assert.True(Client.Field<CheckBox>(next, "cb_IFPwd").Checked);
+                });
+            }
+            finally
+            {
+                if (oldCache == null) File.Delete(cache); else File.WriteAllText(cache, oldCache);
+                if (oldConfig == null) File.Delete(config); else File.WriteAllText(config, oldConfig);
+            }
         }
 
         [Fact]

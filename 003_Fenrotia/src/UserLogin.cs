@@ -5,6 +5,8 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Security.Cryptography;
+using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
@@ -73,7 +75,9 @@ namespace Fenrotia
                 }
 
                 XmlNode xn1 = xmldoc.SelectSingleNode("Cache/UserLogin/Password");
+                //密码按当前用户加密保存（ProtectedData）；解不开时（旧的明文、别的用户）不填
                 string Password = xn1.InnerText;
+                try { Password = Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(Password), null, DataProtectionScope.CurrentUser)); } catch { Password = ""; }
                 if (Password != "")
                 {
                     text_userlogin_pwd.ForeColor = Color.Black;
@@ -877,7 +881,7 @@ namespace Fenrotia
             if (cb_IFPwd.Checked)
             {
                 XmlNode xn1 = xmldoc.SelectSingleNode("Cache/UserLogin/Password");
-                xn1.InnerText = Global.Items["Password"].ToString();
+                xn1.InnerText = Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(Global.Items["Password"].ToString()), null, DataProtectionScope.CurrentUser));
             }
             else
             {
