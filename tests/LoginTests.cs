@@ -103,6 +103,35 @@ namespace Fenrotia.Tests
         }
 
         [Fact]
+        public void RegistrationNeedsTheEmailCode()
+        {
+            Ui.Run(dialogs =>
+            {
+                Fenrotia.基础信息管理.UserRegister form = new Fenrotia.基础信息管理.UserRegister();
+                form.Show();
+                Client.Field<ComboBox>(form, "combo_role").Text = "家长";
+                Client.Invoke(form, "btn_Next_Click", null, System.EventArgs.Empty);
+                Client.Field<TextBox>(form, "txt_UserLogin_Parent").Text = "pa" + System.Guid.NewGuid().ToString("N").Substring(0, 6);
+                Client.Field<TextBox>(form, "txt_Pwd_Parent").Text = "123456";
+                Client.Field<TextBox>(form, "txt_Name_Parent").Text = "家长";
+                Client.Field<TextBox>(form, "txt_Email_Parent").Text = "parent@example.com";
+                Client.Field<TextBox>(form, "txt_StuNo1_Parent").Text = "S2024001";
+                Client.Invoke(form, "cb_Image_Click", Client.Field<PictureBox>(form, "cb_Parent"), System.EventArgs.Empty);
+                dialogs.Messages.Clear();
+
+                Assert.False((bool)Client.Invoke(form, "GetClientInfo", "确定"));
+                Assert.Equal("验证码不能为空", dialogs.Messages.Single());
+
+                // 验证码发到邮箱（替代服务器写在控制台上），这里取客户端收到的那一份
+                Client.Invoke(form, "btn_getcode_Click", null, System.EventArgs.Empty);
+                Client.Field<TextBox>(form, "txt_Code").Text = Global.Items["code"].ToString();
+                Client.Invoke(form, "btn_true_Click", null, System.EventArgs.Empty);
+                Assert.Equal(new[] { "验证码不能为空", "验证码已发送到邮箱,请注意查看" }, dialogs.Messages);
+                Assert.True(Client.Field<Panel>(form, "pnl_Finish").Visible);
+            });
+        }
+
+        [Fact]
         public void BadSignIsRefused()
         {
             string answer = ServicesAPI.Connect(p => p.ChaXun_PwdInfo("WRONGSIGN".EncodeStr(), "admin".EncodeStr(), "123456".EncodeStr(), "1.0.0.0".EncodeStr(), "0A1B2C3D4E5F".EncodeStr(), "{}".EncodeStr()));

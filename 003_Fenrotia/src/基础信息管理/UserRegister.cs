@@ -28,9 +28,9 @@ namespace Fenrotia.基础信息管理
             // as a message and turned into false, so callers only ever see true or false.
             try
             {
-                // Func picks the mode. "确定" validates the form for the selected role and builds
-                // register. "获取验证码" validates only the email and asks the service to send a code.
-                // Any other value returns true and does nothing.
+                // Func picks the mode. "确定" validates the form for the selected role, builds
+                // register and checks the email code. "获取验证码" validates only the email and
+                // asks the service to send a code. Any other value returns true and does nothing.
                 if (Func == "确定")
                 {
                     //判断用户角色是学生还是其他角色
@@ -343,6 +343,17 @@ namespace Fenrotia.基础信息管理
                             register.user.UserState = "有效";
                         }
 
+                    }
+                    //邮箱验证码：须先在本页获取，并与发到邮箱的验证码一致
+                    if (txt_Code.Text.Trim().IsNullOrEmpty())
+                    {
+                        ShowTiShi("验证码不能为空", "2");
+                        return false;
+                    }
+                    if (!IFGetCode || txt_Code.Text.Trim() != Global.Items["code"].ToString())
+                    {
+                        ShowTiShi("验证码错误，请重新输入", "2");
+                        return false;
                     }
                 }
                 else if (Func == "获取验证码")
