@@ -181,6 +181,42 @@ namespace Fenrotia.Tests
         }
 
         [Fact]
+        public void DirectlyAdministeredSchoolSeesItsCountyAndYearInRecordDetails()
+        {
+            Ui.Run(dialogs =>
+            {
+                // 教育局新增一所局属学校（上级为青岛市），再导入它的学校管理员
+                Assert.True(Client.Login("city", "123456"));
+                string suffix = Guid.NewGuid().ToString("N").Substring(0, 6);
+                string empty = JsonSerializer.DataContractJsonSerialize(new OrganAttributes()).EncodeStr();
+                ServicesAPI.Connect(p => p.XinJian_Organ(Sign, Enc("UserLogin"), Enc("Password"), Enc("ClientVer"), Enc("Mac"),
+                    JsonSerializer.DataContractJsonSerialize(new OrganAttributes { OrganName = "局属中学" + suffix, OrganTypeID = "Code16", HighOrgan = "Org100001" }).EncodeStr(), empty, "20".EncodeStr(), "1".EncodeStr()));
+                XSSFWorkbook book = new XSSFWorkbook();
+                NPOI.SS.UserModel.ISheet sheet = book.CreateSheet();
+                string[][] cells = { new[] { "登录名", "密码", "姓名", "性别", "邮箱", "所属学校" }, new[] { "js" + suffix, "123456", "局属管理员", "男", "js" + suffix + "@example.com", "局属中学" + suffix } };
+                for (int r = 0; r < cells.Length; r++)
+                {
+                    NPOI.SS.UserModel.IRow row = sheet.CreateRow(r);
+                    for (int c = 0; c < cells[r].Length; c++)
+                        row.CreateCell(c).SetCellValue(cells[r][c]);
+                }
+                string exchange = Directory.CreateDirectory(Path.Combine(server.DataFolder, "files", "exchange")).FullName;
+                using (FileStream fs = File.Create(Path.Combine(exchange, "js" + suffix + ".xlsx")))
+                    book.Write(fs);
+                Assert.Contains("成功1条", ServicesAPI.Connect(p => p.DaoRu_SchoolUser(Sign, Enc("UserLogin"), Enc("Password"), Enc("ClientVer"), Enc("Mac"),
+                    JsonSerializer.DataContractJsonSerialize(new SchoolUserAttribute { strFileServerPath = "js" + suffix + ".xlsx" }).EncodeStr(), empty, 20, 1)));
+
+                Main main = ShowMain("js" + suffix);
+                信息统计.RecordNumbyProjectDetail page = Open<信息统计.RecordNumbyProjectDetail>(main, "RecordNumbyProjectDetail");
+                Assert.Equal("-（局属学校）", Client.Field<ComboBox>(page, "cb_County").Text);
+                Assert.Equal("局属中学" + suffix, Client.Field<ComboBox>(page, "cb_School").Text);
+                Assert.Equal(StudyYear, Client.Field<NumericUpDown>(page, "num_Start").Value + "-" + Client.Field<NumericUpDown>(page, "num_End").Value);
+                Assert.Equal(Term, Client.Field<ComboBox>(page, "cb_Term").Text);
+                main.Close();
+            });
+        }
+
+        [Fact]
         public void SchoolCountsSelfEvaluations()
         {
             Ui.Run(dialogs =>

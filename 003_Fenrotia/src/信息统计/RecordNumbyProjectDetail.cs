@@ -235,7 +235,7 @@ namespace Fenrotia.信息统计
                         Register_ChaXunViewModel tempModel = new Register_ChaXunViewModel();
                         tempModel.strID = "Org100001";
                         tempModel.Name = "-（局属学校）";
-                        addressList.Insert(1, tempModel);
+                        addressList.Insert(0, tempModel);
                     }
                     else
                     {
