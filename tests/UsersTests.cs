@@ -377,6 +377,16 @@ namespace Fenrotia.Tests
                 DataGridView grid = Client.Field<DataGridView>(page, "dataGridView_Organ");
                 Assert.Equal(new[] { county + ":青岛市", county + "局属中学:青岛市", county + "第一中学:" + county }.OrderBy(x => x),
                     grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["OrganName"].Value + ":" + r.Cells["HighOrgan"].Value).OrderBy(x => x));
+
+                // 再导入一个上级机构不存在的文件：只提示失败，不接着报“导入成功”
+                FillTemplate(template, new[] { county + "第二中学", "学校", Unique("无此区") });
+                dialogs.On<IOInfo>(d =>
+                {
+                    d.FilePath = template;
+                    Later(d, "pic_daoru_Click");
+                });
+                Client.Invoke(page, "SelectFunction", Button(page, "pic_daoru"), EventArgs.Empty);
+                Assert.StartsWith("导入失败", dialogs.Messages.Last());
             });
         }
 

@@ -742,6 +742,8 @@ namespace Fenrotia.基础信息管理
                             po.BackgroundWorkerCompleted += Upload_WorkerCompleted;
                             FileViewModel fileViewModel = new FileViewModel();
                             fileViewModel.FileLocalPath = path;
+                            // Reset, so a failed import is not taken for an earlier successful one.
+                            IFSuccess = false;
                             po.Start(fileViewModel);
                             // The follow-up query runs only if IFSuccess is already true when
                             // Start returns. IFSuccess is set by UploadSave_WorkerCompleted at the
