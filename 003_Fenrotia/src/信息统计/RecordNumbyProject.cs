@@ -310,8 +310,8 @@ namespace Fenrotia.信息统计
                 if (roleid == "r007")
                 {
                     // The r007 role sees only the school whose strID equals organid. If none
-                    // matches, OrganList[0] throws and the empty catch at the end stops
-                    // initialisation without a message.
+                    // matches, OrganList[0] throws and the catch at the end stops
+                    // initialisation with a message.
                     OrganList = OrganList.Where(s => s.strID == organid).ToList();
                     this.cb_School.DataSource = OrganList;
                     this.cb_School.SelectedIndex = 0;
@@ -425,6 +425,7 @@ namespace Fenrotia.信息统计
             }
             catch (Exception)
             {
+                ShowTiShi("数据初始化失败，请切换界面重试", "3");
             }
         }
 

@@ -216,7 +216,7 @@ namespace Fenrotia.信息统计
                 if (roleid == "r007")
                 {
                     // A user with role r007 sees only the school whose strID equals organid. With
-                    // no match, indexing [0] throws and the load stops in the empty catch.
+                    // no match, indexing [0] throws and the load stops in the catch, with a message.
                     districtList = (from s in districtList where s.strID == organid select s).ToList<Register_ChaXunViewModel>();
                     // Binding and selecting raise cb_School_SelectedIndexChanged, which loads this
                     // school's grades and classes from the service.
@@ -282,6 +282,7 @@ namespace Fenrotia.信息统计
             }
             catch (Exception)
             {
+                ShowTiShi("数据初始化失败，请切换界面重试", "3");
             }
         }
         private void ShowTiShi(string content, string TiShi = "3")//3错误 1正确 2提示 ‘3|1’判断可不可以关闭

@@ -389,7 +389,7 @@ namespace Fenrotia.信息统计
             }
             catch (System.Exception)
             {
-
+                ShowTiShi("数据初始化失败，请切换界面重试", "3");
             }
         }
 
