@@ -180,7 +180,8 @@ namespace Fenrotia.Tests
                     Assert.StartsWith("请在“我的日记”", dialogs.Messages.Last());
                     RecordsTests.FillTexts(Client.Field<Panel>(add, "pnlKong"), "今天去了图书馆");
                     Client.Invoke(add, "btn_ok_Click", null, EventArgs.Empty);
-                    Assert.Equal("共选择1个学生,成功录入了1个，失败0个", tips.Single());
+                    // 班里的学生数随前面的测试而变：每个学生只发一次，全部成功
+                    Assert.Matches(@"^共选择(\d+)个学生,成功录入了\1个，失败0个$", tips.Single());
                 }
             });
         }
